@@ -1,0 +1,117 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class ColliderListener : MonoBehaviour {
+	[System.NonSerialized]
+	private static ColliderListener _firstActiveCollider;
+	
+	public DisplayObject displayObj;
+	public ColliderListener nextCollider;
+	public BoxCollider boxCollider;
+	public GameObject go;
+	public Transform goTransform;
+	public bool notUsed;
+	private bool _wasOver;
+	private bool _wasDown;
+	
+	public ColliderListener() {
+	}
+	
+	static ColliderListener() {
+	}
+	public virtual void OnMouseDown() {
+		if (_wasDown) return;
+		DoCallback(displayObj.GetAllMouseDownEvent());
+		_wasDown = true;
+	}
+	
+	public virtual void OnMouseUp() {
+		if (!_wasDown) return;
+		DoCallback(displayObj.GetAllMouseUpEvent());
+		_wasDown = false;
+	}
+	
+	public virtual void OnMouseOver() {
+		if (_wasOver) return;
+		DoCallback(displayObj.GetAllMouseOverEvent());
+		_wasOver = true;
+	}
+	
+	public virtual void OnMouseExit() {
+		DoCallback(displayObj.GetAllMouseOutEvent());
+		_wasOver = false;
+		_wasDown = false;
+	}
+	
+	public virtual void OnTouchDown() {
+		if (_wasDown) return;
+		DoCallback(displayObj.GetAllMouseDownEvent());
+		_wasDown = true;
+	}
+	
+	public virtual void OnTouchUp() {
+		if (!_wasDown) return;
+		DoCallback(displayObj.GetAllMouseUpEvent());
+		_wasDown = false;
+	}
+	
+	public virtual void DoCallback(UnityScript.Lang.Array theArray) {
+		for (int i = 0; i < theArray.length; i++) {
+			object theObj = theArray[i];
+			if (!(theObj is Callback)) {
+				
+				theObj = Boo.Lang.Runtime.RuntimeServices.Coerce(theObj, typeof(Callback));
+			}
+			Callback cb = ((Callback)(theObj));
+			MouseEvent evt = new MouseEvent();
+			evt.target = displayObj;
+			evt.currentTarget = displayObj;
+			cb.DoCallbackWithParams(((UnityScript.Lang.Array)((System.Array)(new MouseEvent[]{evt}))));
+		}
+	}
+	
+	public static ColliderListener GetColliderListener(DisplayObject d) {
+		ColliderListener colL = null;
+		ColliderListener tmp;
+		if (d.colListener != null) {
+			d.colListener.notUsed = false;
+			tmp = d.colListener;
+		} else {
+			GameObject go = new GameObject();
+			colL = ((ColliderListener)(((ColliderListener)(go.AddComponent(typeof(ColliderListener)))) as ColliderListener));
+			BoxCollider colCollider = ((BoxCollider)(((BoxCollider)(go.AddComponent(typeof(BoxCollider)))) as BoxCollider));
+			go.name = Boo.Lang.Runtime.RuntimeServices.op_Addition(((string)("listeners_")), ((object)(d.name)));
+			colL.goTransform = go.transform;
+			colL.goTransform.position = new Vector3(((float)(240)), ((float)(-160)), ((float)(0)));
+			colL.boxCollider = colCollider;
+			colL.displayObj = d;
+			colL.go = go;
+			d.colListener = colL;
+			colL.nextCollider = _firstActiveCollider;
+			_firstActiveCollider = colL;
+			tmp = colL;
+		}
+		return tmp;
+	}
+	
+	public static void CacheAll() {
+		ColliderListener current = _firstActiveCollider;
+		ColliderListener prev = null;
+		while (current != null) {
+			if (current.notUsed) {
+				if (prev != null) prev.nextCollider = current.nextCollider;
+				if (current == _firstActiveCollider) _firstActiveCollider = current.nextCollider;
+				current.nextCollider = null;
+				current.displayObj.colListener = null;
+				UnityEngine.Object.Destroy(current.go);
+			} else {
+				current.notUsed = true;
+			}
+			prev = current;
+			current = current.nextCollider;
+		}
+	}
+}

@@ -1,0 +1,535 @@
+using UnityScript.Lang;
+
+using System;
+using System.Collections;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using Array = UnityScript.Lang.Array;
+
+[Serializable]
+public class DM_Game : Game  {
+	[NonSerialized]
+	public static DM_Game instance;
+	
+	[NonSerialized]
+	public static Array KEYS_OK = new Array(new object[] { Keyboard.ENTER, Keyboard.SPACE, 90, 75, 88, 76 });
+	
+	[NonSerialized]
+	public static Array KEYS_CANCEL = new Array(new object[] { Keyboard.BACKSPACE });
+	
+	[NonSerialized]
+	public static Array KEYS_JUMP = new Array(new object[] { 90, 75 });
+	
+	[NonSerialized]
+	public static Array KEYS_SHOOT = new Array(new object[] { 88, 76 });
+	
+	[NonSerialized]
+	public static Array KEYS_LEFT = new Array(new object[] { 37, 65 });
+	
+	[NonSerialized]
+	public static Array KEYS_RIGHT = new Array(new object[] { 39, 68 });
+	
+	[NonSerialized]
+	public static Array KEYS_UP = new Array(new object[] { 38, 87 });
+	
+	[NonSerialized]
+	public static Array KEYS_DOWN = new Array(new object[] { 40, 83 });
+	
+	[NonSerialized]
+	public static Array KEYS_PAUSE = new Array(new object[] { 80, 79 });
+	
+	private DM_Main _main;
+	
+	private IngameScreen _ingame;
+	
+	private Callback _afterDestroy;
+	
+	private bool _started;
+	
+	private bool _completed;
+	
+	private DialogScreen _dialogScreen;
+	
+	private CursorManager _cursorManager;
+	
+	private Line _floorLine;
+	
+	private Line _floorLine2;
+	
+	private Line _ricochetLine;
+	
+	private LineArray _floorArray = new LineArray();
+	
+	private bool _createEnemyBoss1;
+	
+	private double _enemyBoss1Counter;
+	
+	public DM_Game(DM_Main main)
+	{
+		_main = main;
+		_cursorManager = new CursorManager(main.stage);
+		_createEnemyBoss1 = false;
+		_enemyBoss1Counter = 0;
+		instance = this;
+	}
+
+	public override void Init(MetaGame metaGame)
+	{
+		base.Init(metaGame);
+		_cursorManager.defaultAnimId = DM_AnimationFactory.ID_CURSOR_CROSSHAIR;
+		_cursorManager.SwitchToDefault();
+	}
+	
+	public override void CreateInGame()
+	{
+		Debug.Log("CreateInGame Start");
+		_ingame = ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_INGAME_SCREEN, false, true) as IngameScreen;
+		Debug.Log("CreateInGame End");
+	}
+	
+	public override void CreateDelay5()
+	{
+		_createEnemyBoss1 = true;
+	}
+	
+	private TutoScreen _tutoScreen;
+	
+	public override void ShowTuto()
+	{
+		if (_tutoScreen == null)
+		{
+			_tutoScreen = ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_TUTO_SCREEN) as TutoScreen;
+		}
+	}
+	
+	public override void HideTuto()
+	{
+		if (_tutoScreen != null)
+		{
+			_tutoScreen.Close(true);
+			_tutoScreen = null;
+		}
+	}
+	
+	public override void Update()
+	{
+		if (_createEnemyBoss1)
+		{
+			_enemyBoss1Counter++;
+			if (_enemyBoss1Counter >= 150)
+			{
+				_enemyBoss1Counter = 0;
+				_createEnemyBoss1 = false;
+				((DM_EnemyManager)enemyManager).CreateThugs5();
+			}
+		}
+		_cursorManager.Update(this);
+		if (Input.GetKey(KeyCode.Escape))
+		{
+			DM_Main.OnBackAndroid();
+		}
+		if (paused)
+		{
+			return;
+		}
+		base.Update();
+		if (!isInit)
+		{
+			if (_afterDestroy != null)
+			{
+				_afterDestroy.DoCallback();
+				_afterDestroy = null;
+			}
+			return;
+		}
+		((DM_LevelEvent)levelEventManager.GetCurrentLevelEvent()).PlaceGradient();
+	}
+	
+	public override void CloseAllScreen()
+	{
+		for (int @in = 0; @in < ScreenManager.getinstance().numActive; @in++)
+		{
+			DialogScreen d = ScreenManager.getinstance().activeFactoryObjects[@in] as DialogScreen;
+			PauseScreen p = ScreenManager.getinstance().activeFactoryObjects[@in] as PauseScreen;
+			if (d != null)
+			{
+				d.Close(true);
+			}
+			if (p != null)
+			{
+				ScreenManager.getinstance().RemoveScreen(p);
+			}
+		}
+	}
+	
+	public override void AddCash(double n)
+	{
+		float cash = (((float)(Math.Floor((float)(ingame.nbComboPoint * 0.05f * n)) + n)));
+		float modifier = (((float)GameConstants.GetCashModifier(((Hero)GetPlayer1()).metaHero.metaPerso.metaInventory.equippedCargo.id)));
+		cash += cash * modifier;
+		cash = Mathf.Round(cash);
+		metaGameProgess.cash += (((int)(cash)));
+		HideTuto();
+	}
+	
+	public override void AddKill()
+	{
+		metaGameProgess.kills = metaGameProgess.kills + 1;
+		if (metaGameProgess.kills >= 100)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_14);
+		}
+		if (metaGameProgess.kills >= 500)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_15);
+		}
+		if (metaGameProgess.kills >= 1000)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_16);
+		}
+		if (metaGameProgess.kills >= 1500)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_17);
+		}
+		if (metaGameProgess.kills >= 2500)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_18);
+		}
+		HideTuto();
+	}
+	
+	public override int numComboRank
+	{
+		get
+		{
+			return metaGameProgess.metaStory.numComboRank;
+		}
+	}
+
+	public override int numHeadShotRank
+	{
+		get
+		{
+			return metaGameProgess.metaStory.numHeadShotRank;
+		}
+	}
+
+	public override void DestroyAndCall(Callback c)
+	{
+		_afterDestroy = c;
+		DestroyAfterUpdate();
+	}
+	
+	protected override void Destroy()
+	{
+		if (actionLayer != null)
+		{
+			actionLayer.RemoveLine(_floorLine);
+		}
+		if (actionLayer != null && _floorLine2 != null)
+		{
+			actionLayer.RemoveLine(_floorLine2);
+		}
+		base.Destroy();
+		_main.ClearAllCaches();
+	}
+	
+	protected override void LevelLoaded(Callback c)
+	{
+		Debug.Log("load level");
+		base.LevelLoaded(c);
+		_started = false;
+		_completed = false;
+		if (_floorLine == null)
+		{
+			_floorLine = PhysicManager.getinstance().CreateLine(-2000, 2000, GetPlayer1().py, GetPlayer1().py, false, false);
+			_floorArray.push(_floorLine);
+		}
+		_floorLine.y1 = _floorLine.y2 = GetPlayer1().py;
+		_floorLine.ReInit();
+		actionLayer.AddLine(_floorLine);
+		GC.Collect();
+		DM_Main.Record("Num Plays");
+		RefreshQuality();
+	}
+	
+	public override void PauseGame()
+	{
+		Debug.Log("PauseGame");
+		if (paused)
+		{
+			return;
+		}
+		ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_PAUSE_SCREEN);
+		HideTuto();
+	}
+	
+	private void onFocusOut(Event @event)
+	{
+		if (paused)
+		{
+		}
+	}
+	
+	public override void RefreshQuality()
+	{
+		if (!levelEditorMode)
+		{
+			Array layers = levelManager.GetAllLayers();
+		}
+	}
+	
+	public override void Add2ndFloor()
+	{
+		if (_floorLine2 != null)
+		{
+			return;
+		}
+		_floorLine2 = PhysicManager.getinstance().CreateLine(-2000, 2000, 100, 100, false, false);
+		_floorLine2.y1 = _floorLine2.y2 = 0;
+		_floorLine2.ReInit();
+		actionLayer.AddLine(_floorLine2);
+		_floorArray.push(_floorLine2);
+	}
+	
+	public override void remove2ndFloor()
+	{
+		if (_floorLine2 == null)
+		{
+			return;
+		}
+		_floorArray.RemoveObject(_floorLine2);
+		actionLayer.RemoveLine(_floorLine2);
+		_floorLine2 = null;
+	}
+
+	public override void AddRicochetFloor()
+	{
+		_ricochetLine = PhysicManager.getinstance().CreateLine(-2000, 2000, 100, 100, false, false);
+		_ricochetLine.y1 = _ricochetLine.y2 = 0;
+		_ricochetLine.ReInit();
+		actionLayer.AddLine(_ricochetLine);
+		UpdateAllActorColision();
+	}
+	
+	public override void RemoveRicochetFloor()
+	{
+		if (_ricochetLine == null)
+		{
+			return;
+		}
+		actionLayer.RemoveLine(_ricochetLine);
+		_ricochetLine = null;
+		UpdateAllActorColision();
+	}
+	
+	public override void StartLevel()
+	{
+		Debug.Log("StartLevel");
+		Debug.Log("remove house ads");
+		UnityEngine.Object.Destroy(GameObject.Find("housead"));
+		UnityEngine.Object.Destroy(GameObject.Find("shop"));
+		if (_started)
+		{
+			return;
+		}
+		_started = true;
+		ingame.Refresh();
+	}
+	
+	public override bool AllEnemyDead()
+	{
+		return (((enemyActive > 0) ? 0 : 1) != 0) ? true : false;
+	}
+	
+	public override void FinishLevel()
+	{
+		Debug.Log("finished level");
+		PlayerPrefs.SetInt("nsalewin", PlayerPrefs.GetInt("nsalewin") + 1);
+		if (PlayerPrefs.GetInt("nsalewin") > 4)
+		{
+			PlayerPrefs.SetInt("saletime", (((int)(GetUnixTime() + 600))));
+			PlayerPrefs.SetInt("nsalewin", 0);
+		}
+		if (PlayerPrefs.GetInt("adsremoved") != 1)
+		{
+			UnityEngine.Object.Instantiate(Resources.Load("realads"));
+		}
+		Debug.Log("FinishLevel");
+		if (_completed)
+		{
+			return;
+		}
+		_completed = true;
+		ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_MISSIONCOMPLETED_SCREEN);
+	}
+	
+	public override IEnumerator showrest()
+	{
+		Debug.Log("show rest");
+		yield return new WaitForSeconds((float)2);
+		Debug.Log("show rest 2");
+		if (!GameObject.Find("housead"))
+		{
+			UnityEngine.Object.Instantiate(Resources.Load("housead2"));
+			yield return new WaitForSeconds((float)1);
+			UnityEngine.Object.Instantiate(Resources.Load("shop"));
+		}
+	}
+	
+	public override double GetUnixTime()
+	{
+		DateTime start = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+		global::System.TimeSpan timeSpan = (DateTime.UtcNow - start);
+		double time = timeSpan.TotalSeconds;
+		return time;
+	}
+	
+	public override void GameOverLevel()
+	{
+		Debug.Log("GameOverLevel");
+		if (_completed)
+		{
+			return;
+		}
+		_completed = true;
+		((DM_EnemyManager)enemyManager).KillAll();
+		ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_MISSIONFAILED_SCREEN);
+		PlayerPrefs.SetInt("nsalelose", PlayerPrefs.GetInt("nsalelose") + 1);
+		if (PlayerPrefs.GetInt("nsalelose") > 2)
+		{
+			PlayerPrefs.SetInt("saletime", (((int)(GetUnixTime() + 600))));
+			PlayerPrefs.SetInt("nsalelose", 0);
+		}
+		if (PlayerPrefs.GetInt("adsremoved") == 0)
+		{
+			UnityEngine.Object.Instantiate(Resources.Load("realads"));
+		}
+	}
+	
+	public override void AbortLevel()
+	{
+		if (_completed)
+		{
+			return;
+		}
+		_completed = true;
+		((DM_EnemyManager)enemyManager).KillAll();
+		ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_MENUBOTTOM_SCREEN);
+		HideTuto();
+	}
+	
+	public override void ShowDialog(MetaDialog metaDialog, Callback callback)
+	{
+		_dialogScreen = ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_DIALOG_SCREEN) as DialogScreen;
+		_dialogScreen.SetDialog(metaDialog, callback);
+	}
+	
+	public override int enemyActive
+	{
+		get
+		{
+			return ((DM_EnemyManager)enemyManager).numEnemies;
+		}
+	}
+
+	public override int enemyAmmoActive
+	{
+		get
+		{
+			int c = 0;
+			c += ammoManager.GetNbActiveById(DM_AmmoFactory.ID_MISSILE_AMMO);
+			c += ammoManager.GetNbActiveById(DM_AmmoFactory.ID_COCKTAIL_AMMO);
+			return c;
+		}
+	}
+
+	public override bool isDialogActive
+	{
+		get
+		{
+			bool r = _dialogScreen != null;
+			if (r)
+			{
+				r = _dialogScreen.metaInfo != null;
+			}
+			return r;
+		}
+	}
+
+	public override MetaGameProgress metaGameProgess
+	{
+		get
+		{
+			return DM_GameProgress.getgameProgess().metaProgress;
+		}
+	}
+
+	public override DM_Main main
+	{
+		get
+		{
+			return _main;
+		}
+	}
+
+	public override bool started
+	{
+		get
+		{
+			return _started;
+		}
+	}
+
+	public override bool completed
+	{
+		get
+		{
+			return _completed;
+		}
+	}
+
+	public override IngameScreen ingame
+	{
+		get
+		{
+			return _ingame;
+		}
+	}
+
+	public override Line floorLine
+	{
+		get
+		{
+			return _floorLine;
+		}
+	}
+
+	public override LineArray floorArray
+	{
+		get
+		{
+			return _floorArray;
+		}
+	}
+
+	public override Line floorLine2
+	{
+		get
+		{
+			return _floorLine2;
+		}
+		set
+		{
+			_floorLine2 = value;
+		}
+	}
+
+	public override DM_MetaLevel DMMetaLevel
+	{
+		get
+		{
+			return metaLevel as DM_MetaLevel;
+		}
+	}
+}

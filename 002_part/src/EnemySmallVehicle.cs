@@ -1,0 +1,647 @@
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class EnemySmallVehicle : Enemy
+{
+    private EnemySmallVehicleView _enemyView;
+
+    private Sound2D _soundLoop;
+
+    private int _crashY;
+
+    private double _smokeWait;
+
+    private bool _tookOff;
+
+    private Point _tempPos;
+
+    private CircleCollision _circleShield;
+
+    private CircleCollision _circleWheel1;
+
+    private CircleCollision _circleWheel2;
+
+    private LineCollision _lineWheel;
+
+    private bool _fallOff;
+
+    private bool _flyingJump;
+
+    private bool _flyingJump2;
+
+    private class CallableAction : Boo.Lang.ICallable
+    {
+        private readonly System.Action _action;
+
+        public CallableAction(System.Action action)
+        {
+            _action = action;
+        }
+
+        public object Call(object[] args)
+        {
+            _action();
+            return null;
+        }
+    }
+
+    public EnemySmallVehicle()
+        : base()
+    {
+        _tempPos = new Point();
+    }
+
+    public override void Init(MetaObject metaObject, Game context)
+    {
+        base.Init(metaObject, context);
+        ((EnemyView)(_enemyView = CreateEnemyView())).SetMetaEnemy((MetaEnemy)metaSmallVehicle);
+        _enemyView.Refresh();
+        _enemyView.RefreshBlood();
+        ((Circle)circleCol).rayon = (float)40;
+        baseRayon = (double)((Circle)circleCol).rayon;
+        if (metaSmallVehicle.isFlying)
+        {
+            Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_FLYER_INIT);
+            _soundLoop = (Sound2D)null;
+        }
+        else
+            _soundLoop = Jukebox.getinstance().PlaySound2D(DM_SfxFactory.ID_SFX_MOTO_IDLE, (Actor)this, true);
+        Shield();
+        _smokeWait = 0;
+        _tookOff = false;
+        _fallOff = false;
+        _flyingJump = false;
+        _flyingJump2 = false;
+        _crashY = (int)(metaEnemy.y + 300);
+        mass = 0.7f + (float)Math.random() * -0.15f;
+        
+        if (!(this is EnemyBoss1))
+        {
+           
+            if (!metaSmallVehicle.isFlying)
+            {
+                _circleWheel1 = PhysicManager.getinstance().CreateCircleCollision(px, py, (float)30, (IHeurtableContainer)this);
+                _circleWheel2 = PhysicManager.getinstance().CreateCircleCollision(px, py, (float)30, (IHeurtableContainer)this);
+                _lineWheel = PhysicManager.getinstance().CreateLineCollision(px, px + 1, py, py, false, false, (IHeurtableContainer)this);
+                layer.AddTeamCollision((Circle)_circleWheel1, (float)metaMKActor.team);
+                layer.AddTeamCollision((Circle)_circleWheel2, (float)metaMKActor.team);
+                layer.AddLine((Line)_lineWheel);
+                if (!RuntimeServices.EqualityOperator(context.GetPlayer1(), (Game)null))
+                    context.GetPlayer1().UpdateMyCollision();
+            }
+            else
+            {
+                _circleShield = PhysicManager.getinstance().CreateCircleCollision(px, py, (float)50, (IHeurtableContainer)this);
+                layer.AddTeamCollision((Circle)_circleShield, (float)metaMKActor.team);
+                ((Circle)_circleShield).rayon = ((Circle)circleCol).rayon + 1;
+            }
+
+        }
+
+        if (!RuntimeServices.EqualityOperator(context.GetPlayer1(), (Game)null))
+            context.GetPlayer1().UpdateMyCollision();
+
+        if (metaSmallVehicle.upFloor)
+        {
+            jumpOffset = (double)(-200);
+            stageOffset = (double)(-200);
+            if (metaSmallVehicle.isFlying)
+                stageOffset = (double)0;
+            _crashY -= 200;
+        }
+    }
+
+    protected override void RemoveCol()
+    {
+        base.RemoveCol();
+        if (_circleWheel1 != (CircleCollision)null)
+        {
+            layer.RemoveTeamCollision((Circle)_circleWheel1, (float)metaMKActor.team);
+            layer.RemoveTeamCollision((Circle)_circleWheel2, (float)metaMKActor.team);
+            layer.RemoveLine((Line)_lineWheel);
+            PhysicManager.getinstance().DestroyPhysicObject((FactoryObject)_circleWheel1);
+            PhysicManager.getinstance().DestroyPhysicObject((FactoryObject)_circleWheel2);
+            PhysicManager.getinstance().DestroyPhysicObject((FactoryObject)_lineWheel);
+            _circleWheel1 = (_circleWheel2 = (CircleCollision)null);
+            _lineWheel = (LineCollision)null;
+        }
+        if (_circleShield != (CircleCollision)null)
+        {
+            layer.RemoveTeamCollision((Circle)_circleShield, (float)metaMKActor.team);
+            PhysicManager.getinstance().DestroyPhysicObject((FactoryObject)_circleShield);
+            _circleShield = (CircleCollision)null;
+        }
+    }
+
+    protected override int shadowId
+    {
+        get
+        {
+            return metaSmallVehicle.isFlying ? DM_AnimationFactory.ID_FX_FLY_SHADOW : DM_AnimationFactory.ID_FX_MOTO_SHADOW;
+        }
+    }
+
+    protected override EnemySmallVehicleView CreateEnemyView()
+    {
+        return new EnemySmallVehicleView(animationContainer);
+    }
+
+    public override void Destroy()
+    {
+        if (_soundLoop != (Sound2D)null)
+        {
+            Jukebox.getinstance().DestroySound(_soundLoop);
+            _soundLoop = (Sound2D)null;
+        }
+        ((EnemyView)_enemyView).Destroy();
+        base.Destroy();
+    }
+
+    public override void Update(Game context)
+    {
+        EnemySmallVehicle vehicle = this;
+        base.Update(context);
+        if (((DM_Actor)this).IsDead() && metaSmallVehicle.isFlying && !((EnemyView)_enemyView).isDying)
+        {
+            shadow.animationContainer.visible = true;
+            px = px - 2 * context.speedManager.GetSpeed();
+            py = py + 8 * context.speedManager.GetSpeed();
+            if (py > _crashY)
+            {
+                shadow.animationContainer.visible = false;
+                vehicle.Crash();
+            }
+            else
+                ((DM_Actor)this).FlashRedAndExplosion(5);
+        }
+
+        _enemyView.Update(context);
+
+        if (((DM_Actor)this).IsDead())
+            return;
+
+        if (_enemyView.isJumping)
+            shadow.animationContainer.visible = false;
+        else
+            shadow.animationContainer.visible = true;
+        if (circleCol != (CircleCollision)null)
+        {
+            circleCol.x = px;
+            circleCol.y = py - 100 * animationContainer.scaleY;
+        }
+        if (metaSmallVehicle.isFlying)
+        {
+            _smokeWait -= context.speedManager.GetSpeed();
+            if (!(_smokeWait >= 0))
+            {
+                (context.gameEffectManager as DM_GameEffectManager).CreateSmokeBike((Actor)this, (int)(px - 120 * animationContainer.scaleX), (int)(py - 30 * animationContainer.scaleY));
+                _smokeWait = (double)2;
+            }
+        }
+        if (_tookOff)
+        {
+            if (((DM_Actor)this).jumpOffset >= -250 && vy > 0 && _enemyView.isJumping)
+            {
+                Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_CAR_LAND);
+                Land();
+            }
+            animationContainer.rotation = vy;
+            ((DM_Actor)this).jumpOffset = Math.min((float)(((DM_Actor)this).jumpOffset + vy), (float)0);
+            vy = vy + grav;
+        }
+        else
+            animationContainer.rotation = (float)0;
+        if (_flyingJump)
+        {
+            if (((DM_Actor)this).jumpOffset >= -200)
+            {
+                py = py - 10;
+                ((DM_Actor)this).jumpOffset = ((DM_Actor)this).jumpOffset - 10;
+                Shield();
+                animationContainer.rotation = (float)-10;
+            }
+            else
+                _flyingJump = false;
+        }
+        if (_flyingJump2)
+        {
+            if (((DM_Actor)this).jumpOffset <= 0)
+            {
+                py = py + 2.5f;
+                ((DM_Actor)this).jumpOffset = ((DM_Actor)this).jumpOffset + 2.5f;
+                Shield();
+            }
+            else
+                _flyingJump2 = false;
+        }
+        if (_fallOff)
+        {
+            if (((DM_Actor)this).jumpOffset >= -50 && vy > 0 && _enemyView.isJumping)
+            {
+                Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_CAR_LAND);
+                Land2();
+            }
+            animationContainer.rotation = vy;
+            ((DM_Actor)this).jumpOffset = Math.min((float)(((DM_Actor)this).jumpOffset + vy), (float)0);
+            vy = vy + grav;
+        }
+        if (_enemyView.head != (DisplayObject)null)
+        {
+            Utils.FindPointOptimized(_tempPos, context, layer, _enemyView.head);
+            ((Circle)circleHead).x = _tempPos.x + 10;
+            ((Circle)circleHead).y = _tempPos.y - 10;
+        }
+        if (shadow != (Actor)null)
+        {
+            shadow.animationContainer.scaleX = shadow.animationContainer.scaleX * animationContainer.scaleX;
+            shadow.animationContainer.scaleY = shadow.animationContainer.scaleY * animationContainer.scaleY;
+        }
+        if (_circleWheel1 != (CircleCollision)null)
+        {
+            if (leftWheel != (MovieClip)null && rightWheel != (MovieClip)null)
+            {
+                Utils.FindPointOptimized(_tempPos, context, layer, leftWheel);
+                _circleWheel1.x = _tempPos.x;
+                _circleWheel1.y = _tempPos.y;
+                Utils.FindPointOptimized(_tempPos, context, layer, rightWheel);
+                _circleWheel2.x = _tempPos.x;
+                _circleWheel2.y = _tempPos.y;
+                _lineWheel.x1 = _circleWheel2.x;
+                _lineWheel.y1 = _circleWheel2.y;
+                _lineWheel.x2 = _circleWheel1.x;
+                _lineWheel.y2 = _circleWheel1.y;
+                _lineWheel.ReInit();
+                circleCol.x = _lineWheel.GetCenterPoint().x;
+                circleCol.y = _lineWheel.GetCenterPoint().y;
+                circleCol.x = circleCol.x + (circleHead.x - circleCol.x) * 0.5f;
+                circleCol.y = circleCol.y + (circleHead.y - circleCol.y) * 0.5f;
+            }
+            else
+            {
+                _circleWheel1.x = (_circleWheel1.y = (_circleWheel2.x = (_circleWheel2.y = (int)-1000)));
+                _lineWheel.x1 = (float)-1000;
+                _lineWheel.y1 = (float)-1000;
+                _lineWheel.x2 = (float)-2000;
+                _lineWheel.y2 = (float)-1000;
+                _lineWheel.ReInit();
+            }
+        }
+        if (_circleShield != (CircleCollision)null)
+        {
+            if (_enemyView.isShielding)
+            {
+                _circleShield.x = circleCol.x;
+                _circleShield.y = circleCol.y;
+            }
+            else
+                _circleShield.x = (float)-1000;
+        }
+    }
+
+    private void Crash()
+    {
+        shadow.animationContainer.visible = false;
+        ((EnemyView)_enemyView).SetDie(new Callback(new CallableAction(afterDie), this, (Array)null));
+        if (!((DM_Actor)this).abort)
+            Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_MOTO_DEAD);
+    }
+
+    public override void Move()
+    {
+        base.Move();
+        if (((DM_Actor)this).IsDead())
+            return;
+        px = px + ((DM_Actor)this).handleMove.x;
+        py = py + ((DM_Actor)this).handleMove.y;
+    }
+
+    protected override void Shoot(bool auto)
+    {
+        base.Shoot(auto);
+        if (((DM_Actor)this).IsDead() || _enemyView.isShooting)
+            return;
+        _enemyView.Shoot(new Callback(new CallableAction(ShootAmmoFromMc), this, (Array)null));
+    }
+
+    protected override void Shield()
+    {
+        base.Shield();
+        _enemyView.Shield(30, (Callback)null, metaSmallVehicle.isFlying);
+    }
+
+    public override bool canShoot
+    {
+        get
+        {
+            bool busy = _enemyView.isShielding;
+            if (!busy)
+            {
+                busy = ((EnemyView)_enemyView).isShooting;
+            }
+            if (!busy)
+            {
+                busy = ((EnemyView)_enemyView).isJumping;
+            }
+            return !busy;
+        }
+    }
+
+    public override void Die()
+    {
+        EnemySmallVehicle vehicle = this;
+        base.Die();
+        if (!metaSmallVehicle.isFlying)
+            vehicle.Crash();
+        else
+        {
+            ((DM_Actor)this).FlashRedAndExplosion(0);
+            ((EnemyView)_enemyView).SetHit();
+        }
+    }
+
+    protected override void Hit(Ammo ammo, float mul)
+    {
+        EnemySmallVehicle vehicle = this;
+        base.Hit(ammo, mul);
+        if (!canBeHit)
+            return;
+        if (mul > 1)
+            DamageHead();
+        else
+            vehicle.DamageBody((double)ammo.dmg * (double)mul);
+        if (this is EnemyBoss1)
+            return;
+        if (_enemyView.isShielding || _enemyView.isJumping)
+            FadeTintFromTo(context, 100, 0, 0, (float)1, 0, 0, 0, (float)1, 0.1f);
+        else
+            ((EnemyView)_enemyView).SetHit();
+        float roll = (float)Math.random() * 2;
+        if (roll < 1)
+            (context.gameEffectManager as DM_GameEffectManager).CreateBloodSplash(DM_AnimationFactory.ID_FX_BLOODSPLASH01, (int)(px + 50), (int)(py - 150));
+        else
+            (context.gameEffectManager as DM_GameEffectManager).CreateBloodSplash(DM_AnimationFactory.ID_FX_BLOODSPLASH02, (int)(px + 50), (int)(py - 150));
+        Jukebox.getinstance().PlaySound(DM_SfxFactory.getrandomEnnemyHit());
+    }
+
+    public override void DamageHead()
+    {
+        if (((DM_Actor)this).hp >= ((DM_Actor)this).maxHp / 3 * 2)
+            metaSmallVehicle.facebloodFrameVisual = 1;
+        else
+            if (((DM_Actor)this).hp >= ((DM_Actor)this).maxHp / 3)
+                metaSmallVehicle.facebloodFrameVisual = 2;
+            else
+                metaSmallVehicle.facebloodFrameVisual = 3;
+        enemyView.RefreshBlood();
+    }
+
+    private void DamageBody(double dmg)
+    {
+        float ratio = (float)(dmg / ((DM_Actor)this).maxHp);
+        float remaining = (float)Math.ceil(ratio * (float)metaSmallVehicle.numPart * (float)2);
+        Array parts = metaSmallVehicle.parts;
+        for (; remaining > 0; )
+        {
+            AnimationPart2 part = Utils.PickRandomIn(parts) as AnimationPart2;
+            int lowest = (int)Math.min((float)(parts[0] as AnimationPart2).visualFrame, (float)(parts[1] as AnimationPart2).visualFrame);
+            lowest = (int)Math.min((float)lowest, (float)(parts[2] as AnimationPart2).visualFrame);
+            lowest = (int)Math.min((float)lowest, (float)(parts[3] as AnimationPart2).visualFrame);
+            lowest = (int)Math.min((float)lowest, (float)(parts[4] as AnimationPart2).visualFrame);
+            if (lowest <= 2)
+            {
+                if (part.visualFrame == lowest)
+                {
+                    part.visualFrame = part.visualFrame + 1;
+                    remaining = (int)(remaining - 1);
+                }
+            }
+            else
+                remaining = (int)(remaining - 1);
+        }
+        enemyView.RefreshBlood();
+    }
+
+    public override void OnOwnerHit(IHeurtable victimCol, IHeurtable attackerCol, Collision2D_Flash oCol)
+    {
+        if (attackerCol.getowner() is DM_Jump)
+            return;
+        base.OnOwnerHit(victimCol, attackerCol, oCol);
+        if (attackerCol is DM_Ammo)
+            if (RuntimeServices.EqualityOperator(victimCol, _circleWheel1) || RuntimeServices.EqualityOperator(victimCol, _circleWheel2) || RuntimeServices.EqualityOperator(victimCol, _lineWheel) || RuntimeServices.EqualityOperator(victimCol, _circleShield))
+                CreateRicochet(attackerCol as Ammo);
+    }
+
+    public override void DmgBike(double dmg)
+    {
+        ((MetaSmallVehicleEnemy)metaInfo).bikehp = (int)(((MetaSmallVehicleEnemy)metaInfo).bikehp - dmg);
+        float percent = (float)((MetaSmallVehicleEnemy)metaInfo).bikehp / (float)((MetaSmallVehicleEnemy)metaInfo).bikeMaxhp * (float)100;
+        if (percent <= 33)
+            ((MetaSmallVehicleEnemy)metaSmallVehicle).bikeFrameVisual = 3;
+        else
+            if (percent <= 66)
+                ((MetaSmallVehicleEnemy)metaSmallVehicle).bikeFrameVisual = 2;
+            else
+                if (percent <= 100)
+                    ((MetaSmallVehicleEnemy)metaSmallVehicle).bikeFrameVisual = 1;
+        if (((MetaSmallVehicleEnemy)metaInfo).bikehp <= 0)
+            Die();
+        ((EnemySmallVehicleView)enemyView).RefreshBlood();
+    }
+
+    public override void CreateRicochet(Ammo ammo)
+    {
+        float hitX = ammo.px;
+        float hitY = ammo.py;
+        context.gameEffectManager.CreateStaticFx(DM_AnimationFactory.getrandomHit(), GameEffectContainerId.ABOVE, (int)hitX, (int)hitY, layer.metaLayer);
+        Jukebox.getinstance().PlaySound(DM_SfxFactory.getrandomRicochet());
+        if (this is EnemyBoss1)
+            return;
+        DmgBike((double)ammo.dmg);
+    }
+
+    public override void Jump()
+    {
+        if (!canJump)
+            return;
+        _enemyView.Jump(new Callback(new CallableAction(JumpTakeOff), this, (Array)null));
+    }
+
+    public override void FlyJump()
+    {
+        _crashY -= 200;
+        _flyingJump = true;
+    }
+
+    public override void Jump2()
+    {
+        if (!canJump)
+            return;
+        if (metaSmallVehicle.isFlying)
+        {
+            _crashY += 200;
+            _flyingJump2 = true;
+        }
+        else
+            _enemyView.Jump2(new Callback(new CallableAction(JumpTakeOff2), this, (Array)null));
+        stageOffset = (double)0;
+    }
+
+    public override void JumpTakeOff()
+    {
+        vy = (float)-22;
+        jumpOffset = (double)-1;
+        _tookOff = true;
+    }
+
+    public override void JumpTakeOff2()
+    {
+        vy = (float)-10;
+        jumpOffset = (double)-201;
+        _fallOff = true;
+    }
+
+    public override void Land()
+    {
+        _enemyView.Land(new Callback(new CallableAction(onLand), this, (Array)null));
+    }
+
+    public override void Land2()
+    {
+        _enemyView.Land2(new Callback(new CallableAction(onLand2), this, (Array)null));
+    }
+
+    private void onLand()
+    {
+        jumpOffset = (double)-200;
+        stageOffset = (double)-200;
+        _tookOff = false;
+        Actor fx = (Actor)((context.gameEffectManager) as DM_GameEffectManager).CreateMovingFX(DM_AnimationFactory.ID_FX_MOTO_LAND, (int)px, (int)yFloor);
+        ((DisplayObject)animationContainer).parent.addChild((DisplayObject)fx.animationContainer);
+    }
+
+    private void onLand2()
+    {
+        jumpOffset = (double)0;
+        _fallOff = false;
+        Actor fx = (Actor)((context.gameEffectManager) as DM_GameEffectManager).CreateMovingFX(DM_AnimationFactory.ID_FX_MOTO_LAND, (int)px, (int)yFloor);
+        ((DisplayObject)animationContainer).parent.addChild((DisplayObject)fx.animationContainer);
+    }
+
+    protected override void afterDie()
+    {
+        ((ActorManager)context.enemyManager).DestroyActor((Actor)this);
+    }
+
+    public override bool canJump
+    {
+        get
+        {
+            bool able = !((DM_Actor)this).IsDead();
+            if (able)
+            {
+                able = !_enemyView.isJumping;
+            }
+            return able;
+        }
+    }
+
+    public override float yFloor
+    {
+        get
+        {
+            return metaSmallVehicle.isFlying ? (float)_crashY : (float)(py - jumpOffset);
+        }
+    }
+
+    public override bool simulateZ
+    {
+        get
+        {
+            return true;
+        }
+    }
+
+    public override bool canBeHit
+    {
+        get
+        {
+            return base.canBeHit;
+        }
+    }
+
+    public override MovieClip canonMc
+    {
+        get
+        {
+            return _enemyView.canonMc;
+        }
+    }
+
+    public override MetaSmallVehicleEnemy metaSmallVehicle
+    {
+        get
+        {
+            return metaInfo as MetaSmallVehicleEnemy;
+        }
+    }
+
+    public override EnemySmallVehicleView enemyView
+    {
+        get
+        {
+            return _enemyView;
+        }
+    }
+
+    public override MovieClip leftWheel
+    {
+        get
+        {
+            MovieClip wheel;
+            if (RuntimeServices.EqualityOperator(((DM_Actor)this).motoWheels, (AnimationAssetArray)null) || ((DM_Actor)this).motoWheels.length < 2)
+                wheel = (MovieClip)null;
+            else
+                wheel = (((DM_Actor)this).motoWheels.vectorArray[0] as MovieClip).x < (((DM_Actor)this).motoWheels.vectorArray[1] as MovieClip).x ? ((DM_Actor)this).motoWheels.vectorArray[0] as MovieClip : ((DM_Actor)this).motoWheels.vectorArray[1] as MovieClip;
+            return wheel;
+        }
+    }
+
+    public override MovieClip rightWheel
+    {
+        get
+        {
+            MovieClip wheel;
+            if (RuntimeServices.EqualityOperator(((DM_Actor)this).motoWheels, (AnimationAssetArray)null) || ((DM_Actor)this).motoWheels.length < 2)
+                wheel = (MovieClip)null;
+            else
+                wheel = (((DM_Actor)this).motoWheels.vectorArray[0] as MovieClip).x > (((DM_Actor)this).motoWheels.vectorArray[1] as MovieClip).x ? ((DM_Actor)this).motoWheels.vectorArray[0] as MovieClip : ((DM_Actor)this).motoWheels.vectorArray[1] as MovieClip;
+            return wheel;
+        }
+    }
+
+    public override bool flyingJump
+    {
+        get
+        {
+            return _flyingJump;
+        }
+        set
+        {
+            _flyingJump = value;
+        }
+    }
+
+    public override bool flyingJump2
+    {
+        get
+        {
+            return _flyingJump2;
+        }
+        set
+        {
+            _flyingJump2 = value;
+        }
+    }
+}

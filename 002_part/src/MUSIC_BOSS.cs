@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class MUSIC_BOSS : Sound
+{
+	private static UnityEngine.AudioClip _audioClip;
+
+	protected override UnityEngine.AudioClip GetClip()
+	{
+		if (_audioClip == null)
+		{
+			_audioClip = Resources.Load("Sfx/MUSIC_BOSS") as UnityEngine.AudioClip;
+		}
+		return _audioClip;
+	}
+}

@@ -1,0 +1,110 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class MetaEnemy : MetaMKActor
+{
+    public MetaEnemy()
+    {
+        _yOffset = 0;
+    }
+
+    public override void Init(MetaObject metaObject, Game context)
+    {
+        base.Init(metaObject, context);
+    }
+
+    public override int idleAnimId
+    {
+        get
+        {
+            return _idleAnimId;
+        }
+        set
+        {
+            _idleAnimId = value;
+        }
+    }
+
+    public override int hitAnimId
+    {
+        get
+        {
+            return _hitAnimId;
+        }
+        set
+        {
+            _hitAnimId = value;
+        }
+    }
+
+    public override int dieAnimId
+    {
+        get
+        {
+            return _dieAnimId;
+        }
+        set
+        {
+            _dieAnimId = value;
+        }
+    }
+
+    public override MetaMKWeapon metaWeapon
+    {
+        get
+        {
+            return _metaWeapon;
+        }
+        set
+        {
+            _metaWeapon = value;
+        }
+    }
+
+    public override int frameWeaponVisual
+    {
+        get
+        {
+            return Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)(metaWeapon), (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)(metaWeapon.metaEquipWeapon), (object)(null)) ? 1 : metaWeapon.metaEquipWeapon.is2HandsGun ? 3 : metaWeapon.metaEquipWeapon.is1HandGun ? 2 : 1;
+        }
+    }
+
+    public override int yOffset
+    {
+        get
+        {
+            return _yOffset;
+        }
+        set
+        {
+            _yOffset = value;
+        }
+    }
+
+    public override double cashReward
+    {
+        get
+        {
+            return _cashReward;
+        }
+        set
+        {
+            _cashReward = value;
+        }
+    }
+
+    private int _idleAnimId;
+
+    private int _hitAnimId;
+
+    private int _dieAnimId;
+
+    private MetaMKWeapon _metaWeapon;
+
+    private int _yOffset;
+
+    private double _cashReward;
+}

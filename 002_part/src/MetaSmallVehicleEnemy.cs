@@ -1,0 +1,242 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class MetaSmallVehicleEnemy : MetaEnemy
+{
+    public MetaSmallVehicleEnemy()
+    {
+        _parts = new UnityScript.Lang.Array();
+    }
+
+    public override void Init(MetaObject metaObject, Game context)
+    {
+        base.Init(metaObject, context);
+    }
+
+    public override int shieldInAnimId
+    {
+        get
+        {
+            return _shieldInAnimId;
+        }
+        set
+        {
+            _shieldInAnimId = value;
+        }
+    }
+
+    public override int shieldIdleAnimId
+    {
+        get
+        {
+            return _shieldIdleAnimId;
+        }
+        set
+        {
+            _shieldIdleAnimId = value;
+        }
+    }
+
+    public override int shieldOutAnimId
+    {
+        get
+        {
+            return _shieldOutAnimId;
+        }
+        set
+        {
+            _shieldOutAnimId = value;
+        }
+    }
+
+    public override int shootCarabin
+    {
+        get
+        {
+            return _shootCarabin;
+        }
+        set
+        {
+            _shootCarabin = value;
+        }
+    }
+
+    public override int shootUzi
+    {
+        get
+        {
+            return _shootUzi;
+        }
+        set
+        {
+            _shootUzi = value;
+        }
+    }
+
+    public override int shootCocktail
+    {
+        get
+        {
+            return _shootCocktail;
+        }
+        set
+        {
+            _shootCocktail = value;
+        }
+    }
+
+    public override int animAsset
+    {
+        get
+        {
+            return _animAsset;
+        }
+        set
+        {
+            _animAsset = value;
+        }
+    }
+
+    public override bool isFlying
+    {
+        get
+        {
+            return _isFlying;
+        }
+        set
+        {
+            _isFlying = value;
+        }
+    }
+
+    public override int bikehp
+    {
+        get
+        {
+            return _bikehp;
+        }
+        set
+        {
+            _bikehp = value;
+        }
+    }
+
+    public override int bikeMaxhp
+    {
+        get
+        {
+            return _bikeMaxhp;
+        }
+        set
+        {
+            _bikeMaxhp = value;
+        }
+    }
+
+    public override UnityScript.Lang.Array parts
+    {
+        get
+        {
+            return _parts;
+        }
+        set
+        {
+            _parts = value;
+        }
+    }
+
+    public override int numPart
+    {
+        get
+        {
+            return _numPart;
+        }
+        set
+        {
+            _numPart = value;
+        }
+    }
+
+    public override int bikeFrameVisual
+    {
+        get
+        {
+            return _bikeFrameVisual;
+        }
+        set
+        {
+            _bikeFrameVisual = value;
+        }
+    }
+
+    public override int facebloodFrameVisual
+    {
+        get
+        {
+            return _facebloodFrameVisual;
+        }
+        set
+        {
+            _facebloodFrameVisual = value;
+        }
+    }
+
+    public override bool upFloor
+    {
+        get
+        {
+            return _upFloor;
+        }
+        set
+        {
+            _upFloor = value;
+        }
+    }
+
+    public override double targetHp
+    {
+        get
+        {
+            return _targetHp;
+        }
+        set
+        {
+            _targetHp = value;
+        }
+    }
+
+    private int _shieldInAnimId;
+
+    private int _shieldIdleAnimId;
+
+    private int _shieldOutAnimId;
+
+    private int _shootCarabin;
+
+    private int _shootUzi;
+
+    private int _shootCocktail;
+
+    private bool _isFlying;
+
+    private int _animAsset;
+
+    private UnityScript.Lang.Array _parts;
+
+    private int _numPart;
+
+    private int _bikeFrameVisual;
+
+    private int _facebloodFrameVisual;
+
+    private int _bikehp;
+
+    private int _bikeMaxhp;
+
+    private bool _upFloor;
+
+    private double _targetHp;
+}
