@@ -1,0 +1,47 @@
+using System;
+using System.Collections;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+// The engine's closure: a function, the object it belongs to and the arguments it is called with.
+public class Callback {
+	private ICallable _callable;
+	private Delegate _function;
+	private object _thisObj;
+	private UnityScript.Lang.Array _args;
+
+	public Callback(ICallable callable, object thisObj, UnityScript.Lang.Array args) {
+		_callable = callable;
+		_thisObj = thisObj;
+		_args = args;
+	}
+
+	public Callback(Delegate function, object thisObj, UnityScript.Lang.Array args) {
+		_function = function;
+		_thisObj = thisObj;
+		_args = args;
+	}
+
+	// A method that is called with the callback given as the first argument.
+	public Callback(Action<Callback> function, object thisObj, UnityScript.Lang.Array args) : this((Delegate)function, thisObj, args) {
+	}
+
+	public virtual void DoCallback() {
+		object[] args = new object[_args == null ? 0 : _args.length];
+		for (int i = 0; i < args.Length; i++) args[i] = _args[i];
+		Call(args);
+	}
+
+	private void Call(object[] args) {
+		if (_callable != null) {
+			_callable.Call(args);
+			return;
+		}
+		object[] parameters = new object[_function.Method.GetParameters().Length];
+		System.Array.Copy(args, parameters, System.Math.Min(args.Length, parameters.Length));
+		object result = _function.DynamicInvoke(parameters);
+		// A UnityScript function that yields runs as a coroutine of its owner.
+		if (result is IEnumerator && _thisObj is MonoBehaviour) ((MonoBehaviour)_thisObj).StartCoroutine((IEnumerator)result);
+	}
+}

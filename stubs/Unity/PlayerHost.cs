@@ -1,0 +1,160 @@
+// Stand-in for Unity's runtime: the scene's GameObjects, the frame loop at 30 frames a second of game time,
+// Unity's messages in Unity's order, coroutines and level loading. The player (stubs/Player) drives it.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Text;
+
+namespace UnityEngine {
+	public static class PlayerHost {
+		public const float FRAME_TIME = 1f / 30f;
+		private static readonly List<GameObject> _objects = new List<GameObject>();
+		private static readonly List<Coroutine> _coroutines = new List<Coroutine>();
+		internal static int levelToLoad = -1;
+		public static int frameCount;
+		public static float time;
+		// Builds scene n in code; false when the player does not know that scene.
+		public static Func<int, bool> sceneBuilder;
+
+		internal static void Register(GameObject go) {
+			_objects.Add(go);
+		}
+
+		// Clears everything, as a new run of the player does.
+		public static void Reset() {
+			foreach (GameObject go in _objects.ToArray()) DestroyNow(go);
+			_coroutines.Clear();
+			Input.keys.Clear();
+			Input.mouseDown = false;
+			levelToLoad = -1;
+			frameCount = 0;
+			time = 0;
+		}
+
+		public static void MoveMouse(float x, float y) {
+			Input.mousePosition = new Vector3(x, y, 0);
+		}
+
+		public static void SetMouseButton(bool down) {
+			Input.mouseDown = down;
+		}
+
+		public static void SetKey(KeyCode key, bool down) {
+			if (down) Input.keys.Add(key);
+			else Input.keys.Remove(key);
+		}
+
+		public static void LoadLevel(int index) {
+			Debug.Log("Application.LoadLevel " + index);
+			foreach (GameObject go in _objects.ToArray()) {
+				if (!go.keepOnLoad) DestroyNow(go);
+			}
+			if (sceneBuilder == null || !sceneBuilder(index)) Debug.Log("Scene " + index + " is not known to the player");
+		}
+
+		internal static void DestroyNow(GameObject go) {
+			go.destroyed = true;
+			foreach (Component c in go.components) c.destroyed = true;
+			_objects.Remove(go);
+			_coroutines.RemoveAll(co => co.owner.gameObject == go);
+		}
+
+		internal static void Awake(Component c) {
+			Send(c, "Awake");
+		}
+
+		public static void Frame() {
+			foreach (MonoBehaviour b in Behaviours()) {
+				if (b.started || !b.enabled || b.destroyed) continue;
+				b.started = true;
+				object result = Send(b, "Start");
+				if (result is IEnumerator) StartCoroutine(b, (IEnumerator)result);
+			}
+			foreach (MonoBehaviour b in Behaviours()) {
+				if (b.started && b.enabled && !b.destroyed) Send(b, "Update");
+			}
+			foreach (Coroutine co in _coroutines.ToArray()) {
+				if (!co.done && Ready(co)) Step(co);
+			}
+			_coroutines.RemoveAll(co => co.done);
+			if (levelToLoad >= 0) {
+				int level = levelToLoad;
+				levelToLoad = -1;
+				LoadLevel(level);
+			}
+			frameCount++;
+			time = frameCount * FRAME_TIME;
+		}
+
+		public static void Frames(int n) {
+			for (int i = 0; i < n; i++) Frame();
+		}
+
+		public static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine) {
+			Coroutine co = new Coroutine { owner = owner, routine = routine };
+			_coroutines.Add(co);
+			Step(co);
+			return co;
+		}
+
+		private static bool Ready(Coroutine co) {
+			if (co.waitingFor is WaitForSeconds) {
+				return time >= ((WaitForSeconds)co.waitingFor).until;
+			}
+			if (co.waitingFor is Coroutine) return ((Coroutine)co.waitingFor).done;
+			return true;
+		}
+
+		private static void Step(Coroutine co) {
+			try {
+				if (co.routine.MoveNext()) {
+					co.waitingFor = co.routine.Current;
+					if (co.waitingFor is WaitForSeconds) ((WaitForSeconds)co.waitingFor).until = time + ((WaitForSeconds)co.waitingFor).seconds;
+					return;
+				}
+			} catch (Exception e) {
+				LogException(e);
+			}
+			co.done = true;
+		}
+
+		private static List<MonoBehaviour> Behaviours() {
+			List<MonoBehaviour> list = new List<MonoBehaviour>();
+			foreach (GameObject go in _objects.ToArray()) {
+				foreach (Component c in go.components) {
+					if (c is MonoBehaviour) list.Add((MonoBehaviour)c);
+				}
+			}
+			return list;
+		}
+
+		// Calls a message (Awake, Start, Update...) if the component has it; an exception is logged and the run goes on.
+		public static object Send(Component c, string message) {
+			MethodInfo m = c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+			if (m == null) return null;
+			try {
+				return m.Invoke(c, null);
+			} catch (TargetInvocationException e) {
+				LogException(e.InnerException);
+				return null;
+			}
+		}
+
+		private static void LogException(Exception e) {
+			Debug.Log(e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace);
+		}
+
+		// What Unity would draw now, a line an object.
+		public static string Dump() {
+			StringBuilder sb = new StringBuilder();
+			foreach (GameObject go in _objects) {
+				foreach (Component c in go.components) {
+					string line = c.Describe();
+					if (line != null) sb.AppendLine(line);
+				}
+			}
+			return sb.ToString();
+		}
+	}
+}
