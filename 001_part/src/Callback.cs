@@ -28,8 +28,15 @@ public class Callback {
 	}
 
 	public virtual void DoCallback() {
-		object[] args = new object[_args == null ? 0 : _args.length];
-		for (int i = 0; i < args.Length; i++) args[i] = _args[i];
+		DoCallbackWithParams(null);
+	}
+
+	// Calls the function with the given params followed by the callback's own args.
+	public virtual void DoCallbackWithParams(UnityScript.Lang.Array parameters) {
+		int n = parameters == null ? 0 : parameters.length;
+		object[] args = new object[n + (_args == null ? 0 : _args.length)];
+		for (int i = 0; i < n; i++) args[i] = parameters[i];
+		for (int i = n; i < args.Length; i++) args[i] = _args[i - n];
 		Call(args);
 	}
 

@@ -25,19 +25,19 @@ public class DM_GameEffectFactory : GameEffectFactory {
 public class DM_GameEffectManager : GameEffectManager {
     public DM_GameEffectManager (Game context, GameEffectFactory gameEffectFactory) : base(context, gameEffectFactory) {
     }
-    public override void CreateBigExplosion (int px, int py) {
+    public virtual void CreateBigExplosion (int px, int py) {
         DM_GameEffectManager manager = this;
         {
             for (int i = 0; i < 10; i++) manager.CreateExplosionBranch(px, py, (int)(Math.random() * 10 - 5));
         }
     }
-    public override void CreateSmallExplosion (int px, int py) {
+    public virtual void CreateSmallExplosion (int px, int py) {
         DM_GameEffectManager manager = this;
         {
             for (int i = 0; i < 5; i++) manager.CreateExplosionBranch(px, py, (int)(Math.random() * 6 - 3));
         }
     }
-    public override Shell CreateShell (int idAnim, int x, int y) {
+    public virtual Shell CreateShell (int idAnim, int x, int y) {
         MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_SHELL, idAnim, GameEffectContainerId.BELOW, x, y, (0 - 1), false, ((FactoryObjectManager)(this)).context.actionLayer.metaLayer);
         return (object)(CreateGameEffect(meta)) as Shell;
     }
@@ -48,22 +48,22 @@ public class DM_GameEffectManager : GameEffectManager {
         meta.vy = ((float)EquationVecto.MySin(angle) * force);
         return (object)(CreateGameEffect(meta)) as ExplosionBranch;
     }
-    public override SmokeBike CreateMovingFX (int idAnim, int x, int y) {
+    public virtual SmokeBike CreateMovingFX (int idAnim, int x, int y) {
         MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_SMOKE_BIKE, idAnim, GameEffectContainerId.BELOW, x, y, (0 - 1), false, ((FactoryObjectManager)(this)).context.actionLayer.metaLayer);
         meta.vx = (0 - 30);
         return (object)(CreateGameEffect(meta)) as SmokeBike;
     }
-    public override Decor CreateDecor (int idAnim, int x, int y) {
+    public virtual Decor CreateDecor (int idAnim, int x, int y) {
         MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_DECOR, idAnim, GameEffectContainerId.BELOW, x, y, (0 - 1), false, ((FactoryObjectManager)(this)).context.actionLayer.metaLayer);
         Actor effect = CreateGameEffect(meta);
         return (object)(effect) as Decor;
     }
-    public override BloodSplash CreateBloodSplash (int idAnim, int x, int y) {
+    public virtual BloodSplash CreateBloodSplash (int idAnim, int x, int y) {
         MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_BLOODSPLASH, idAnim, GameEffectContainerId.BELOW, x, y, (0 - 1), false, ((FactoryObjectManager)(this)).context.actionLayer.metaLayer);
         Actor effect = CreateGameEffect(meta);
         return (object)(effect) as BloodSplash;
     }
-    public override SmokeBike CreateSmokeBike (Actor actor, int x, int y) {
+    public virtual SmokeBike CreateSmokeBike (Actor actor, int x, int y) {
         DisplayObjectContainer parent = ((DisplayObject)(actor.animationContainer)).parent;
         MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_SMOKE_BIKE, DM_AnimationFactory.ID_FX_SMOKE_BIKE, GameEffectContainerId.ABOVE, x, y, (0 - 1), false, ((FactoryObjectManager)(this)).context.actionLayer.metaLayer);
         meta.loop = true;

@@ -80,21 +80,21 @@ public class DM_Game : Game  {
 		_cursorManager.SwitchToDefault();
 	}
 	
-	public override void CreateInGame()
+	public virtual void CreateInGame()
 	{
 		Debug.Log("CreateInGame Start");
 		_ingame = ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_INGAME_SCREEN, false, true) as IngameScreen;
 		Debug.Log("CreateInGame End");
 	}
 	
-	public override void CreateDelay5()
+	public virtual void CreateDelay5()
 	{
 		_createEnemyBoss1 = true;
 	}
 	
 	private TutoScreen _tutoScreen;
 	
-	public override void ShowTuto()
+	public virtual void ShowTuto()
 	{
 		if (_tutoScreen == null)
 		{
@@ -102,7 +102,7 @@ public class DM_Game : Game  {
 		}
 	}
 	
-	public override void HideTuto()
+	public virtual void HideTuto()
 	{
 		if (_tutoScreen != null)
 		{
@@ -145,7 +145,7 @@ public class DM_Game : Game  {
 		((DM_LevelEvent)levelEventManager.GetCurrentLevelEvent()).PlaceGradient();
 	}
 	
-	public override void CloseAllScreen()
+	public virtual void CloseAllScreen()
 	{
 		for (int @in = 0; @in < ScreenManager.getinstance().numActive; @in++)
 		{
@@ -162,9 +162,9 @@ public class DM_Game : Game  {
 		}
 	}
 	
-	public override void AddCash(double n)
+	public virtual void AddCash(double n)
 	{
-		float cash = (((float)(Math.Floor((float)(ingame.nbComboPoint * 0.05f * n)) + n)));
+		float cash = (((float)(System.Math.Floor((float)(ingame.nbComboPoint * 0.05f * n)) + n)));
 		float modifier = (((float)GameConstants.GetCashModifier(((Hero)GetPlayer1()).metaHero.metaPerso.metaInventory.equippedCargo.id)));
 		cash += cash * modifier;
 		cash = Mathf.Round(cash);
@@ -172,7 +172,7 @@ public class DM_Game : Game  {
 		HideTuto();
 	}
 	
-	public override void AddKill()
+	public virtual void AddKill()
 	{
 		metaGameProgess.kills = metaGameProgess.kills + 1;
 		if (metaGameProgess.kills >= 100)
@@ -198,7 +198,7 @@ public class DM_Game : Game  {
 		HideTuto();
 	}
 	
-	public override int numComboRank
+	public virtual int numComboRank
 	{
 		get
 		{
@@ -206,7 +206,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override int numHeadShotRank
+	public virtual int numHeadShotRank
 	{
 		get
 		{
@@ -214,7 +214,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override void DestroyAndCall(Callback c)
+	public virtual void DestroyAndCall(Callback c)
 	{
 		_afterDestroy = c;
 		DestroyAfterUpdate();
@@ -253,7 +253,7 @@ public class DM_Game : Game  {
 		RefreshQuality();
 	}
 	
-	public override void PauseGame()
+	public virtual void PauseGame()
 	{
 		Debug.Log("PauseGame");
 		if (paused)
@@ -271,7 +271,7 @@ public class DM_Game : Game  {
 		}
 	}
 	
-	public override void RefreshQuality()
+	public virtual void RefreshQuality()
 	{
 		if (!levelEditorMode)
 		{
@@ -279,7 +279,7 @@ public class DM_Game : Game  {
 		}
 	}
 	
-	public override void Add2ndFloor()
+	public virtual void Add2ndFloor()
 	{
 		if (_floorLine2 != null)
 		{
@@ -292,7 +292,7 @@ public class DM_Game : Game  {
 		_floorArray.push(_floorLine2);
 	}
 	
-	public override void remove2ndFloor()
+	public virtual void remove2ndFloor()
 	{
 		if (_floorLine2 == null)
 		{
@@ -303,7 +303,7 @@ public class DM_Game : Game  {
 		_floorLine2 = null;
 	}
 
-	public override void AddRicochetFloor()
+	public virtual void AddRicochetFloor()
 	{
 		_ricochetLine = PhysicManager.getinstance().CreateLine(-2000, 2000, 100, 100, false, false);
 		_ricochetLine.y1 = _ricochetLine.y2 = 0;
@@ -312,7 +312,7 @@ public class DM_Game : Game  {
 		UpdateAllActorColision();
 	}
 	
-	public override void RemoveRicochetFloor()
+	public virtual void RemoveRicochetFloor()
 	{
 		if (_ricochetLine == null)
 		{
@@ -323,7 +323,7 @@ public class DM_Game : Game  {
 		UpdateAllActorColision();
 	}
 	
-	public override void StartLevel()
+	public virtual void StartLevel()
 	{
 		Debug.Log("StartLevel");
 		Debug.Log("remove house ads");
@@ -337,12 +337,12 @@ public class DM_Game : Game  {
 		ingame.Refresh();
 	}
 	
-	public override bool AllEnemyDead()
+	public virtual bool AllEnemyDead()
 	{
 		return (((enemyActive > 0) ? 0 : 1) != 0) ? true : false;
 	}
 	
-	public override void FinishLevel()
+	public virtual void FinishLevel()
 	{
 		Debug.Log("finished level");
 		PlayerPrefs.SetInt("nsalewin", PlayerPrefs.GetInt("nsalewin") + 1);
@@ -364,7 +364,7 @@ public class DM_Game : Game  {
 		ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_MISSIONCOMPLETED_SCREEN);
 	}
 	
-	public override IEnumerator showrest()
+	public virtual IEnumerator showrest()
 	{
 		Debug.Log("show rest");
 		yield return new WaitForSeconds((float)2);
@@ -377,7 +377,7 @@ public class DM_Game : Game  {
 		}
 	}
 	
-	public override double GetUnixTime()
+	public virtual double GetUnixTime()
 	{
 		DateTime start = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 		global::System.TimeSpan timeSpan = (DateTime.UtcNow - start);
@@ -385,7 +385,7 @@ public class DM_Game : Game  {
 		return time;
 	}
 	
-	public override void GameOverLevel()
+	public virtual void GameOverLevel()
 	{
 		Debug.Log("GameOverLevel");
 		if (_completed)
@@ -407,7 +407,7 @@ public class DM_Game : Game  {
 		}
 	}
 	
-	public override void AbortLevel()
+	public virtual void AbortLevel()
 	{
 		if (_completed)
 		{
@@ -419,13 +419,13 @@ public class DM_Game : Game  {
 		HideTuto();
 	}
 	
-	public override void ShowDialog(MetaDialog metaDialog, Callback callback)
+	public virtual void ShowDialog(MetaDialog metaDialog, Callback callback)
 	{
 		_dialogScreen = ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_DIALOG_SCREEN) as DialogScreen;
 		_dialogScreen.SetDialog(metaDialog, callback);
 	}
 	
-	public override int enemyActive
+	public virtual int enemyActive
 	{
 		get
 		{
@@ -433,7 +433,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override int enemyAmmoActive
+	public virtual int enemyAmmoActive
 	{
 		get
 		{
@@ -444,7 +444,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override bool isDialogActive
+	public virtual bool isDialogActive
 	{
 		get
 		{
@@ -457,7 +457,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override MetaGameProgress metaGameProgess
+	public virtual MetaGameProgress metaGameProgess
 	{
 		get
 		{
@@ -465,7 +465,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override DM_Main main
+	public virtual DM_Main main
 	{
 		get
 		{
@@ -473,7 +473,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override bool started
+	public virtual bool started
 	{
 		get
 		{
@@ -481,7 +481,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override bool completed
+	public virtual bool completed
 	{
 		get
 		{
@@ -489,7 +489,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override IngameScreen ingame
+	public virtual IngameScreen ingame
 	{
 		get
 		{
@@ -497,7 +497,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override Line floorLine
+	public virtual Line floorLine
 	{
 		get
 		{
@@ -505,7 +505,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override LineArray floorArray
+	public virtual LineArray floorArray
 	{
 		get
 		{
@@ -513,7 +513,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override Line floorLine2
+	public virtual Line floorLine2
 	{
 		get
 		{
@@ -525,7 +525,7 @@ public class DM_Game : Game  {
 		}
 	}
 
-	public override DM_MetaLevel DMMetaLevel
+	public virtual DM_MetaLevel DMMetaLevel
 	{
 		get
 		{

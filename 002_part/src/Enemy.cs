@@ -29,7 +29,7 @@ public class Enemy : DM_Actor
         _z = 0;
     }
     
-    override protected float ConvertYToScale()
+    virtual protected float ConvertYToScale()
     {
         float vp0 = context.metaLevel.heroPos.y - 175;
         float vp = context.metaLevel.heroPos.y - vp0;
@@ -82,7 +82,7 @@ public class Enemy : DM_Actor
         }
     }
     
-	override public void SwitchWeapon(MetaWeapon metaWeapon)
+	virtual public void SwitchWeapon(MetaWeapon metaWeapon)
 	{
         if (metaWeapon == null) return;
         DestroyWeapon();
@@ -107,7 +107,7 @@ public class Enemy : DM_Actor
         ((DM_Game)context).ingame.ShowHeadShot();
     }
 
-    override public void DmgBossBike()
+    virtual public void DmgBossBike()
     {        
         float p = (float)(hp / maxHp * 100);
         if (!(p > 33)) ((MetaSmallVehicleEnemy)metaInfo).bikeFrameVisual = 3;
@@ -126,9 +126,9 @@ public class Enemy : DM_Actor
         }
     }
     
-    override protected void Shield() { }
+    virtual protected void Shield() { }
     
-    override protected void LaunchBossAnim() { }
+    virtual protected void LaunchBossAnim() { }
     
     override protected void Unshoot()
     {
@@ -137,7 +137,7 @@ public class Enemy : DM_Actor
         _weapon.Unshoot();
     }
     
-    override protected void ShootAmmoFromMc()
+    virtual protected void ShootAmmoFromMc()
     {        
         if (hero == null) { return; }
 
@@ -171,17 +171,17 @@ public class Enemy : DM_Actor
         }
     }
 
-    override public void DamageMiniBossTopGuyHead(double damage) { }
+    virtual public void DamageMiniBossTopGuyHead(double damage) { }
 
-    public override MetaEnemy metaEnemy {
+    public virtual MetaEnemy metaEnemy {
         get { return metaInfo as MetaEnemy; }
     }
     
-    public override SK_Weapon weapon {
+    public virtual SK_Weapon weapon {
         get { return _weapon; }
     }
     
-    override public MovieClip canonMc {
+    virtual public MovieClip canonMc {
         get { return null; }
     }
     
@@ -189,16 +189,16 @@ public class Enemy : DM_Actor
         get { return context.GetPlayer1() as Hero; }
     }
     
-    override public bool simulateZ {
+    virtual public bool simulateZ {
         get { return true; }
     }
     
     
-    public override CircleCollision circleHead {
+    public virtual CircleCollision circleHead {
         get { return _circleHead; }
     }
     
-    override public double z {
+    virtual public double z {
         get { return _z; }
         set { _z = value; }
     }

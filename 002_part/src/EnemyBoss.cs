@@ -113,7 +113,7 @@ public class EnemyBoss : Enemy
 		_ColAdded = false;
 	}
 	
-	public override void  BossAddCol()
+	public virtual void  BossAddCol()
 	{
 		if (_ColAdded)
 			return ;
@@ -357,7 +357,7 @@ public class EnemyBoss : Enemy
 		}
 	}
 	
-	public override void  RemoveTargetCol(BossTarget b)
+	public virtual void  RemoveTargetCol(BossTarget b)
 	{
 		b.Destroy();
 		
@@ -409,7 +409,7 @@ public class EnemyBoss : Enemy
 		}
 	}
 	
-	public override void  MissileHit()
+	public virtual void  MissileHit()
 	{
 		if (!IsDead())
 		{
@@ -536,7 +536,7 @@ public class EnemyBoss : Enemy
 		
 	}
 	
-	public override MetaEnemyBoss MetaBoss
+	public virtual MetaEnemyBoss MetaBoss
 	{
 		get
 		{
@@ -545,7 +545,7 @@ public class EnemyBoss : Enemy
 		
 	}
 	
-	public override EnemyBossView bossView
+	public virtual EnemyBossView bossView
 	{
 		get
 		{

@@ -148,7 +148,7 @@ public class EnemyBoss1 : EnemySmallVehicle
 	}
 	
 	
-	override public MetaEnemyBoss MetaBoss
+	virtual public MetaEnemyBoss MetaBoss
 	{
 		get
 		{ 

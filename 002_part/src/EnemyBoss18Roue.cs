@@ -83,10 +83,10 @@ public class EnemyBoss18Roue : EnemyBoss
 		_pAim.y = hero.py-125-_pShoot.y;
 		_pAim.normalize(1);	
 		
-		_weapon2.Shoot(this, (int)_pShoot.x, (int)_pShoot.y, _pAim.x, _pAim.y);
+		_weapon2.Shoot(this, (int)_pShoot.x, (int)_pShoot.y, _pAim.x, _pAim.y, null);
 	}
 	
-	public override void ChangeWeapon(MetaWeapon metaWeapon)
+	public virtual void ChangeWeapon(MetaWeapon metaWeapon)
 	{
 		if(RuntimeServices.EqualityOperator(metaWeapon, null))
 			return;
@@ -106,7 +106,7 @@ public class EnemyBoss18Roue : EnemyBoss
 	}
 
 	
-	override public MetaEnemyBoss18Roue metaBoss
+	virtual public MetaEnemyBoss18Roue metaBoss
 	{
 		get
 		{ 
@@ -114,7 +114,7 @@ public class EnemyBoss18Roue : EnemyBoss
 		}
 	}
 	
-	override public MovieClip truck
+	virtual public MovieClip truck
 	{
 		get
 		{
@@ -122,7 +122,7 @@ public class EnemyBoss18Roue : EnemyBoss
 		}
 	}
 	
-	override public MovieClip canon
+	virtual public MovieClip canon
 	{
 		get
 		{
@@ -130,7 +130,7 @@ public class EnemyBoss18Roue : EnemyBoss
 		}
 	}
 	
-	override public bool shootPossible{
+	virtual public bool shootPossible{
 		get{
 			return _shootPossible;
 		}

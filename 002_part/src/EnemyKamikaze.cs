@@ -73,7 +73,7 @@ public class EnemyKamikaze : Enemy
 	}
 	
 	
-	override protected EnemyKamikazeView CreateEnemyView()
+	virtual protected EnemyKamikazeView CreateEnemyView()
 	{
 		return new EnemyKamikazeView(animationContainer);
 	}
@@ -185,7 +185,7 @@ public class EnemyKamikaze : Enemy
 		_tookOff2 = false;
 	}
 	
-	override public void Jump()
+	virtual public void Jump()
 	{
 		if(_tookOff == true)
 			return;
@@ -196,7 +196,7 @@ public class EnemyKamikaze : Enemy
 		Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_MOTO_DEAD);
 	}
 	
-	override public void Jump2()
+	virtual public void Jump2()
 	{
 		if(_tookOff2 == true)
 			return;
@@ -302,7 +302,7 @@ public class EnemyKamikaze : Enemy
 	
 	
 	
-	public override void DamageHead()
+	public virtual void DamageHead()
 	{
 		if(hp>=maxHp/3*2)
 			metaKamikazeEnemy.facebloodFrameVisual = 1;
@@ -364,7 +364,7 @@ public class EnemyKamikaze : Enemy
 		}
 	}
 	
-	override public void CreateRicochet(Ammo ammo)
+	virtual public void CreateRicochet(Ammo ammo)
 	{ 
 		float posX = ammo.px;
 		float posY = ammo.py;
@@ -376,7 +376,7 @@ public class EnemyKamikaze : Enemy
 	} 
 	
 	
-	public override void DmgBike(double dmg)
+	public virtual void DmgBike(double dmg)
 	{
 		metaKamikazeEnemy.bikehp = (int)(metaKamikazeEnemy.bikehp - dmg);
 		
@@ -399,7 +399,7 @@ public class EnemyKamikaze : Enemy
 	
 	
 	
-	override public MovieClip leftWheel
+	virtual public MovieClip leftWheel
 	{
 		get
 		{
@@ -413,7 +413,7 @@ public class EnemyKamikaze : Enemy
 		}
 	}
 	
-	override public MovieClip rightWheel
+	virtual public MovieClip rightWheel
 	{
 		get
 		{
@@ -449,14 +449,14 @@ public class EnemyKamikaze : Enemy
 	}
 	
 	
-	override public MetaKamikazeEnemy metaKamikazeEnemy{
+	virtual public MetaKamikazeEnemy metaKamikazeEnemy{
 		get{
 			return metaInfo as MetaKamikazeEnemy;
 		}
 	}
 	
 	
-	override public EnemyKamikazeView enemyView
+	virtual public EnemyKamikazeView enemyView
 	{
 		get{
 	        return _enemyView;

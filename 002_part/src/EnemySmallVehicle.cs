@@ -143,7 +143,7 @@ public class EnemySmallVehicle : Enemy
         }
     }
 
-    protected override EnemySmallVehicleView CreateEnemyView()
+    protected virtual EnemySmallVehicleView CreateEnemyView()
     {
         return new EnemySmallVehicleView(animationContainer);
     }
@@ -385,7 +385,7 @@ public class EnemySmallVehicle : Enemy
         Jukebox.getinstance().PlaySound(DM_SfxFactory.getrandomEnnemyHit());
     }
 
-    public override void DamageHead()
+    public virtual void DamageHead()
     {
         if (((DM_Actor)this).hp >= ((DM_Actor)this).maxHp / 3 * 2)
             metaSmallVehicle.facebloodFrameVisual = 1;
@@ -433,7 +433,7 @@ public class EnemySmallVehicle : Enemy
                 CreateRicochet(attackerCol as Ammo);
     }
 
-    public override void DmgBike(double dmg)
+    public virtual void DmgBike(double dmg)
     {
         ((MetaSmallVehicleEnemy)metaInfo).bikehp = (int)(((MetaSmallVehicleEnemy)metaInfo).bikehp - dmg);
         float percent = (float)((MetaSmallVehicleEnemy)metaInfo).bikehp / (float)((MetaSmallVehicleEnemy)metaInfo).bikeMaxhp * (float)100;
@@ -450,7 +450,7 @@ public class EnemySmallVehicle : Enemy
         ((EnemySmallVehicleView)enemyView).RefreshBlood();
     }
 
-    public override void CreateRicochet(Ammo ammo)
+    public virtual void CreateRicochet(Ammo ammo)
     {
         float hitX = ammo.px;
         float hitY = ammo.py;
@@ -461,20 +461,20 @@ public class EnemySmallVehicle : Enemy
         DmgBike((double)ammo.dmg);
     }
 
-    public override void Jump()
+    public virtual void Jump()
     {
         if (!canJump)
             return;
         _enemyView.Jump(new Callback(new CallableAction(JumpTakeOff), this, (Array)null));
     }
 
-    public override void FlyJump()
+    public virtual void FlyJump()
     {
         _crashY -= 200;
         _flyingJump = true;
     }
 
-    public override void Jump2()
+    public virtual void Jump2()
     {
         if (!canJump)
             return;
@@ -488,26 +488,26 @@ public class EnemySmallVehicle : Enemy
         stageOffset = (double)0;
     }
 
-    public override void JumpTakeOff()
+    public virtual void JumpTakeOff()
     {
         vy = (float)-22;
         jumpOffset = (double)-1;
         _tookOff = true;
     }
 
-    public override void JumpTakeOff2()
+    public virtual void JumpTakeOff2()
     {
         vy = (float)-10;
         jumpOffset = (double)-201;
         _fallOff = true;
     }
 
-    public override void Land()
+    public virtual void Land()
     {
         _enemyView.Land(new Callback(new CallableAction(onLand), this, (Array)null));
     }
 
-    public override void Land2()
+    public virtual void Land2()
     {
         _enemyView.Land2(new Callback(new CallableAction(onLand2), this, (Array)null));
     }
@@ -529,12 +529,12 @@ public class EnemySmallVehicle : Enemy
         ((DisplayObject)animationContainer).parent.addChild((DisplayObject)fx.animationContainer);
     }
 
-    protected override void afterDie()
+    protected virtual void afterDie()
     {
         ((ActorManager)context.enemyManager).DestroyActor((Actor)this);
     }
 
-    public override bool canJump
+    public virtual bool canJump
     {
         get
         {
@@ -579,7 +579,7 @@ public class EnemySmallVehicle : Enemy
         }
     }
 
-    public override MetaSmallVehicleEnemy metaSmallVehicle
+    public virtual MetaSmallVehicleEnemy metaSmallVehicle
     {
         get
         {
@@ -587,7 +587,7 @@ public class EnemySmallVehicle : Enemy
         }
     }
 
-    public override EnemySmallVehicleView enemyView
+    public virtual EnemySmallVehicleView enemyView
     {
         get
         {
@@ -595,7 +595,7 @@ public class EnemySmallVehicle : Enemy
         }
     }
 
-    public override MovieClip leftWheel
+    public virtual MovieClip leftWheel
     {
         get
         {
@@ -608,7 +608,7 @@ public class EnemySmallVehicle : Enemy
         }
     }
 
-    public override MovieClip rightWheel
+    public virtual MovieClip rightWheel
     {
         get
         {
@@ -621,7 +621,7 @@ public class EnemySmallVehicle : Enemy
         }
     }
 
-    public override bool flyingJump
+    public virtual bool flyingJump
     {
         get
         {
@@ -633,7 +633,7 @@ public class EnemySmallVehicle : Enemy
         }
     }
 
-    public override bool flyingJump2
+    public virtual bool flyingJump2
     {
         get
         {

@@ -13,7 +13,7 @@ public class MetaColInfo : MetaObject
         _rayon = rayon;
     }
 
-    public override double x
+    public virtual double x
     {
         get
         {
@@ -25,7 +25,7 @@ public class MetaColInfo : MetaObject
         }
     }
 
-    public override double y
+    public virtual double y
     {
         get
         {
@@ -37,7 +37,7 @@ public class MetaColInfo : MetaObject
         }
     }
 
-    public override double rayon
+    public virtual double rayon
     {
         get
         {

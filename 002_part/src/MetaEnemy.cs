@@ -16,7 +16,7 @@ public class MetaEnemy : MetaMKActor
         base.Init(metaObject, context);
     }
 
-    public override int idleAnimId
+    public virtual int idleAnimId
     {
         get
         {
@@ -28,7 +28,7 @@ public class MetaEnemy : MetaMKActor
         }
     }
 
-    public override int hitAnimId
+    public virtual int hitAnimId
     {
         get
         {
@@ -40,7 +40,7 @@ public class MetaEnemy : MetaMKActor
         }
     }
 
-    public override int dieAnimId
+    public virtual int dieAnimId
     {
         get
         {
@@ -52,7 +52,7 @@ public class MetaEnemy : MetaMKActor
         }
     }
 
-    public override MetaMKWeapon metaWeapon
+    public virtual MetaMKWeapon metaWeapon
     {
         get
         {
@@ -64,7 +64,7 @@ public class MetaEnemy : MetaMKActor
         }
     }
 
-    public override int frameWeaponVisual
+    public virtual int frameWeaponVisual
     {
         get
         {
@@ -72,7 +72,7 @@ public class MetaEnemy : MetaMKActor
         }
     }
 
-    public override int yOffset
+    public virtual int yOffset
     {
         get
         {
@@ -84,7 +84,7 @@ public class MetaEnemy : MetaMKActor
         }
     }
 
-    public override double cashReward
+    public virtual double cashReward
     {
         get
         {

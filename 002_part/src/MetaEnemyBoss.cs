@@ -16,7 +16,7 @@ public class MetaEnemyBoss : MetaSmallVehicleEnemy
         base.Init(metaObject, context);
     }
 
-    public override UnityScript.Lang.Array animAtk
+    public virtual UnityScript.Lang.Array animAtk
     {
         get
         {
@@ -28,7 +28,7 @@ public class MetaEnemyBoss : MetaSmallVehicleEnemy
         }
     }
 
-    public override int sfxHited
+    public virtual int sfxHited
     {
         get
         {
@@ -40,7 +40,7 @@ public class MetaEnemyBoss : MetaSmallVehicleEnemy
         }
     }
 
-    public override int sfxIdle
+    public virtual int sfxIdle
     {
         get
         {
@@ -52,7 +52,7 @@ public class MetaEnemyBoss : MetaSmallVehicleEnemy
         }
     }
 
-    public override UnityScript.Lang.Array ricochetColArray
+    public virtual UnityScript.Lang.Array ricochetColArray
     {
         get
         {
@@ -64,7 +64,7 @@ public class MetaEnemyBoss : MetaSmallVehicleEnemy
         }
     }
 
-    public override MetaDialog endDialog
+    public virtual MetaDialog endDialog
     {
         get
         {
@@ -76,7 +76,7 @@ public class MetaEnemyBoss : MetaSmallVehicleEnemy
         }
     }
 
-    public override int bossID
+    public virtual int bossID
     {
         get
         {

@@ -6,7 +6,7 @@ using UnityScript.Lang;
 [Serializable]
 public class MetaEnemyBoss18Roue : MetaEnemyBoss
 {
-    public override MetaMKWeapon metaWeapon2
+    public virtual MetaMKWeapon metaWeapon2
     {
         get
         {

@@ -16,7 +16,7 @@ public class MetaKamikazeEnemy : MetaEnemy
         base.Init(metaObject, context);
     }
 
-    public override int animAsset
+    public virtual int animAsset
     {
         get
         {
@@ -28,7 +28,7 @@ public class MetaKamikazeEnemy : MetaEnemy
         }
     }
 
-    public override int bikehp
+    public virtual int bikehp
     {
         get
         {
@@ -40,7 +40,7 @@ public class MetaKamikazeEnemy : MetaEnemy
         }
     }
 
-    public override int bikeMaxhp
+    public virtual int bikeMaxhp
     {
         get
         {
@@ -52,7 +52,7 @@ public class MetaKamikazeEnemy : MetaEnemy
         }
     }
 
-    public override UnityScript.Lang.Array parts
+    public virtual UnityScript.Lang.Array parts
     {
         get
         {
@@ -64,7 +64,7 @@ public class MetaKamikazeEnemy : MetaEnemy
         }
     }
 
-    public override int numPart
+    public virtual int numPart
     {
         get
         {
@@ -76,7 +76,7 @@ public class MetaKamikazeEnemy : MetaEnemy
         }
     }
 
-    public override int bikeFrameVisual
+    public virtual int bikeFrameVisual
     {
         get
         {
@@ -88,7 +88,7 @@ public class MetaKamikazeEnemy : MetaEnemy
         }
     }
 
-    public override int facebloodFrameVisual
+    public virtual int facebloodFrameVisual
     {
         get
         {
@@ -100,7 +100,7 @@ public class MetaKamikazeEnemy : MetaEnemy
         }
     }
 
-    public override bool upFloor
+    public virtual bool upFloor
     {
         get
         {

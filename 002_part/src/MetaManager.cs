@@ -288,7 +288,7 @@ public class DM_MetaManager : MetaManager
     {
         var metaLevel = CreateMetaData(DM_MetaFactory.ID_META_DM_LEVEL) as DM_MetaLevel;
         metaLevel.LoadFromXML(xml, context);
-        metaLevel.buildingNbr = (int)Math.Min(nb_build * 0.5f, 8f);
+        metaLevel.buildingNbr = (int)System.Math.Min(nb_build * 0.5f, 8f);
         metaLevel.day = b_day;
         metaLevel.lockLayer = b_lock;
         metaLevel.isRoad = b_isRoad;

@@ -12,7 +12,7 @@ public class MetaMinibossEnemy : MetaEnemy
         _gunnerPart = new UnityScript.Lang.Array();
     }
 
-    public override int reloadAnim
+    public virtual int reloadAnim
     {
         get
         {
@@ -24,7 +24,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override int fireAnim
+    public virtual int fireAnim
     {
         get
         {
@@ -36,7 +36,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override int animAsset
+    public virtual int animAsset
     {
         get
         {
@@ -48,7 +48,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override int faceblood1Frame
+    public virtual int faceblood1Frame
     {
         get
         {
@@ -60,7 +60,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override int faceblood2Frame
+    public virtual int faceblood2Frame
     {
         get
         {
@@ -72,7 +72,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override int carFrame
+    public virtual int carFrame
     {
         get
         {
@@ -84,7 +84,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override int driverNumPart
+    public virtual int driverNumPart
     {
         get
         {
@@ -96,7 +96,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override int gunnerNumPart
+    public virtual int gunnerNumPart
     {
         get
         {
@@ -108,7 +108,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override UnityScript.Lang.Array driverPart
+    public virtual UnityScript.Lang.Array driverPart
     {
         get
         {
@@ -120,7 +120,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override UnityScript.Lang.Array gunnerPart
+    public virtual UnityScript.Lang.Array gunnerPart
     {
         get
         {
@@ -132,7 +132,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override int bikehp
+    public virtual int bikehp
     {
         get
         {
@@ -144,7 +144,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override int bikeMaxhp
+    public virtual int bikeMaxhp
     {
         get
         {
@@ -156,7 +156,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override bool upFloor
+    public virtual bool upFloor
     {
         get
         {
@@ -168,7 +168,7 @@ public class MetaMinibossEnemy : MetaEnemy
         }
     }
 
-    public override bool isBomberMan
+    public virtual bool isBomberMan
     {
         get
         {

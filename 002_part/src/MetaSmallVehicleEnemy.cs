@@ -16,7 +16,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         base.Init(metaObject, context);
     }
 
-    public override int shieldInAnimId
+    public virtual int shieldInAnimId
     {
         get
         {
@@ -28,7 +28,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override int shieldIdleAnimId
+    public virtual int shieldIdleAnimId
     {
         get
         {
@@ -40,7 +40,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override int shieldOutAnimId
+    public virtual int shieldOutAnimId
     {
         get
         {
@@ -52,7 +52,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override int shootCarabin
+    public virtual int shootCarabin
     {
         get
         {
@@ -64,7 +64,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override int shootUzi
+    public virtual int shootUzi
     {
         get
         {
@@ -76,7 +76,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override int shootCocktail
+    public virtual int shootCocktail
     {
         get
         {
@@ -88,7 +88,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override int animAsset
+    public virtual int animAsset
     {
         get
         {
@@ -100,7 +100,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override bool isFlying
+    public virtual bool isFlying
     {
         get
         {
@@ -112,7 +112,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override int bikehp
+    public virtual int bikehp
     {
         get
         {
@@ -124,7 +124,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override int bikeMaxhp
+    public virtual int bikeMaxhp
     {
         get
         {
@@ -136,7 +136,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override UnityScript.Lang.Array parts
+    public virtual UnityScript.Lang.Array parts
     {
         get
         {
@@ -148,7 +148,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override int numPart
+    public virtual int numPart
     {
         get
         {
@@ -160,7 +160,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override int bikeFrameVisual
+    public virtual int bikeFrameVisual
     {
         get
         {
@@ -172,7 +172,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override int facebloodFrameVisual
+    public virtual int facebloodFrameVisual
     {
         get
         {
@@ -184,7 +184,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override bool upFloor
+    public virtual bool upFloor
     {
         get
         {
@@ -196,7 +196,7 @@ public class MetaSmallVehicleEnemy : MetaEnemy
         }
     }
 
-    public override double targetHp
+    public virtual double targetHp
     {
         get
         {

@@ -6,5 +6,9 @@ namespace UnityEngine {
 		public static void Log(object message) {
 			Console.WriteLine(message);
 		}
+
+		public static void LogError(object message) {
+			Console.WriteLine("Error: " + message);
+		}
 	}
 }

@@ -1,4 +1,6 @@
 // Stand-in for UnityEngine.Object: the base of every engine object, with Unity's "destroyed equals null" rule.
+using System;
+
 namespace UnityEngine {
 	public class Object {
 		internal bool destroyed;
@@ -7,6 +9,26 @@ namespace UnityEngine {
 		public static void DontDestroyOnLoad(Object target) {
 			GameObject go = target is Component ? ((Component)target).gameObject : target as GameObject;
 			if (go != null) go.keepOnLoad = true;
+		}
+
+		// A copy of a GameObject (with copies of its components) joins the scene; other objects are copied as they are.
+		public static Object Instantiate(Object original) {
+			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
+			if (original is GameObject) return ((GameObject)original).Copy();
+			return (Object)original.MemberwiseClone();
+		}
+
+		// Destroyed at the end of the frame.
+		public static void Destroy(Object obj) {
+			if (obj != null) PlayerHost.DestroyLater(obj);
+		}
+
+		public static void DestroyImmediate(Object obj) {
+			if (obj != null) PlayerHost.DestroyNow(obj);
+		}
+
+		public static implicit operator bool(Object obj) {
+			return obj != null;
 		}
 
 		public static bool operator ==(Object a, Object b) {

@@ -11,6 +11,7 @@ namespace UnityEngine {
 		public const float FRAME_TIME = 1f / 30f;
 		private static readonly List<GameObject> _objects = new List<GameObject>();
 		private static readonly List<Coroutine> _coroutines = new List<Coroutine>();
+		private static readonly List<Object> _toDestroy = new List<Object>();
 		internal static int levelToLoad = -1;
 		public static int frameCount;
 		public static float time;
@@ -25,6 +26,8 @@ namespace UnityEngine {
 		public static void Reset() {
 			foreach (GameObject go in _objects.ToArray()) DestroyNow(go);
 			_coroutines.Clear();
+			_toDestroy.Clear();
+			Random.generator = new System.Random(0);
 			Input.keys.Clear();
 			Input.mouseDown = false;
 			levelToLoad = -1;
@@ -57,27 +60,64 @@ namespace UnityEngine {
 			go.destroyed = true;
 			foreach (Component c in go.components) c.destroyed = true;
 			_objects.Remove(go);
-			_coroutines.RemoveAll(co => co.owner.gameObject == go);
+			StopCoroutines(go);
 		}
 
+		internal static void DestroyNow(Object obj) {
+			if (obj is GameObject) {
+				DestroyNow((GameObject)obj);
+				return;
+			}
+			obj.destroyed = true;
+			if (obj is Component) {
+				((Component)obj).gameObject.components.Remove((Component)obj);
+				Stop(co => ReferenceEquals(co.owner, obj));
+			}
+		}
+
+		internal static void DestroyLater(Object obj) {
+			if (!_toDestroy.Contains(obj)) _toDestroy.Add(obj);
+		}
+
+		internal static void StopCoroutines(GameObject go) {
+			Stop(co => ReferenceEquals(co.owner.gameObject, go));
+		}
+
+		private static void Stop(Predicate<Coroutine> which) {
+			foreach (Coroutine co in _coroutines) if (which(co)) co.done = true;
+			_coroutines.RemoveAll(which);
+		}
+
+		internal static GameObject Find(string name) {
+			foreach (GameObject go in _objects) if (go.active && go.name == name) return go;
+			return null;
+		}
+
+		// Awake comes once, when the component's GameObject is active.
 		internal static void Awake(Component c) {
+			if (c.awoken || !c.gameObject.active) return;
+			c.awoken = true;
 			Send(c, "Awake");
 		}
 
 		public static void Frame() {
 			foreach (MonoBehaviour b in Behaviours()) {
-				if (b.started || !b.enabled || b.destroyed) continue;
+				if (b.started || !b.enabled || b.destroyed || !b.gameObject.active) continue;
 				b.started = true;
 				object result = Send(b, "Start");
 				if (result is IEnumerator) StartCoroutine(b, (IEnumerator)result);
 			}
 			foreach (MonoBehaviour b in Behaviours()) {
-				if (b.started && b.enabled && !b.destroyed) Send(b, "Update");
+				if (b.started && b.enabled && !b.destroyed && b.gameObject.active) Send(b, "Update");
 			}
 			foreach (Coroutine co in _coroutines.ToArray()) {
 				if (!co.done && Ready(co)) Step(co);
 			}
 			_coroutines.RemoveAll(co => co.done);
+			foreach (Object obj in _toDestroy.ToArray()) {
+				if (!obj.destroyed) DestroyNow(obj);
+			}
+			_toDestroy.Clear();
 			if (levelToLoad >= 0) {
 				int level = levelToLoad;
 				levelToLoad = -1;
@@ -122,6 +162,7 @@ namespace UnityEngine {
 		private static List<MonoBehaviour> Behaviours() {
 			List<MonoBehaviour> list = new List<MonoBehaviour>();
 			foreach (GameObject go in _objects.ToArray()) {
+				if (!go.active) continue;
 				foreach (Component c in go.components) {
 					if (c is MonoBehaviour) list.Add((MonoBehaviour)c);
 				}
@@ -149,6 +190,7 @@ namespace UnityEngine {
 		public static string Dump() {
 			StringBuilder sb = new StringBuilder();
 			foreach (GameObject go in _objects) {
+				if (!go.active) continue;
 				foreach (Component c in go.components) {
 					string line = c.Describe();
 					if (line != null) sb.AppendLine(line);

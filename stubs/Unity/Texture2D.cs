@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Texture2D: a blank texture of a size, whose pixels can be set.
 namespace UnityEngine {
-	public class Texture2D : Object {
+	public class Texture2D : Texture {
 		private readonly Color[] _pixels;
 		public int width;
 		public int height;

@@ -6,5 +6,7 @@ namespace UnityEngine {
 		public Vector3(float x, float y, float z) {
 			this.x = x; this.y = y; this.z = z;
 		}
+
+		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 	}
 }

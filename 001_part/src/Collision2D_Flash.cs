@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class Collision2D_Flash
+{
+}

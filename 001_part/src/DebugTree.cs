@@ -1,0 +1,7 @@
+using System;
+
+[Serializable]
+public class DebugTree
+{
+	public virtual string name { get; set; }
+}

@@ -1,0 +1,14 @@
+using System;
+
+[Serializable]
+public class GameEventManager : FactoryObjectManager
+{
+	public GameEventManager(Game context, GameEventFactory factory) : base(context, factory)
+	{
+	}
+
+	public virtual void DestroyAllEventSwitch()
+	{
+		throw new NotImplementedException();
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+
+// One saved game: the game's subclass encodes and decodes it.
+[Serializable]
+public abstract class GameProgress
+{
+	public virtual void Init()
+	{
+		throw new NotImplementedException();
+	}
+
+	public virtual void Destroy()
+	{
+		throw new NotImplementedException();
+	}
+
+	public abstract string Encode();
+
+	public abstract void Decode(string s);
+
+	public abstract MetaGameProgress metaProgress { get; }
+
+	public abstract void Clear();
+
+	public abstract void UnlockAll();
+
+	public abstract void UnlockAllLevel();
+
+	public abstract bool OFUsed { get; }
+
+	public abstract int networkIcon { get; }
+
+	public abstract int networkUsed { get; set; }
+}

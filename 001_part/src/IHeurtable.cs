@@ -1,0 +1,4 @@
+public interface IHeurtable
+{
+	object getowner();
+}

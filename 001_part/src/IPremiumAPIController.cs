@@ -1,0 +1,9 @@
+// The store behind in-app purchases.
+public interface IPremiumAPIController
+{
+	void Connect(MainGame main, Callback onConnected, Callback onFailed);
+
+	bool IsLastItemPurchased(MetaExternalPremiumItem item);
+
+	int GetItemNumBought(MetaExternalPremiumItem item);
+}

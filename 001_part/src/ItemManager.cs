@@ -1,0 +1,14 @@
+using System;
+
+[Serializable]
+public class ItemManager : ActorManager
+{
+	public ItemManager(Game context, ItemFactory factory) : base(context, factory)
+	{
+	}
+
+	public virtual DM_Item crntItem
+	{
+		get { throw new NotImplementedException(); }
+	}
+}

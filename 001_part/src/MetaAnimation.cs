@@ -1,0 +1,8 @@
+using System;
+
+// What a FlashAnimation was made from: its animation id.
+[Serializable]
+public class MetaAnimation
+{
+	public int instanceType;
+}

@@ -1,0 +1,13 @@
+using System;
+
+[Serializable]
+public class MetaGameEffect : MetaObject
+{
+	public float x;
+	public float y;
+	public float vx;
+	public float vy;
+	public bool loop;
+	public float scaleX;
+	public float scaleY;
+}

@@ -1,0 +1,7 @@
+using System;
+
+// Flash's MouseEvent, handed to button listeners.
+[Serializable]
+public class MouseEvent : FlashEvent
+{
+}

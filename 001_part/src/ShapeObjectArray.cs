@@ -1,0 +1,7 @@
+using System;
+
+// A typed list of ShapeObject.
+[Serializable]
+public class ShapeObjectArray
+{
+}

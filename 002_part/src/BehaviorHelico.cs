@@ -1,0 +1,10 @@
+using System;
+
+[Serializable]
+public class BehaviorHelico : Behavior
+{
+	public override void Control(Game context, Actor actor)
+	{
+		throw new NotImplementedException();
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+[Serializable]
+public class CreditScreen : FlashScreen
+{
+	public virtual void onClickBack(FlashEvent e)
+	{
+		throw new NotImplementedException();
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+[Serializable]
+public class EnemyKamikazeView : EnemyView
+{
+	public EnemyKamikazeView(ActorAnimationContainer animationContainer)
+	{
+		throw new NotImplementedException();
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+
+[Serializable]
+public class EnemyRaptor : Enemy
+{
+	public virtual void Jump()
+	{
+		throw new NotImplementedException();
+	}
+
+	public virtual void Jump2()
+	{
+		throw new NotImplementedException();
+	}
+}

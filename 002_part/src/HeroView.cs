@@ -1,0 +1,7 @@
+using System;
+
+[Serializable]
+public class HeroView
+{
+	public virtual PersoView persoView { get; protected set; }
+}

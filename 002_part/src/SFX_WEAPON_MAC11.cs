@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SFX_WEAPON_MAC11 : Sound
+{
+	private static UnityEngine.AudioClip _audioClip;
+
+	protected override UnityEngine.AudioClip GetClip()
+	{
+		if (_audioClip == null)
+		{
+			_audioClip = Resources.Load("Sfx/SFX_WEAPON_MAC11") as UnityEngine.AudioClip;
+		}
+		return _audioClip;
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in for UnityEngine.Camera: an orthographic camera of the scene.
+namespace UnityEngine {
+	public class Camera : Behaviour {
+		internal static Camera current;
+		public float orthographicSize = 5;
+
+		public static void SetupCurrent(Camera cam) {
+			current = cam;
+		}
+	}
+}
