@@ -1,10 +1,15 @@
 using System;
+using UnityEngine;
 
-// The trophies the player has been given.
+// The trophies the player has been given, kept in PlayerPrefs by their external key.
 [Serializable]
 public class AchievementManager
 {
 	private static AchievementManager _instance;
+
+	private static string PREFS_KEY = "Achievements";
+
+	private static char SEPARATOR = ',';
 
 	public static AchievementManager getinstance()
 	{
@@ -15,13 +20,30 @@ public class AchievementManager
 		return _instance;
 	}
 
-	public virtual int numBestowed
+	private string[] bestowedKeys
 	{
-		get { throw new NotImplementedException(); }
+		get
+		{
+			string s = PlayerPrefs.GetString(PREFS_KEY);
+			return s == "" ? new string[0] : s.Split(SEPARATOR);
+		}
 	}
 
+	public virtual int numBestowed
+	{
+		get { return bestowedKeys.Length; }
+	}
+
+	// Once per trophy: kept, then shown with the id the game services know it by.
 	public virtual void BestowAchievement(MetaTrophy trophy)
 	{
-		throw new NotImplementedException();
+		MetaExternalAchievement metaAch = trophy.metaAch;
+		if (System.Array.IndexOf(bestowedKeys, metaAch.key) >= 0)
+		{
+			return;
+		}
+		string s = PlayerPrefs.GetString(PREFS_KEY);
+		PlayerPrefs.SetString(PREFS_KEY, s == "" ? metaAch.key : s + SEPARATOR + metaAch.key);
+		Debug.Log("Achievement bestowed: " + metaAch.key + " (" + metaAch.extId + ")");
 	}
 }

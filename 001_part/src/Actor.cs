@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public class Actor : FactoryObject
+public class Actor : FactoryObject, IUpdatable
 {
 	private MetaObject _metaInfo;
 	private Game _context;
@@ -22,44 +22,115 @@ public class Actor : FactoryObject
 	public bool camHideMe;
 	public DisplayObjectContainer oldParent;
 
+	private static bool _paused;
+	private bool _isEnable;
+	private ColorTransform _tintFrom;
+	private ColorTransform _tintTo;
+	private float _tintPos = 1;
+	private float _tintSpeed;
+
 	public static void Pause(bool pause)
 	{
-		throw new NotImplementedException();
+		_paused = pause;
+	}
+
+	public static bool paused
+	{
+		get { return _paused; }
 	}
 
 	public virtual void Init(MetaObject metaInfo, Game context)
 	{
-		throw new NotImplementedException();
+		_metaInfo = metaInfo;
+		_context = context;
+		_layer = context.actionLayer;
+		if (metaInfo is MetaActor a) Place(a.x, a.y, a.vx, a.vy, a.metaLayer);
+		else if (metaInfo is MetaAmmo m) Place(m.x, m.y, m.vx, m.vy, m.metaLayer);
+		else if (metaInfo is MetaGameEffect e) Place(e.x, e.y, e.vx, e.vy, e.metaLayer);
+		_animationContainer = new ActorAnimationContainer();
+		_layer.GetHeroContainer().addChild(_animationContainer);
+		camHideMe = false;
+		oldParent = null;
+		_tintPos = 1;
+		context.camera.AddActeur(this);
+	}
+
+	private void Place(float x, float y, float speedX, float speedY, MetaLayer metaLayer)
+	{
+		px = x;
+		py = y;
+		vx = speedX;
+		vy = speedY;
+		_layer = _context.levelManager.GetLayerByMeta(metaLayer);
 	}
 
 	public virtual void Destroy()
 	{
-		throw new NotImplementedException();
+		_context.camera.RemoveActeur(this);
+		if (_animationContainer.parent != null) _animationContainer.parent.removeChild(_animationContainer);
+		oldParent = null;
 	}
 
 	public virtual void Update(Game context)
 	{
-		throw new NotImplementedException();
+		if (_tintPos < 1 && !_paused) _tintPos = Math.min(1, _tintPos + _tintSpeed * context.speedManager.GetSpeed());
 	}
 
 	public virtual void Draw()
 	{
-		throw new NotImplementedException();
+		if (_tintFrom == null) return;
+		ColorTransform c = _animationContainer.transform.colorTransform;
+		c.r = _tintFrom.r + (_tintTo.r - _tintFrom.r) * _tintPos;
+		c.g = _tintFrom.g + (_tintTo.g - _tintFrom.g) * _tintPos;
+		c.b = _tintFrom.b + (_tintTo.b - _tintFrom.b) * _tintPos;
+		c.a = _tintFrom.a + (_tintTo.a - _tintFrom.a) * _tintPos;
 	}
 
+	// Floors: an actor whose circle meets one of its layer's lines rests on it.
 	public virtual void UpdateMyCollision()
 	{
-		throw new NotImplementedException();
+		Circle me = new Circle();
+		me.x = px;
+		me.y = py;
+		me.rayon = _rayon;
+		LineArray lines = _layer.lines;
+		for (int i = 0; i < lines.length; i++)
+		{
+			Line l = lines[i];
+			if (_rayon <= 0 || !l.Touches(me)) continue;
+			py = (l.x2 == l.x1 ? l.y1 : l.y1 + (l.y2 - l.y1) * (px - l.x1) / (l.x2 - l.x1)) - _rayon;
+			if (vy > 0) vy = 0;
+		}
 	}
 
 	public virtual void OnCameraAutoAdd()
 	{
-		throw new NotImplementedException();
+		_animationContainer.visible = true;
 	}
 
 	public virtual void OnCameraAutoRemove()
 	{
-		throw new NotImplementedException();
+		_animationContainer.visible = false;
+	}
+
+	public virtual void OnAdd(Game context)
+	{
+		_isEnable = true;
+	}
+
+	public virtual void OnRemove(Game context)
+	{
+		_isEnable = false;
+	}
+
+	public virtual void SetEnable(bool b)
+	{
+		_isEnable = b;
+	}
+
+	public virtual bool IsEnabled()
+	{
+		return _isEnable;
 	}
 
 	public virtual void SetRayon(float rayon)
@@ -69,7 +140,20 @@ public class Actor : FactoryObject
 
 	public virtual void FadeTintFromTo(Game context, int r1, int g1, int b1, float a1, int r2, int g2, int b2, float a2, float speed)
 	{
-		throw new NotImplementedException();
+		_tintFrom = Tint(r1, g1, b1, a1);
+		_tintTo = Tint(r2, g2, b2, a2);
+		_tintPos = 0;
+		_tintSpeed = speed;
+	}
+
+	private static ColorTransform Tint(int r, int g, int b, float a)
+	{
+		ColorTransform c = new ColorTransform();
+		c.r = r / 255f;
+		c.g = g / 255f;
+		c.b = b / 255f;
+		c.a = a;
+		return c;
 	}
 
 	public virtual MetaObject metaInfo
@@ -97,243 +181,4 @@ public class Actor : FactoryObject
 		get { return _rayon; }
 	}
 
-	protected virtual int shadowId
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	protected virtual int animId
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	protected virtual void RemoveCol()
-	{
-		throw new NotImplementedException();
-	}
-
-	protected virtual void Shoot(bool auto)
-	{
-		throw new NotImplementedException();
-	}
-
-	protected virtual void Unshoot()
-	{
-		throw new NotImplementedException();
-	}
-
-	protected virtual void Hit(Ammo ammo)
-	{
-		throw new NotImplementedException();
-	}
-
-	protected virtual void Hit(Ammo ammo, float mul)
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual float GetVascilleOffSet()
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual float GetVascilleOffSet(int spd, float width)
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual void Behave()
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual void Move()
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual bool IsDead()
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual MetaDialog getBossEndConversation()
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual void OnOwnerHit(IHeurtable victimCol, IHeurtable attackerCol, Collision2D_Flash oCol)
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual void DamageMiniBossTopGuy(double damage)
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual void Boss1Dmg()
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual void MissileDmg()
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual void Die()
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual void ForceDie()
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual void FlashRedAndExplosion(int eachXFrame)
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual bool canBehave
-	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
-	}
-
-	public virtual bool canMove
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual bool canShoot
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual bool canBeHit
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual MetaMKActor metaMKActor
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual Point handleMove
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual Point handleAim
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual bool handleShoot
-	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
-	}
-
-	public virtual bool handleSwitchWeapon
-	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
-	}
-
-	public virtual bool handleShootAuto
-	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
-	}
-
-	public virtual bool handleShield
-	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
-	}
-
-	public virtual double startX
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual double offsetX
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual CircleCollision circleCol
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual double hp
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual float hpPrct
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual float yFloor
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual float xFloor
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual Actor shadow
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual AnimationAssetArray motoWheels
-	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual int maxHp
-	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
-	}
-
-	public virtual double jumpOffset
-	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
-	}
-
-	public virtual double stageOffset
-	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
-	}
-
-	public virtual double baseRayon
-	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
-	}
-
-	public virtual bool abort
-	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
-	}
-
-	public virtual Hero hero
-	{
-		get { throw new NotImplementedException(); }
-	}
 }

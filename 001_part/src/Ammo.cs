@@ -4,29 +4,42 @@ using System;
 public class Ammo : Actor, IHeurtable
 {
 	public float dmg;
+	private FlashAnimation _anim;
+
+	public override void Init(MetaObject metaInfo, Game context)
+	{
+		base.Init(metaInfo, context);
+		dmg = ((MetaAmmo)metaInfo).dmg;
+		if (animId == -1) return;
+		_anim = AnimationManager.getinstance().CreateAnimation(animId);
+		animationContainer.addChild(_anim);
+	}
+
+	public override void Destroy()
+	{
+		base.Destroy();
+		if (_anim != null) AnimationManager.getinstance().Destroy(_anim);
+		_anim = null;
+	}
 
 	public virtual object getowner()
 	{
-		throw new NotImplementedException();
+		MetaAmmo meta = metaInfo as MetaAmmo;
+		return meta == null ? null : meta.owner;
 	}
 
 	public virtual Actor owner
 	{
-		get { throw new NotImplementedException(); }
+		get { return getowner() as Actor; }
 	}
 
 	public virtual DisplayObject anim
 	{
-		get { throw new NotImplementedException(); }
+		get { return _anim; }
 	}
 
-	public new virtual int animId
+	public virtual int animId
 	{
-		get { throw new NotImplementedException(); }
-	}
-
-	public virtual MovieClip targetMc
-	{
-		get { throw new NotImplementedException(); }
+		get { return -1; }
 	}
 }

@@ -9,31 +9,19 @@ public class AmmoManager : ActorManager
 
 	public virtual Actor CreateAmmo(MetaAmmo metaAmmo)
 	{
-		throw new NotImplementedException();
+		return CreateActorFromMeta(metaAmmo);
 	}
 
 	public virtual void DoDamageAt(Game context, int x, int y, float vx, float vy, int radius, float dmg, int targetTeam, Actor owner, MetaLayer metaLayer)
 	{
-		throw new NotImplementedException();
+		Ammo blast = new Ammo();
+		blast.dmg = dmg;
+		context.levelManager.GetLayerByMeta(metaLayer).HitTeam(x, y, radius, targetTeam, blast, false);
 	}
 
 	public virtual void DestroyAllAmmo()
 	{
-		throw new NotImplementedException();
+		DestroyAll();
 	}
 
-	public virtual int GetNbActiveById(int id)
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual void DestroyAllMissile()
-	{
-		throw new NotImplementedException();
-	}
-
-	public virtual void CreateRandomMissile()
-	{
-		throw new NotImplementedException();
-	}
 }

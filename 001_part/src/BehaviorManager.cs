@@ -9,11 +9,11 @@ public class BehaviorManager : FactoryObjectManager
 
 	public virtual Behavior CreateBehavior(MetaBehavior metaBehavior)
 	{
-		throw new NotImplementedException();
+		return (Behavior)CreateFactoryObject(metaBehavior.instanceType);
 	}
 
 	public virtual void DestroyBehavior(Behavior behavior)
 	{
-		throw new NotImplementedException();
+		DestroyFactoryObject(behavior);
 	}
 }

@@ -4,13 +4,26 @@ using System;
 [Serializable]
 public class ButtonSelect : Button
 {
+	private bool _selected;
+
+	public ButtonSelect(MetaFla fla, MetaMovieClip meta) : base(fla, meta)
+	{
+	}
+
 	public virtual void Select()
 	{
-		throw new NotImplementedException();
+		_selected = true;
+		gotoAndStop("selected");
 	}
 
 	public virtual void Deselect()
 	{
-		throw new NotImplementedException();
+		_selected = false;
+		gotoAndStop(1);
+	}
+
+	protected override void GotoState(string label)
+	{
+		if (!_selected) base.GotoState(label);
 	}
 }

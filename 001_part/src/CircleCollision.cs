@@ -3,8 +3,10 @@ using System;
 [Serializable]
 public class CircleCollision : Circle, IHeurtable
 {
+	public IHeurtableContainer owner;
+
 	public virtual object getowner()
 	{
-		throw new NotImplementedException();
+		return owner;
 	}
 }

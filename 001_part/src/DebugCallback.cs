@@ -20,4 +20,15 @@ public class DebugCallback
 		_owner = owner;
 		_args = args;
 	}
+
+	public virtual string command
+	{
+		get { return _command; }
+	}
+
+	// Calls the callable with the line, then the args.
+	public virtual void Run(string line)
+	{
+		new Callback(_callable, null, _args).DoCallbackWithParams(new UnityScript.Lang.Array(line));
+	}
 }

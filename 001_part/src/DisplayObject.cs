@@ -13,7 +13,7 @@ public class DisplayObject
 	public bool endTextFieldBatch;
 	public float regX;
 	public float regY;
-	public Rectangle hitArea;
+	public Rectangle hitArea = new Rectangle();
 	public Transform2D transform = new Transform2D();
 	public ColliderListener colListener;
 	public MetaCachedGO metaGo;
@@ -21,11 +21,21 @@ public class DisplayObject
 	public DisplayObject tempNext;
 	public DisplayObject prevSibling;
 
+	private Array _mouseDown = new Array();
+	private Array _mouseUp = new Array();
+	private Array _mouseOver = new Array();
+	private Array _mouseOut = new Array();
+
 	public virtual DisplayObjectContainer parent { get; set; }
 
+	// The Stage this object is on, null when it is off the display list.
 	public virtual Stage stage
 	{
-		get { throw new NotImplementedException(); }
+		get {
+			DisplayObject o = this;
+			while (o.parent != null) o = o.parent;
+			return o as Stage;
+		}
 	}
 
 	public virtual bool isBitmap
@@ -45,72 +55,107 @@ public class DisplayObject
 
 	public virtual float x
 	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
+		get { return transform.x; }
+		set { transform.x = value; transform.Invalidate(); }
 	}
 
 	public virtual float y
 	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
+		get { return transform.y; }
+		set { transform.y = value; transform.Invalidate(); }
 	}
 
 	public virtual float scaleX
 	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
+		get { return transform.scaleX; }
+		set { transform.scaleX = value; transform.Invalidate(); }
 	}
 
 	public virtual float scaleY
 	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
+		get { return transform.scaleY; }
+		set { transform.scaleY = value; transform.Invalidate(); }
 	}
 
 	public virtual float rotation
 	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
+		get { return transform.rotation; }
+		set { transform.rotation = value; transform.Invalidate(); }
 	}
 
 	public virtual float alpha
 	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
+		get { return transform.colorTransform.alpha; }
+		set { transform.colorTransform.alpha = value; }
 	}
 
 	public virtual float width
 	{
-		get { throw new NotImplementedException(); }
+		get { return hitArea.width * System.Math.Abs(scaleX); }
 	}
 
 	public virtual float height
 	{
-		get { throw new NotImplementedException(); }
+		get { return hitArea.height * System.Math.Abs(scaleY); }
 	}
 
+	// Called by the renderer each frame; a plain object has nothing to do.
 	public virtual void onEnterFrame()
 	{
-		throw new NotImplementedException();
+	}
+
+	// type: "mouseDown", "mouseUp", "mouseOver" or "mouseOut" (Flash's MouseEvent types).
+	public virtual void addEventListener(string type, Callback listener)
+	{
+		GetListeners(type).push(listener);
+		hasMouseEvent = true;
+	}
+
+	public virtual void removeEventListener(string type, Callback listener)
+	{
+		Utils.RemoveFromArray(GetListeners(type), listener);
+		hasMouseEvent = _mouseDown.length + _mouseUp.length + _mouseOver.length + _mouseOut.length > 0;
+	}
+
+	private Array GetListeners(string type)
+	{
+		switch (type) {
+			case "mouseDown": return _mouseDown;
+			case "mouseUp": return _mouseUp;
+			case "mouseOver": return _mouseOver;
+			case "mouseOut": return _mouseOut;
+		}
+		throw new ArgumentException("Unknown mouse event " + type);
+	}
+
+	// The listeners of this object and of its parents (Flash's mouse events bubble up).
+	private Array GetAllEvent(string type)
+	{
+		Array all = new Array();
+		for (DisplayObject o = this; o != null; o = o.parent) {
+			Array own = o.GetListeners(type);
+			for (int i = 0; i < own.length; i++) all.push(own[i]);
+		}
+		return all;
 	}
 
 	public virtual Array GetAllMouseDownEvent()
 	{
-		throw new NotImplementedException();
+		return GetAllEvent("mouseDown");
 	}
 
 	public virtual Array GetAllMouseUpEvent()
 	{
-		throw new NotImplementedException();
+		return GetAllEvent("mouseUp");
 	}
 
 	public virtual Array GetAllMouseOverEvent()
 	{
-		throw new NotImplementedException();
+		return GetAllEvent("mouseOver");
 	}
 
 	public virtual Array GetAllMouseOutEvent()
 	{
-		throw new NotImplementedException();
+		return GetAllEvent("mouseOut");
 	}
 }

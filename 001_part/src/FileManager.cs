@@ -16,12 +16,18 @@ public class FileManager
 
 	private GameProgress _crntGameProgress;
 
+	private GamePrefs _prefs;
+
+	private GameProgress[] _slots;
+
 	public FileManager(MainGame main, GameProgressFactory factory, int numSlots, string name)
 	{
 		_main = main;
 		_factory = factory;
 		_numSlots = numSlots;
 		_name = name;
+		_prefs = factory.GetNewGamePrefs(main);
+		_slots = new GameProgress[numSlots];
 		_instance = this;
 	}
 
@@ -35,18 +41,32 @@ public class FileManager
 		get { return _crntGameProgress; }
 	}
 
+	// The slot as it was last saved (a new game when nothing was saved).
 	public virtual GameProgress GetGameProgress(int slot)
 	{
-		throw new NotImplementedException();
+		GameProgress gameProgress = _factory.GetNewInstance();
+		gameProgress.Init();
+		string s = _prefs.Load(_name + slot);
+		if (s != "")
+		{
+			gameProgress.Decode(s);
+		}
+		_slots[slot] = gameProgress;
+		return gameProgress;
 	}
 
 	public virtual void SelectGameProgress(GameProgress gameProgress)
 	{
-		throw new NotImplementedException();
+		if (_crntGameProgress != null && _crntGameProgress != gameProgress)
+		{
+			_crntGameProgress.Destroy();
+		}
+		_crntGameProgress = gameProgress;
 	}
 
+	// Saves the current game in its slot.
 	public virtual void SaveToExternalAPI()
 	{
-		throw new NotImplementedException();
+		_prefs.Save(_name + System.Array.IndexOf(_slots, _crntGameProgress), _crntGameProgress.Encode());
 	}
 }

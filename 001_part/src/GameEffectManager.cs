@@ -9,21 +9,21 @@ public class GameEffectManager : ActorManager
 
 	protected virtual Actor CreateGameEffect(MetaGameEffect metaGameEffect)
 	{
-		throw new NotImplementedException();
+		return CreateActorFromMeta(metaGameEffect);
 	}
 
 	public virtual void DestroyGameEffect(Actor effect)
 	{
-		throw new NotImplementedException();
+		DestroyActor(effect);
 	}
 
 	public virtual GameEffect CreateStaticFx(int animId, int containerId, int x, int y, MetaLayer metaLayer)
 	{
-		throw new NotImplementedException();
+		return CreateStaticFx(animId, containerId, x, y, metaLayer, -1, true);
 	}
 
 	public virtual GameEffect CreateStaticFx(int animId, int containerId, int x, int y, MetaLayer metaLayer, int frame, bool loop)
 	{
-		throw new NotImplementedException();
+		return (GameEffect)CreateGameEffect(MetaManager.getinstance().CreateMetaGameEffect(0, animId, containerId, x, y, frame, loop, metaLayer));
 	}
 }

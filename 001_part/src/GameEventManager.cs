@@ -9,6 +9,6 @@ public class GameEventManager : FactoryObjectManager
 
 	public virtual void DestroyAllEventSwitch()
 	{
-		throw new NotImplementedException();
+		while (numActive > 0) DestroyFactoryObject(activeFactoryObjects[0]);
 	}
 }

@@ -1,6 +1,7 @@
 using System;
+using UnityEngine;
 
-// The player's settings kept beside the saved games.
+// The player's settings kept beside the saved games, in Unity's PlayerPrefs; the save slots are kept there too.
 [Serializable]
 public class GamePrefs
 {
@@ -9,5 +10,15 @@ public class GamePrefs
 	public GamePrefs(MainGame main)
 	{
 		_main = main;
+	}
+
+	public virtual string Load(string key)
+	{
+		return PlayerPrefs.GetString(key);
+	}
+
+	public virtual void Save(string key, string s)
+	{
+		PlayerPrefs.SetString(key, s);
 	}
 }

@@ -4,14 +4,13 @@ using System;
 [Serializable]
 public abstract class GameProgress
 {
+	// Hooks for the game's subclass: the FileManager calls Init on a progress it makes, Destroy on the one another replaces.
 	public virtual void Init()
 	{
-		throw new NotImplementedException();
 	}
 
 	public virtual void Destroy()
 	{
-		throw new NotImplementedException();
 	}
 
 	public abstract string Encode();

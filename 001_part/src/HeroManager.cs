@@ -9,16 +9,16 @@ public class HeroManager : ActorManager
 
 	public virtual Actor CreateHero(MetaActor metaHero)
 	{
-		throw new NotImplementedException();
+		return CreateActor(metaHero);
 	}
 
 	public virtual void DestroyAllHero()
 	{
-		throw new NotImplementedException();
+		DestroyAll();
 	}
 
 	public virtual Actor GetPlayer1()
 	{
-		throw new NotImplementedException();
+		return numActive > 0 ? (Actor)activeFactoryObjects[0] : null;
 	}
 }

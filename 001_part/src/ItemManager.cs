@@ -7,8 +7,4 @@ public class ItemManager : ActorManager
 	{
 	}
 
-	public virtual DM_Item crntItem
-	{
-		get { throw new NotImplementedException(); }
-	}
 }

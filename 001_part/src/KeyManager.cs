@@ -4,18 +4,21 @@ using UnityEngine;
 // The state of the keys and the mouse.
 public class KeyManager
 {
+	// key: a Flash key code (Keyboard); letters are upper-case codes in Flash, lower-case in Unity.
 	public static bool IsKeyDown(int key)
 	{
-		throw new NotImplementedException();
+		if (key == Keyboard.HOME) return Input.GetKey(KeyCode.Home);
+		if (key >= 'A' && key <= 'Z') key += 'a' - 'A';
+		return Input.GetKey((KeyCode)key);
 	}
 
 	public static bool IsMouseDown()
 	{
-		throw new NotImplementedException();
+		return Input.GetMouseButton(0);
 	}
 
 	public static Vector3 GetMousePos()
 	{
-		throw new NotImplementedException();
+		return Input.mousePosition;
 	}
 }

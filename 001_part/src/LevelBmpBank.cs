@@ -13,6 +13,6 @@ public class LevelBmpBank
 
 	public virtual void Destroy()
 	{
-		throw new NotImplementedException();
+		_instance = null;
 	}
 }

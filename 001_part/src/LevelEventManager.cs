@@ -7,23 +7,30 @@ public class LevelEventManager : FactoryObjectManager
 	{
 	}
 
+	private LevelEvent _current;
+
 	public virtual void InitLevel(Game context, int levelEventId)
 	{
-		throw new NotImplementedException();
+		DestroyLevel(context);
+		_current = (LevelEvent)CreateFactoryObject(levelEventId);
+		_current.Init(context);
 	}
 
 	public virtual void UpdateLevel(Game context)
 	{
-		throw new NotImplementedException();
+		if (_current != null && !context.paused) _current.Update(context);
 	}
 
 	public virtual void DestroyLevel(Game context)
 	{
-		throw new NotImplementedException();
+		if (_current == null) return;
+		DestroyFactoryObject(_current);
+		_current.Destroy(context);
+		_current = null;
 	}
 
 	public virtual LevelEvent GetCurrentLevelEvent()
 	{
-		throw new NotImplementedException();
+		return _current;
 	}
 }

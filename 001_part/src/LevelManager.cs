@@ -5,6 +5,8 @@ public class LevelManager : IUpdatable
 {
 	private Game _context;
 	private bool _isEnable = true;
+	private LevelLayer[] _layers = new LevelLayer[0];
+	private LevelLayer _actionLayer;
 
 	public LevelManager(Game context)
 	{
@@ -13,22 +15,32 @@ public class LevelManager : IUpdatable
 
 	public virtual void LoadLevel(MetaLevel metaLevel, Callback onLoaded, Callback onProgress)
 	{
-		throw new NotImplementedException();
+		DestroyAllLayer();
+		_layers = new LevelLayer[metaLevel.layers.Length];
+		for (int i = 0; i < _layers.Length; i++)
+		{
+			_layers[i] = new LevelLayer(_context, metaLevel.layers[i]);
+			_context.GetVisualContainer().addChild(_layers[i].GetContainer());
+			if (metaLevel.layers[i].bActionLayer) _actionLayer = _layers[i];
+			if (onProgress != null) onProgress.DoCallbackWithParams(new UnityScript.Lang.Array((i + 1f) / _layers.Length));
+		}
+		_context.camera.Goto(_context, metaLevel.camPos.x, metaLevel.camPos.y, metaLevel.camZ);
+		if (onLoaded != null) onLoaded.DoCallback();
 	}
 
 	public virtual void Update(Game context)
 	{
-		throw new NotImplementedException();
+		for (int i = 0; i < _layers.Length; i++) _layers[i].Move(context.camera.GetX(), context.camera.GetY(), context.camera);
 	}
 
 	public virtual void OnAdd(Game context)
 	{
-		throw new NotImplementedException();
+		_isEnable = true;
 	}
 
 	public virtual void OnRemove(Game context)
 	{
-		throw new NotImplementedException();
+		_isEnable = false;
 	}
 
 	public virtual void SetEnable(bool b)
@@ -43,26 +55,38 @@ public class LevelManager : IUpdatable
 
 	public virtual void DestroyAllLayer()
 	{
-		throw new NotImplementedException();
+		for (int i = 0; i < _layers.Length; i++)
+		{
+			MovieClip c = _layers[i].GetContainer();
+			if (c.parent != null) c.parent.removeChild(c);
+		}
+		_layers = new LevelLayer[0];
+		_actionLayer = null;
 	}
 
 	public virtual LevelLayer[] GetAllLayers()
 	{
-		throw new NotImplementedException();
+		return _layers;
 	}
 
 	public virtual LevelLayer GetLayer(int index)
 	{
-		throw new NotImplementedException();
+		return _layers[index];
+	}
+
+	public virtual LevelLayer GetLayerByMeta(MetaLayer metaLayer)
+	{
+		for (int i = 0; i < _layers.Length; i++) if (_layers[i].metaLayer == metaLayer) return _layers[i];
+		return _actionLayer;
 	}
 
 	public virtual void Move(float x, float y, GameCamera camera)
 	{
-		throw new NotImplementedException();
+		for (int i = 0; i < _layers.Length; i++) _layers[i].Move(x, y, camera);
 	}
 
 	public virtual LevelLayer actionLayer
 	{
-		get { throw new NotImplementedException(); }
+		get { return _actionLayer; }
 	}
 }

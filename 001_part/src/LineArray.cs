@@ -11,6 +11,16 @@ public class LineArray
 		_lines.Add(line);
 	}
 
+	public virtual int length
+	{
+		get { return _lines.Count; }
+	}
+
+	public virtual Line this[int i]
+	{
+		get { return _lines[i]; }
+	}
+
 	public virtual void RemoveObject(Line line)
 	{
 		_lines.Remove(line);

@@ -3,8 +3,10 @@ using System;
 [Serializable]
 public class LineCollision : Line, IHeurtable
 {
+	public IHeurtableContainer owner;
+
 	public virtual object getowner()
 	{
-		throw new NotImplementedException();
+		return owner;
 	}
 }

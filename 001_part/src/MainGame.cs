@@ -51,29 +51,38 @@ public class MainGame : MovieClip
 		throw new NotImplementedException();
 	}
 
+	// The store's, the scores' and the publisher plug-in's hooks: the game's main overrides those it needs.
 	public virtual void onConnect()
 	{
-		throw new NotImplementedException();
 	}
 
 	public virtual void onScoreReceived()
 	{
-		throw new NotImplementedException();
+	}
+
+	// Buys the item from the store: paid, onItemPurchasedSuccess; refused, FailTransaction.
+	public virtual void Purchase(MetaExternalPremiumItem item)
+	{
+		if (ExternalAPIManager.getpremiumAPI().Purchase(item))
+		{
+			onItemPurchasedSuccess();
+		}
+		else
+		{
+			FailTransaction();
+		}
 	}
 
 	public virtual void FailTransaction()
 	{
-		throw new NotImplementedException();
 	}
 
 	public virtual void OnLoadEntitlements(String[] a)
 	{
-		throw new NotImplementedException();
 	}
 
 	protected virtual void onItemPurchasedSuccess()
 	{
-		throw new NotImplementedException();
 	}
 
 	protected virtual void afterSavedFiledRetreived()

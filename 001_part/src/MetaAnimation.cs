@@ -5,4 +5,9 @@ using System;
 public class MetaAnimation
 {
 	public int instanceType;
+
+	public MetaAnimation(int instanceType)
+	{
+		this.instanceType = instanceType;
+	}
 }

@@ -3,4 +3,5 @@ using System;
 [Serializable]
 public class MetaBehavior : MetaObject
 {
+	public UnityScript.Lang.Array args;
 }

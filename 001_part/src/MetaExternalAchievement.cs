@@ -34,4 +34,14 @@ public class MetaExternalAchievement
 		_key = key;
 		_extId = extId;
 	}
+
+	public virtual string key
+	{
+		get { return _key; }
+	}
+
+	public virtual string extId
+	{
+		get { return _extId; }
+	}
 }

@@ -16,4 +16,10 @@ public class MetaExternalPremiumItem
 		_id2 = id2;
 		_id3 = id3;
 	}
+
+	// The product id the store controller asks the store for.
+	public virtual string id1
+	{
+		get { return _id1; }
+	}
 }

@@ -10,4 +10,8 @@ public class MetaGameEffect : MetaObject
 	public bool loop;
 	public float scaleX;
 	public float scaleY;
+	public int animId;
+	public int containerId;
+	public int frame;
+	public MetaLayer metaLayer;
 }

@@ -13,9 +13,12 @@ public class MetaMovieClip : MetaDisplayObject
 	public bool[] stopOnEnter;
 	public int[] frameToMetaId;
 
+	// The frame (from 1) of a label; the library numbers frames from 0.
 	public virtual int GetFrame(string label)
 	{
-		throw new NotImplementedException();
+		int i = frameLabels == null ? -1 : System.Array.IndexOf(frameLabels, label);
+		if (i == -1) throw new ArgumentException("No frame label " + label + " in " + theClassName);
+		return frameLabelsId[i] + 1;
 	}
 
 	public virtual bool HasFrameLabel(string label)

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 public class ObjectFactory
 {
 	private List<Type> _classes = new List<Type>();
+	private Dictionary<int, string> _symbols = new Dictionary<int, string>();
 
 	public ObjectFactory()
 	{
@@ -21,5 +22,30 @@ public class ObjectFactory
 	{
 		_classes.Add(classRef);
 		return _classes.Count - 1;
+	}
+
+	// An id whose instances are made from a Flash library symbol (AnimationManager).
+	public virtual int PushClassLink(Type classRef, string symbolName)
+	{
+		int id = PushClassLink(classRef);
+		_symbols[id] = symbolName;
+		return id;
+	}
+
+	public virtual Type GetClass(int id)
+	{
+		return _classes[id];
+	}
+
+	public virtual int GetClassId(string className)
+	{
+		return _classes.FindIndex(c => c.Name == className);
+	}
+
+	public virtual string GetSymbolName(int id)
+	{
+		string symbolName;
+		_symbols.TryGetValue(id, out symbolName);
+		return symbolName;
 	}
 }

@@ -18,13 +18,14 @@ public class ObjectView
 		}
 	}
 
+	// Where a view shows its object again; the base shows none.
 	public virtual void Refresh()
 	{
-		throw new NotImplementedException();
 	}
 
+	// The view lets go of its visual (its screen owns it).
 	public virtual void Destroy()
 	{
-		throw new NotImplementedException();
+		_visual = null;
 	}
 }

@@ -32,28 +32,53 @@ public class ScreenManager
 
 	public virtual FlashScreen ShowScreen(int id)
 	{
-		throw new NotImplementedException();
+		return ShowScreen(id, false, true);
 	}
 
+	// A new screen of the id's class, its visual (a MovieClip of the id's symbol) on top of the others or under them.
 	public virtual FlashScreen ShowScreen(int id, bool removeOthers, bool onTop)
 	{
-		throw new NotImplementedException();
+		if (removeOthers) {
+			while (numActive > 0) RemoveScreen(_activeFactoryObjects[0] as FlashScreen);
+		}
+		FlashScreen screen = Activator.CreateInstance(_factory.GetClass(id)) as FlashScreen;
+		MovieClip visual = CreateMovieClip(_factory.GetSymbolName(id));
+		if (onTop) _container.addChild(visual);
+		else _container.addChildAt(visual, 0);
+		_activeFactoryObjects.push(screen);
+		screen.Init(visual);
+		return screen;
 	}
 
 	public virtual void RemoveScreen(FlashScreen screen)
 	{
-		throw new NotImplementedException();
+		Utils.RemoveFromArray(_activeFactoryObjects, screen);
+		Utils.LazyRemoveFromParent(screen.visual);
 	}
 
 	public virtual void RefreshAll()
 	{
-		throw new NotImplementedException();
+		for (int i = 0; i < numActive; i++) (_activeFactoryObjects[i] as FlashScreen).Refresh();
 	}
 
 	// A full-screen flash of the given colour, fading out over the given frames.
 	public virtual void CreateFlashScreen(int color, int frames)
 	{
-		throw new NotImplementedException();
+		MovieClip flash = CreateMovieClip("FlashScreenColor");
+		_container.addChild(new ScreenFlash(flash, color, frames));
+	}
+
+	// A MovieClip of the symbol of that class name in the loaded libraries.
+	private static MovieClip CreateMovieClip(string symbolName)
+	{
+		foreach (MetaFla fla in PrefabManager.getInstance().metaFlas) {
+			if (fla == null || fla._allSymbol == null) continue;
+			foreach (MetaMovieClip symbol in fla._allSymbol) {
+				string cls = symbol.theClassName;
+				if (cls == symbolName || cls.EndsWith("." + symbolName)) return new MovieClip(fla, symbol);
+			}
+		}
+		throw new ArgumentException("No library symbol " + symbolName);
 	}
 
 	public virtual UnityScript.Lang.Array activeFactoryObjects

@@ -1,23 +1,28 @@
 using System;
 
-// A number kept away from memory editors.
+// A number kept away from memory editors: stored xored with a key of its own.
 [Serializable]
 public class SecureNumber
 {
-	private float _value;
+	[NonSerialized]
+	private static Random _random = new Random();
+
+	private int _key = _random.Next();
+	private int _masked;
 
 	public SecureNumber()
 	{
+		value = 0;
 	}
 
 	public SecureNumber(float value)
 	{
-		_value = value;
+		this.value = value;
 	}
 
 	public virtual float value
 	{
-		get { return _value; }
-		set { _value = value; }
+		get { return BitConverter.Int32BitsToSingle(_masked ^ _key); }
+		set { _masked = BitConverter.SingleToInt32Bits(value) ^ _key; }
 	}
 }

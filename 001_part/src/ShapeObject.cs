@@ -12,6 +12,19 @@ public class ShapeObject : DisplayObject
 	public string prefabName;
 	public int packedSpriteframe;
 
+	public ShapeObject(MetaDisplayObject m)
+	{
+		addDepth = true;
+		prefabId = m.prefabId;
+		prefabName = m.prefabName;
+		packedSpriteframe = m.packedSpriteframe;
+		textureWidth = m.width;
+		textureHeight = m.height;
+		hitArea = new Rectangle();
+		hitArea.width = m.width;
+		hitArea.height = m.height;
+	}
+
 	public override bool isShapeObject
 	{
 		get { return true; }

@@ -1,23 +1,25 @@
 using System;
 
+// The game speed that moves scale by: 0 while the game is paused, else 1.
 [Serializable]
 public class SpeedManager : IUpdatable
 {
 	private bool _isEnable = true;
+	private float _speed = 1;
 
 	public virtual void Update(Game context)
 	{
-		throw new NotImplementedException();
+		_speed = context.paused ? 0 : 1;
 	}
 
 	public virtual void OnAdd(Game context)
 	{
-		throw new NotImplementedException();
+		_isEnable = true;
 	}
 
 	public virtual void OnRemove(Game context)
 	{
-		throw new NotImplementedException();
+		_isEnable = false;
 	}
 
 	public virtual void SetEnable(bool b)
@@ -32,6 +34,6 @@ public class SpeedManager : IUpdatable
 
 	public virtual float GetSpeed()
 	{
-		throw new NotImplementedException();
+		return _speed;
 	}
 }

@@ -3,12 +3,16 @@ using UnityEngine;
 
 // The engine's MonoBehaviour: loads the Flash libraries, makes the stage and the game's main, and ticks them.
 [Serializable]
-public class SymbolManager : MonoBehaviour
+public abstract class SymbolManager : MonoBehaviour
 {
 	public string[] metaFlasToLoad;
 
 	[NonSerialized]
 	public MetaFla[] metaFlas;
+
+	private int _numLoaded;
+	private MainGame _main;
+	private bool _mainStarted;
 
 	public virtual Stage stage { get; protected set; }
 
@@ -16,148 +20,110 @@ public class SymbolManager : MonoBehaviour
 
 	public virtual bool mainCreated { get; protected set; }
 
-	public virtual int numPrefabs
-	{
-		get { throw new NotImplementedException(); }
-	}
+	public abstract int numPrefabs { get; }
 
+	// The libraries are loaded: the subclass sets up its caches on the new stage.
 	protected virtual void Init()
 	{
-		throw new NotImplementedException();
+		isInit = true;
 	}
 
-	protected virtual MainGame CreateMain()
-	{
-		throw new NotImplementedException();
-	}
+	protected abstract MainGame CreateMain();
 
-	public virtual void Update()
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void Update();
 
+	// One engine frame: the main's Init on the first one after StartGame, then the game's logic (the display list is ticked as it is drawn).
 	protected virtual void UpdateFrame()
 	{
-		throw new NotImplementedException();
+		if (!_mainStarted) {
+			_mainStarted = true;
+			_main.Init();
+		} else if (_main.game != null) {
+			_main.game.Update();
+		}
 	}
 
 	public virtual void StartGame()
 	{
-		throw new NotImplementedException();
+		stage.addChild(_main);
 	}
 
+	// One step a frame: a library, then the stage and Init, then the main.
 	public virtual void PreloadFrame()
 	{
-		throw new NotImplementedException();
+		if (metaFlas == null)
+			metaFlas = new MetaFla[metaFlasToLoad.Length];
+		if (_numLoaded < metaFlas.Length) {
+			PreloadMetaFla(_numLoaded);
+			_numLoaded++;
+		} else if (!isInit) {
+			stage = new Stage();
+			Init();
+		} else if (!mainCreated) {
+			_main = CreateMain();
+			mainCreated = true;
+		}
 	}
 
+	// Half of the preload: the libraries, Init and the main.
 	public virtual float GetPrctPreloadComplete()
 	{
-		throw new NotImplementedException();
+		int done = _numLoaded + (isInit ? 1 : 0) + (mainCreated ? 1 : 0);
+		return (float)done / (metaFlasToLoad.Length + 2) * 0.5f;
 	}
 
-	public virtual void OnApplicationQuit()
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void OnApplicationQuit();
 
-	public virtual void OnApplicationPause(bool pause)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void OnApplicationPause(bool pause);
 
-	public virtual UnityEngine.Object GetManualPrefab()
-	{
-		throw new NotImplementedException();
-	}
+	public abstract UnityEngine.Object GetManualPrefab();
 
-	public virtual MetaFla GetMetaFlaByName(string name)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract MetaFla GetMetaFlaByName(string name);
 
-	public virtual int GetMetaFlaIdByName(string name)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract int GetMetaFlaIdByName(string name);
 
-	public virtual TextAsset GetFontTextAsset(string str)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract TextAsset GetFontTextAsset(string str);
 
-	public virtual TextAsset GetFontAsset(string str)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract TextAsset GetFontAsset(string str);
 
-	public virtual void ClearCache()
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void ClearCache();
 
-	public virtual void UnloadAll()
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void UnloadAll();
 
-	public virtual void UnloadAllNow()
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void UnloadAllNow();
 
-	public virtual void Preload(UnityScript.Lang.Array flaToPreload)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void Preload(UnityScript.Lang.Array flaToPreload);
 
-	public virtual void PreloadSingle(string metaFlaName)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void PreloadSingle(string metaFlaName);
 
-	public virtual void Unload(UnityScript.Lang.Array flaToUnload)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void Unload(UnityScript.Lang.Array flaToUnload);
 
+	// Reads the library from Resources unless its symbols are loaded.
 	public virtual void PreloadMetaFla(int index)
 	{
-		throw new NotImplementedException();
+		if (metaFlas[index] != null && metaFlas[index]._allSymbol != null)
+			return;
+		TextAsset xml = Resources.Load(metaFlasToLoad[index]) as TextAsset;
+		MetaFla fla = new MetaFla(index);
+		fla.Init(xml.text);
+		metaFlas[index] = fla;
 	}
 
+	// Frees the library's symbols; its name stays, for GetMetaFlaByName.
 	public virtual void UnloadMetaFla(int index)
 	{
-		throw new NotImplementedException();
+		metaFlas[index]._allSymbol = null;
 	}
 
-	public virtual MetaCachedGO GetPrefabById(int prefabId, string loadName, DisplayObject s, int packedSpriteFrame, bool isLite, bool isShape)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract MetaCachedGO GetPrefabById(int prefabId, string loadName, DisplayObject s, int packedSpriteFrame, bool isLite, bool isShape);
 
-	public virtual MetaCachedGO GetPrefabByTextField(TextField s)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract MetaCachedGO GetPrefabByTextField(TextField s);
 
-	public virtual MetaCachedGO GetPrefabByShapeObject(ShapeObject s)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract MetaCachedGO GetPrefabByShapeObject(ShapeObject s);
 
-	public virtual int GetPrefabIdFromFontName(string fontName)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract int GetPrefabIdFromFontName(string fontName);
 
-	public virtual string GetFontPrefabFromFontName(string fontName)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract string GetFontPrefabFromFontName(string fontName);
 
-	public virtual DisplayObjectRenderer GetDisplayRenderer()
-	{
-		throw new NotImplementedException();
-	}
+	public abstract DisplayObjectRenderer GetDisplayRenderer();
 }

@@ -1,8 +1,14 @@
 using System;
 
+// The texts of the game in each language, by text id; GetMsg gives the text in the current language.
 [Serializable]
 public class TextFactory
 {
+	[NonSerialized]
+	public static int LANG_EN = 0;
+	[NonSerialized]
+	public static int LANG_FR = 1;
+
 	private static int _nextTextId;
 
 	private static TextFactory _instance;
@@ -10,6 +16,8 @@ public class TextFactory
 	protected TextLanguage LANGUAGE_EN = new TextLanguage();
 
 	protected TextLanguage LANGUAGE_FR = new TextLanguage();
+
+	public virtual int language { get; set; }
 
 	public static int GetNextTextId()
 	{
@@ -27,13 +35,13 @@ public class TextFactory
 		return _instance;
 	}
 
+	// Where a factory adds its texts; the base has none.
 	protected virtual void AddText()
 	{
-		throw new NotImplementedException();
 	}
 
 	public virtual string GetMsg(int id)
 	{
-		throw new NotImplementedException();
+		return (language == LANG_FR ? LANGUAGE_FR : LANGUAGE_EN).GetText(id);
 	}
 }

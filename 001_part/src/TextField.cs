@@ -17,6 +17,22 @@ public class TextField : DisplayObject
 	public int prefabId = -1;
 	public string prefabName;
 
+	private string _text;
+	private int _textId = -1;
+
+	public TextField(MetaDisplayObject m)
+	{
+		_text = m.text;
+		_textId = m.textId;
+		fontNameUsed = m.fontName;
+		size = m.textSize;
+		align = m.textAlign;
+		color = new Color(m.r, m.g, m.b);
+		hitArea = new Rectangle();
+		hitArea.width = m.width;
+		hitArea.height = m.height;
+	}
+
 	public override bool isTextField
 	{
 		get { return true; }
@@ -24,12 +40,17 @@ public class TextField : DisplayObject
 
 	public virtual string text
 	{
-		get { throw new NotImplementedException(); }
-		set { throw new NotImplementedException(); }
+		get { return GetText(); }
+		set {
+			_text = value;
+			_textId = -1;
+			textDirty = true;
+		}
 	}
 
+	// Its own text, or the text of its text id in the current language.
 	public virtual string GetText()
 	{
-		throw new NotImplementedException();
+		return _textId == -1 ? _text : TextFactory.getinstance().GetMsg(_textId);
 	}
 }

@@ -11,4 +11,11 @@ public class TextLanguage
 	{
 		_texts[id] = text;
 	}
+
+	public virtual string GetText(int id)
+	{
+		string text;
+		_texts.TryGetValue(id, out text);
+		return text;
+	}
 }

@@ -19,17 +19,21 @@ public class WaitCallback : IUpdatable
 
 	public virtual void Update(Game context)
 	{
-		throw new NotImplementedException();
+		if (_pausable && context.paused) return;
+		_frame--;
+		if (_frame > 0) return;
+		context.RemoveWaitCallback(this);
+		_callback.DoCallback();
 	}
 
 	public virtual void OnAdd(Game context)
 	{
-		throw new NotImplementedException();
+		_isEnable = true;
 	}
 
 	public virtual void OnRemove(Game context)
 	{
-		throw new NotImplementedException();
+		_isEnable = false;
 	}
 
 	public virtual void SetEnable(bool b)

@@ -22,7 +22,7 @@ public class DM_Actor : Actor, IHeurtableContainer
 	private float _rot;
 	private float _startX;
 	private bool _canBehave;
-	protected override int shadowId { get { return -1; } }
+	protected virtual int shadowId { get { return -1; } }
 	private Actor _shadow;
 	private double _jumpOffset;
 	private double _stageOffset;
@@ -105,7 +105,7 @@ public class DM_Actor : Actor, IHeurtableContainer
 		}
 	}
 
-	protected override void RemoveCol()
+	protected virtual void RemoveCol()
 	{
 		if(_circleCol != null)
 		{
@@ -164,13 +164,13 @@ public class DM_Actor : Actor, IHeurtableContainer
 		else Unshoot();
 	}
 
-	public override float GetVascilleOffSet()
+	public virtual float GetVascilleOffSet()
 	{
 		GetVascilleOffSet(3, 30);
 		return 0;
 	}
 	
-	public override float GetVascilleOffSet(int spd, float width)
+	public virtual float GetVascilleOffSet(int spd, float width)
 	{
 		_rot += (context.speedManager.GetSpeed() * spd);
 		while (_rot > 360)
@@ -180,50 +180,50 @@ public class DM_Actor : Actor, IHeurtableContainer
 		return EquationVecto.MySin(_rot) * (width);	
 	}
 
-	public override void Behave()
+	public virtual void Behave()
 	{
 		_behavior.Control(context, this);	
 	}
 	
-	public override void Move()
+	public virtual void Move()
 	{
 	}
 
-	protected override void Shoot(bool auto)
+	protected virtual void Shoot(bool auto)
 	{
 	}
 
-	protected override void Unshoot()
+	protected virtual void Unshoot()
 	{
 	}
 	
-	public override bool canBehave
+	public virtual bool canBehave
 	{
 		set { _canBehave = value; }
 		get { return _canBehave; }
 	}
 	
-	public override bool canMove
+	public virtual bool canMove
 	{
 		get { return true; }
 	}
 
-	public override bool canShoot
+	public virtual bool canShoot
 	{
 		get { return !IsDead(); }
 	}
 
-	public override bool IsDead()
+	public virtual bool IsDead()
 	{
 		return _isDead;
 	}
 
-	public override MetaDialog getBossEndConversation()
+	public virtual MetaDialog getBossEndConversation()
 	{
 		return (metaInfo as MetaEnemyBoss).endDialog;
 	}
 	
-	public override void OnOwnerHit(IHeurtable victimCol, IHeurtable attackerCol, Collision2D_Flash oCol)
+	public virtual void OnOwnerHit(IHeurtable victimCol, IHeurtable attackerCol, Collision2D_Flash oCol)
 	{
 		if (RuntimeServices.EqualityOperator(victimCol, _circleCol))
 		{
@@ -235,16 +235,16 @@ public class DM_Actor : Actor, IHeurtableContainer
 		}
 	}
 	
-	public override void DamageMiniBossTopGuy(double damage)
+	public virtual void DamageMiniBossTopGuy(double damage)
 	{
 	}
 	
-	protected override void Hit(Ammo ammo)
+	protected virtual void Hit(Ammo ammo)
 	{
 		Hit(ammo, 1);
 	}
 	
-	protected override void Hit(Ammo ammo, float mul)
+	protected virtual void Hit(Ammo ammo, float mul)
 	{
 		if(!canBeHit) return;
 		if(this is EnemyBoss1) return;
@@ -253,31 +253,31 @@ public class DM_Actor : Actor, IHeurtableContainer
 		if(!(_hp.value > 0)) Die();
 	}
 
-	public override void Boss1Dmg()
+	public virtual void Boss1Dmg()
 	{
 		_hp.value = _hp.value - 1;
 	}
 	
-	public override void MissileDmg()
+	public virtual void MissileDmg()
 	{
 		_hp.value = _hp.value - 0.5f;
 		if(!(_hp.value > 0)) Die();
 	}
 
-	public override void Die()
+	public virtual void Die()
 	{
 		if(_shadow != null) _shadow.animationContainer.visible = false;
 		RemoveCol();
 		_isDead = true;
 	}
 	
-	public override void ForceDie()
+	public virtual void ForceDie()
 	{
 		_abort = true;
 		Die();
 	}
 	
-	public override void FlashRedAndExplosion(int eachXFrame)
+	public virtual void FlashRedAndExplosion(int eachXFrame)
 	{
 		if(eachXFrame == 0 || Math.random() < (1f / (eachXFrame + 0)))
 		{
@@ -288,91 +288,91 @@ public class DM_Actor : Actor, IHeurtableContainer
 		}
 	}
 		   
-	public override bool canBeHit
+	public virtual bool canBeHit
 	{
 		get { return !IsDead(); }
 	}
 	
-	public override MetaMKActor metaMKActor
+	public virtual MetaMKActor metaMKActor
 	{
 		get { return (metaInfo as MetaMKActor); }
 	}
 
-	public override Point handleMove
+	public virtual Point handleMove
 	{
 		get { return _handleMove; }
 	}
 
-	public override Point handleAim
+	public virtual Point handleAim
 	{
 		get { return _handleAim; }
 	}
 
-	public override bool handleShoot
+	public virtual bool handleShoot
 	{
 		set { _handleShoot = value; }
 		get { return _handleShoot; }
 	}
 
-	public override bool handleSwitchWeapon
+	public virtual bool handleSwitchWeapon
 	{
 		set { _handleSwitchWeapon = value; }
 		get { return _handleSwitchWeapon; }
 	}
 	
-	public override bool handleShootAuto
+	public virtual bool handleShootAuto
 	{
 		set { _handleShootAuto = value; }
 		get { return _handleShootAuto; }
 	}
 	
-	public override double startX
+	public virtual double startX
 	{
 		get { return _startX; }
 	}
 	
-	public override double offsetX
+	public virtual double offsetX
 	{
 		get { return _offsetX; }
 	}
 
-	public override CircleCollision circleCol
+	public virtual CircleCollision circleCol
 	{
 		get { return _circleCol; }
 	}
 
-	public override bool handleShield
+	public virtual bool handleShield
 	{
 		set { _handleShield = value; }
 		get { return _handleShield; }
 	}
 		
-	public override double hp
+	public virtual double hp
 	{
 		get { return _hp.value; }
 	}
 	   
-	public override float hpPrct
+	public virtual float hpPrct
 	{
 		get { return (float)(hp / metaMKActor.hp); }
 	}
 	
-	public override float yFloor
+	public virtual float yFloor
 	{
 		get { return metaMKActor.y; }
 	}
 	
-	public override float xFloor
+	public virtual float xFloor
 	{
 		get { return px; }
 	}
 	
-	public override Actor shadow
+	public virtual Actor shadow
     {
     	get { return _shadow; }
 	}
 	
-	public override AnimationAssetArray motoWheels
+	public virtual AnimationAssetArray motoWheels
 	{
     	get
     	{
@@ -382,31 +382,31 @@ public class DM_Actor : Actor, IHeurtableContainer
     	}
 	}
 
-	public override int maxHp
+	public virtual int maxHp
 	{
 		set { _maxHp = value; }
 		get { return _maxHp; }
 	}
 
-	public override double jumpOffset
+	public virtual double jumpOffset
 	{
 		set { _jumpOffset = value; }
 		get { return _jumpOffset; }
 	}
 	
-	public override double stageOffset
+	public virtual double stageOffset
 	{
 		set { _stageOffset = value; }
 		get { return _stageOffset; }
 	}
 	
-	public override double baseRayon
+	public virtual double baseRayon
 	{
 		set { _baseRayon = value; }
 		get { return _baseRayon; }
 	}
 	
-	public override bool abort
+	public virtual bool abort
 	{
 		set { _abort = value; }
 		get { return _abort; }

@@ -41,7 +41,7 @@ public class CocktailAmmo : DestroyableAmmo
 	{
 		get { return DM_AnimationFactory.ID_FX_AMMO_COCKTAIL; }
 	}
-	public override MovieClip targetMc
+	public virtual MovieClip targetMc
 	{
 		get { return (anim as DisplayObjectContainer).getChildByName("targetMc") as MovieClip; }
 	}
@@ -70,7 +70,7 @@ public class DM_Ammo : Ammo
 		base.Update(context);
 	}
 	
-	public override Hero hero
+	public virtual Hero hero
 	{
 		get { return this.context.GetPlayer1() as Hero; }
 	}
@@ -107,7 +107,7 @@ public class DM_AmmoManager : AmmoManager
 	{
     }
 
-	public override void DestroyAllMissile()
+	public virtual void DestroyAllMissile()
 	{
 		for(int i = 0; i < numActive; i++)
 		{
@@ -116,7 +116,7 @@ public class DM_AmmoManager : AmmoManager
 		}
 	}
 
-	public override void CreateRandomMissile()
+	public virtual void CreateRandomMissile()
 	{
 		MetaAmmo metaAmmo = DM_MetaManager.gettypedInstance().CreateMetaAmmo(DM_AmmoFactory.ID_RANDOM_MISSILE_AMMO, context.actionLayer.metaLayer, context.teamFactory.ALLY1_TEAM, context.levelEventManager.GetCurrentLevelEvent() as DM_LevelEvent);
 		metaAmmo.x = 0;

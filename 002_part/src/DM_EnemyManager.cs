@@ -6,7 +6,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class DM_EnemyManager : EnemyManager
 {
-	public override int numEnemies
+	public virtual int numEnemies
 	{
 		get
 		{
@@ -77,7 +77,7 @@ public class DM_EnemyManager : EnemyManager
 		return a.z >= b.z ? a.z <= b.z ? 0 : 1 : -1;
 	}
 
-	public override EnemySmallVehicle CreateThugs1()
+	public virtual EnemySmallVehicle CreateThugs1()
 	{
 		DM_EnemyManager manager = this;
 		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
@@ -108,7 +108,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemySmallVehicle;
 	}
 
-	public override EnemySmallVehicle CreateThugs2()
+	public virtual EnemySmallVehicle CreateThugs2()
 	{
 		DM_EnemyManager manager = this;
 		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
@@ -139,7 +139,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemySmallVehicle;
 	}
 
-	public override EnemySmallVehicle CreateThugs3()
+	public virtual EnemySmallVehicle CreateThugs3()
 	{
 		DM_EnemyManager manager = this;
 		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
@@ -170,7 +170,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemySmallVehicle;
 	}
 
-	public override EnemySmallVehicle CreateThugs4()
+	public virtual EnemySmallVehicle CreateThugs4()
 	{
 		DM_EnemyManager manager = this;
 		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xFlyThugs, manager.yFlyThugs, 100, 500 }));
@@ -201,7 +201,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemySmallVehicle;
 	}
 
-	public override EnemySmallVehicleBoss1 CreateThugs5()
+	public virtual EnemySmallVehicleBoss1 CreateThugs5()
 	{
 		DM_EnemyManager manager = this;
 		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE_BOSS1, (Array)(new int[4] { manager.xFlyThugs, manager.yFlyThugs, 100, 500 }));
@@ -232,7 +232,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemySmallVehicleBoss1;
 	}
 
-	public override EnemySmallVehicle CreateThugs6()
+	public virtual EnemySmallVehicle CreateThugs6()
 	{
 		DM_EnemyManager manager = this;
 		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xFlyThugs, manager.yFlyThugs, 100, 500 }));
@@ -263,7 +263,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemySmallVehicle;
 	}
 
-	public override EnemyRaptor CreateRaptor()
+	public virtual EnemyRaptor CreateRaptor()
 	{
 		DM_EnemyManager manager = this;
 		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_RAPTOR, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
@@ -289,7 +289,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemyRaptor;
 	}
 
-	public override EnemyKamikaze CreateKamikaze()
+	public virtual EnemyKamikaze CreateKamikaze()
 	{
 		DM_EnemyManager manager = this;
 		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_KAMIKAZE, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
@@ -312,7 +312,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemyKamikaze;
 	}
 
-	public override EnemyMiniboss CreateThugsMiniboss()
+	public virtual EnemyMiniboss CreateThugsMiniboss()
 	{
 		DM_EnemyManager manager = this;
 		MetaMinibossEnemy metaMinibossEnemy = DM_MetaManager.gettypedInstance().CreateMetaMinibossEnemy(500, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_Miniboss(), manager.xMiniBoss, manager.yMiniBoss);
@@ -344,7 +344,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemyMiniboss;
 	}
 
-	public override EnemyMiniboss CreateThugsMiniBoss2()
+	public virtual EnemyMiniboss CreateThugsMiniBoss2()
 	{
 		DM_EnemyManager manager = this;
 		MetaMinibossEnemy metaMinibossEnemy = DM_MetaManager.gettypedInstance().CreateMetaMinibossEnemy(400, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_Miniboss2(), manager.xMiniBoss, manager.yMiniBoss);
@@ -376,7 +376,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemyMiniboss;
 	}
 
-	public override EnemyBoss CreateBoss1()
+	public virtual EnemyBoss CreateBoss1()
 	{
 		DM_EnemyManager manager = this;
 		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossRobot(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), manager.xBoss2 - 1000, manager.yBoss2, 90);
@@ -412,7 +412,7 @@ public class DM_EnemyManager : EnemyManager
 		return enemyBoss;
 	}
 
-	public override EnemyBoss1 CreateBoss2()
+	public virtual EnemyBoss1 CreateBoss2()
 	{
 		DM_EnemyManager manager = this;
 		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBoss1(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_Boss1(), manager.xBoss1, manager.yBoss1);
@@ -438,7 +438,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemyBoss1;
 	}
 
-	public override EnemyBoss CreateBoss3()
+	public virtual EnemyBoss CreateBoss3()
 	{
 		DM_EnemyManager manager = this;
 		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossRobot(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), manager.xBoss2 - 1000, manager.yBoss2, 60);
@@ -474,7 +474,7 @@ public class DM_EnemyManager : EnemyManager
 		return enemyBoss;
 	}
 
-	public override EnemyBoss18Roue CreateBoss4()
+	public virtual EnemyBoss18Roue CreateBoss4()
 	{
 		DM_EnemyManager manager = this;
 		MetaEnemyBoss18Roue metaEnemyBoss18Roue = DM_MetaManager.gettypedInstance().CreateMetaEnemyBoss18Roue(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), manager.xBoss5 - 1000, manager.yBoss5);
@@ -510,7 +510,7 @@ public class DM_EnemyManager : EnemyManager
 		return actor as EnemyBoss18Roue;
 	}
 
-	public override EnemyBoss CreateBoss5()
+	public virtual EnemyBoss CreateBoss5()
 	{
 		DM_EnemyManager manager = this;
 		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossHelico(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), manager.xBoss4 - 1000, manager.yBoss4);
@@ -546,7 +546,7 @@ public class DM_EnemyManager : EnemyManager
 		return enemyBoss;
 	}
 
-	public override EnemyBoss CreateBoss6()
+	public virtual EnemyBoss CreateBoss6()
 	{
 		DM_EnemyManager manager = this;
 		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossRobot(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), manager.xBoss3 - 1000, manager.yBoss3, 60);
@@ -710,7 +710,7 @@ public class DM_EnemyManager : EnemyManager
 		}
 	}
 
-	public override Enemy CreateRandomThug(int lvl)
+	public virtual Enemy CreateRandomThug(int lvl)
 	{
 		float value = (float)Math.random();
 		Enemy enemy;
@@ -733,7 +733,7 @@ public class DM_EnemyManager : EnemyManager
 		return enemy;
 	}
 
-	public override Actor GetNearestEnemy(int x, int y)
+	public virtual Actor GetNearestEnemy(int x, int y)
 	{
 		int minDistance = int.MaxValue;
 		Actor result = null;
@@ -760,7 +760,7 @@ public class DM_EnemyManager : EnemyManager
 		return result;
 	}
 
-	public override void KillAll()
+	public virtual void KillAll()
 	{
 		for (int i = 0; i < numActive; i++)
 		{
@@ -769,7 +769,7 @@ public class DM_EnemyManager : EnemyManager
 		}
 	}
 
-	public override void JumpAll()
+	public virtual void JumpAll()
 	{
 		for (int i = 0; i < numActive; i++)
 		{
@@ -784,7 +784,7 @@ public class DM_EnemyManager : EnemyManager
 		}
 	}
 
-	public override void JumpAll2()
+	public virtual void JumpAll2()
 	{
 		for (int i = 0; i < numActive; i++)
 		{
@@ -823,7 +823,7 @@ public class DM_EnemyManager : EnemyManager
 		}
 	}
 
-	public override Enemy GetBoss()
+	public virtual Enemy GetBoss()
 	{
 		if (activeFactoryObjects == null)
 		{
@@ -840,7 +840,7 @@ public class DM_EnemyManager : EnemyManager
 		return null;
 	}
 
-	public override void DEBUGCreateOnKey()
+	public virtual void DEBUGCreateOnKey()
 	{
 		if (VersionInfo.debugVersion && !RuntimeServices.EqualityOperator(context.GetPlayer1(), null))
 		{

@@ -45,7 +45,7 @@ public class DM_Item : DM_Actor
         }
     }
 
-    protected override int animId
+    protected virtual int animId
     {
         get { return -1; }
     }

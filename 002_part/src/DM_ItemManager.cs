@@ -9,7 +9,7 @@ public class DM_ItemManager : ItemManager
     {
     }
 
-    public override DM_Item crntItem
+    public virtual DM_Item crntItem
     {
         get
         {

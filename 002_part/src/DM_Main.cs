@@ -75,7 +75,7 @@ public class DM_Main : MainGame
 		FileManager.getinstance().SelectGameProgress(FileManager.getinstance().GetGameProgress(0));
 		AfterIntro();
 		String deviceID = "devidID";
-		IPremiumAPIController config = null;
+		IPremiumAPIController config = new InAppStoreController();
 		UnityEngine.GameObject prefab = null;
 		if(((DM_VersionInfo.marketTarget == DM_VersionInfo.MARKET_AMAZON)))
 		{

@@ -33,14 +33,14 @@ public class DM_ScreenFactory : ObjectFactory
 	protected override void AddGameClass()
 	{
 		base.AddGameClass();
-		ID_TITLE_SCREEN = PushClassLink(typeof(TitleScreen));
-		ID_INGAME_SCREEN = PushClassLink(typeof(IngameScreen));
-		ID_TUTO_SCREEN = PushClassLink(typeof(TutoScreen));
-		ID_PAUSE_SCREEN = PushClassLink(typeof(PauseScreen));
-		ID_MENUBOTTOM_SCREEN = PushClassLink(typeof(MenuBottomScreen));
-		ID_MISSIONCOMPLETED_SCREEN = PushClassLink(typeof(MissionCompletedScreen));
-		ID_MISSIONFAILED_SCREEN = PushClassLink(typeof(MissionFailedScreen));
-		ID_DIALOG_SCREEN = PushClassLink(typeof(DialogScreen));
-		ID_MSGBOX_SCREEN = PushClassLink(typeof(QuestionBoxScreen));
+		ID_TITLE_SCREEN = PushClassLink(typeof(TitleScreen), "TitleScreen");
+		ID_INGAME_SCREEN = PushClassLink(typeof(IngameScreen), "IngameScreen");
+		ID_TUTO_SCREEN = PushClassLink(typeof(TutoScreen), "TutoScreen");
+		ID_PAUSE_SCREEN = PushClassLink(typeof(PauseScreen), "PauseScreen");
+		ID_MENUBOTTOM_SCREEN = PushClassLink(typeof(MenuBottomScreen), "MenuBottomScreen");
+		ID_MISSIONCOMPLETED_SCREEN = PushClassLink(typeof(MissionCompletedScreen), "MissionCompletedScreen");
+		ID_MISSIONFAILED_SCREEN = PushClassLink(typeof(MissionFailedScreen), "MissionFailedScreen");
+		ID_DIALOG_SCREEN = PushClassLink(typeof(DialogScreen), "DialogScreen");
+		ID_MSGBOX_SCREEN = PushClassLink(typeof(QuestionBoxScreen), "QuestionBoxScreen");
 	}
 }

@@ -67,24 +67,36 @@ public class DM_SfxFactory : ObjectFactory
     [System.NonSerialized]
     public static int ID_MUSIC_BOSS;
 
+    private static UnityScript.Lang.Array _ricochets;
+    private static UnityScript.Lang.Array _ennemyHits;
+    private static UnityScript.Lang.Array _whizs;
+    private static UnityScript.Lang.Array _explosions;
+
     public static int getrandomRicochet()
     {
-        throw new NotImplementedException();
+        return (int)Utils.PickRandomIn(_ricochets);
     }
 
     public static int getrandomEnnemyHit()
     {
-        throw new NotImplementedException();
+        return (int)Utils.PickRandomIn(_ennemyHits);
     }
 
     public static int getrandomWhiz()
     {
-        throw new NotImplementedException();
+        return (int)Utils.PickRandomIn(_whizs);
     }
 
     public static int getrandomExplosion()
     {
-        throw new NotImplementedException();
+        return (int)Utils.PickRandomIn(_explosions);
+    }
+
+    private UnityScript.Lang.Array PushClassLinks(params Type[] classRefs)
+    {
+        UnityScript.Lang.Array ids = new UnityScript.Lang.Array();
+        foreach (Type classRef in classRefs) ids.push(PushClassLink(classRef));
+        return ids;
     }
 
     protected override void AddGameClass()
@@ -122,5 +134,9 @@ public class DM_SfxFactory : ObjectFactory
         ID_SFX_CAR_LAND = PushClassLink(typeof(SFX_CAR_LANDING));
         ID_SFX_WEAPON_MAC11 = PushClassLink(typeof(SFX_WEAPON_MAC11));
         ID_MUSIC_BOSS = PushClassLink(typeof(MUSIC_BOSS));
+        _ricochets = PushClassLinks(typeof(SFX_AMMO_RICOCHET_1), typeof(SFX_AMMO_RICOCHET_2), typeof(SFX_AMMO_RICOCHET_3), typeof(SFX_AMMO_RICOCHET_4), typeof(SFX_AMMO_RICOCHET_5), typeof(SFX_AMMO_RICOCHET_6));
+        _ennemyHits = PushClassLinks(typeof(SFX_ENNEMY_HITED_1), typeof(SFX_ENNEMY_HITED_2), typeof(SFX_ENEMY_HIT3));
+        _whizs = PushClassLinks(typeof(SFX_AMMO_WHIZ_1), typeof(SFX_AMMO_WHIZ_2), typeof(SFX_AMMO_WHIZ_3), typeof(SFX_AMMO_WHIZ_4));
+        _explosions = PushClassLinks(typeof(SFX_EXPLOSION1), typeof(SFX_EXPLOSION2), typeof(SFX_EXPLOSON_BIG));
     }
 }

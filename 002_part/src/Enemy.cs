@@ -185,7 +185,7 @@ public class Enemy : DM_Actor
         get { return null; }
     }
     
-    public override Hero hero {
+    public virtual Hero hero {
         get { return context.GetPlayer1() as Hero; }
     }
     

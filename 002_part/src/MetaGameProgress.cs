@@ -140,12 +140,12 @@ public class MetaGameProgress : Object
 
     public virtual void BuyEquip(MetaEquipment metaEquip)
     {
-        if ((metaInventory.HasItem(metaEquip) || cash == metaEquip.cost))
+        if ((metaInventory.HasItem(metaEquip) || cash < metaEquip.cost))
         {
             return;
         }
 
-        cash = cash + metaEquip.cost;
+        cash = cash - metaEquip.cost;
         metaInventory.AddItem(metaEquip);
         Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_CASH);
         return;
@@ -177,12 +177,12 @@ public class MetaGameProgress : Object
 
     public virtual void UpgradeEquip(MetaEquipWeapon metaEquipWeapon)
     {
-        if ((!(metaInventory.HasItem(metaEquipWeapon)) || cash == metaEquipWeapon.nextCost))
+        if ((!(metaInventory.HasItem(metaEquipWeapon)) || cash < metaEquipWeapon.nextCost || metaEquipWeapon.isMaxed))
         {
             return;
         }
 
-        cash = ((int)((cash + metaEquipWeapon.nextCost)));
+        cash = ((int)((cash - metaEquipWeapon.nextCost)));
         metaEquipWeapon.lvl = metaEquipWeapon.lvl + 1;
         Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_CASH);
         return;

@@ -59,7 +59,7 @@ public class DM_MetaManager : MetaManager
     {
     }
 
-    public override MetaMKActor CreateCustomMetaMKActor(int metaDataFactoryId, int logicInstanceFactoryId, int px, int py, int hp, int vx, int vy, int team, int targetTeam, MetaLayer metaLayer, MetaBehavior metaBehavior)
+    public virtual MetaMKActor CreateCustomMetaMKActor(int metaDataFactoryId, int logicInstanceFactoryId, int px, int py, int hp, int vx, int vy, int team, int targetTeam, MetaLayer metaLayer, MetaBehavior metaBehavior)
     {
         var metaMKActor = CreateMetaData(metaDataFactoryId) as MetaMKActor;
 
@@ -81,27 +81,27 @@ public class DM_MetaManager : MetaManager
         return metaMKActor;
     }
 
-    public override MetaMKWeapon CreateMetaMKWeapon()
+    public virtual MetaMKWeapon CreateMetaMKWeapon()
     {
         return CreateMetaData(DM_MetaFactory.ID_META_MK_WEAPON) as MetaMKWeapon;
     }
 
-    public override MetaMKWeaponSpread CreateMetaMKWeaponSpread()
+    public virtual MetaMKWeaponSpread CreateMetaMKWeaponSpread()
     {
         return CreateMetaData(DM_MetaFactory.ID_META_MK_WEAPON_SPREAD) as MetaMKWeaponSpread;
     }
 
-    public override MetaMKWeaponCircle CreateMetaMKWeaponCircle()
+    public virtual MetaMKWeaponCircle CreateMetaMKWeaponCircle()
     {
         return CreateMetaData(DM_MetaFactory.ID_META_MK_WEAPON_CIRCLE) as MetaMKWeaponCircle;
     }
 
-    public override MetaMKWeaponWall CreateMetaMKWeaponWall()
+    public virtual MetaMKWeaponWall CreateMetaMKWeaponWall()
     {
         return CreateMetaData(DM_MetaFactory.ID_META_MK_WEAPON_WALL) as MetaMKWeaponWall;
     }
 
-    public override MetaSmallVehicleEnemy CreateMetaSmallVehicleEnemy(int hp, MetaMKWeapon metaWeapon, int x, int y, MetaBehavior metaBehavior)
+    public virtual MetaSmallVehicleEnemy CreateMetaSmallVehicleEnemy(int hp, MetaMKWeapon metaWeapon, int x, int y, MetaBehavior metaBehavior)
     {   
         var metaSV = CreateCustomMetaMKActor(DM_MetaFactory.ID_META_MK_SMALL_VEHICLE, 
                                       DM_EnemyFactory.ID_ENEMY_SMALL_VEHICLE, 
@@ -119,7 +119,7 @@ public class DM_MetaManager : MetaManager
         return metaSV;
     }
 
-    public override MetaSmallVehicleEnemy CreateMetaSmallVehicleEnemyBoss1(int hp, MetaMKWeapon metaWeapon, int x, int y, MetaBehavior metaBehavior)
+    public virtual MetaSmallVehicleEnemy CreateMetaSmallVehicleEnemyBoss1(int hp, MetaMKWeapon metaWeapon, int x, int y, MetaBehavior metaBehavior)
     {   
         var metaSV = CreateCustomMetaMKActor(DM_MetaFactory.ID_META_MK_SMALL_VEHICLE, 
                                       DM_EnemyFactory.ID_ENEMY_SMALL_VEHICLE_BOSS1, 
@@ -137,7 +137,7 @@ public class DM_MetaManager : MetaManager
         return metaSV;
     }
 
-    public override MetaRaptorEnemy CreateMetaRaptorEnemy(int hp, MetaMKWeapon metaWeapon, int x, int y, MetaBehavior metaBehavior)
+    public virtual MetaRaptorEnemy CreateMetaRaptorEnemy(int hp, MetaMKWeapon metaWeapon, int x, int y, MetaBehavior metaBehavior)
     {   
         var metaSV = CreateCustomMetaMKActor(DM_MetaFactory.ID_META_MK_RAPTOR, 
                                       DM_EnemyFactory.ID_ENEMY_RAPTOR, 
@@ -155,7 +155,7 @@ public class DM_MetaManager : MetaManager
         return metaSV;
     }
 
-    public override MetaKamikazeEnemy CreateMetaKamikazeEnemy(int hp, MetaMKWeapon metaWeapon, int x, int y, MetaBehavior metaBehavior)
+    public virtual MetaKamikazeEnemy CreateMetaKamikazeEnemy(int hp, MetaMKWeapon metaWeapon, int x, int y, MetaBehavior metaBehavior)
     {   
         var metaSV = CreateCustomMetaMKActor(DM_MetaFactory.ID_META_MK_KAMIKAZE, 
                                       DM_EnemyFactory.ID_KAMIKAZE_ENEMY, 
@@ -173,7 +173,7 @@ public class DM_MetaManager : MetaManager
         return metaSV;
     }
 
-    public override MetaMinibossEnemy CreateMetaMinibossEnemy(int hp, MetaMKWeapon metaWeapon, int x, int y)
+    public virtual MetaMinibossEnemy CreateMetaMinibossEnemy(int hp, MetaMKWeapon metaWeapon, int x, int y)
     {   
         var metaBehavior = gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_1, (UnityScript.Lang.Array)new int[] { x, y });
 
@@ -193,7 +193,7 @@ public class DM_MetaManager : MetaManager
         return metaEnemy;
     }
 
-    public override MetaEnemyBoss CreateMetaEnemyBossRobot(int hp, MetaMKWeapon metaWeapon, int x, int y, int frameWait)
+    public virtual MetaEnemyBoss CreateMetaEnemyBossRobot(int hp, MetaMKWeapon metaWeapon, int x, int y, int frameWait)
     {   
         var metaBehavior = CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_BOSS, (UnityScript.Lang.Array)new int[] { x, y, frameWait });
 
@@ -212,7 +212,7 @@ public class DM_MetaManager : MetaManager
         return metaEnemy;
     }
 
-    public override MetaEnemyBoss18Roue CreateMetaEnemyBoss18Roue(int hp, MetaMKWeapon metaWeapon, int x, int y)
+    public virtual MetaEnemyBoss18Roue CreateMetaEnemyBoss18Roue(int hp, MetaMKWeapon metaWeapon, int x, int y)
     {   
         var metaBehavior = CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_18ROUE, (UnityScript.Lang.Array)new int[] { x, y, 90 });
 
@@ -231,7 +231,7 @@ public class DM_MetaManager : MetaManager
         return metaEnemy;
     }
 
-    public override MetaEnemyBoss18Roue CreateMetaEnemyBossHelico(int hp, MetaMKWeapon metaWeapon, int x, int y)
+    public virtual MetaEnemyBoss18Roue CreateMetaEnemyBossHelico(int hp, MetaMKWeapon metaWeapon, int x, int y)
     {   
         var metaBehavior = CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_HELICO, (UnityScript.Lang.Array)new int[] { x, y, 90 });
 
@@ -250,7 +250,7 @@ public class DM_MetaManager : MetaManager
         return metaEnemy;
     }
 
-    public override MetaEnemyBoss CreateMetaEnemyBoss1(int hp, MetaMKWeapon metaWeapon, int x, int y)
+    public virtual MetaEnemyBoss CreateMetaEnemyBoss1(int hp, MetaMKWeapon metaWeapon, int x, int y)
     {   
         var metaBehavior = gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_BOSS1, (UnityScript.Lang.Array)new int[] { x, y, 100, 35 });
 
@@ -269,7 +269,7 @@ public class DM_MetaManager : MetaManager
         return metaEnemy;
     }
 
-    public override MetaMKActor CreateMetaDMItem(int idInstance)
+    public virtual MetaMKActor CreateMetaDMItem(int idInstance)
     {
         return CreateCustomMetaMKActor(DM_MetaFactory.ID_META_MK_ACTOR, 
                                       idInstance, 
@@ -284,7 +284,7 @@ public class DM_MetaManager : MetaManager
                                       null) as MetaMKActor;
     }
 
-    public override DM_MetaLevel Create_DM_MetaLevel(XML xml, Game context, int nb_build, bool b_day, int b_lock, bool b_isRoad, int id, int backConfig)
+    public virtual DM_MetaLevel Create_DM_MetaLevel(XML xml, Game context, int nb_build, bool b_day, int b_lock, bool b_isRoad, int id, int backConfig)
     {
         var metaLevel = CreateMetaData(DM_MetaFactory.ID_META_DM_LEVEL) as DM_MetaLevel;
         metaLevel.LoadFromXML(xml, context);

@@ -23,7 +23,7 @@ public class SK_Weapon : Weapon{
         base.Destroy();
     }
     /** waitTime and coolDown management */
-    override public void UpdateCoolDownAndWait(){
+    virtual public void UpdateCoolDownAndWait(){
         if(!frameBetweenShotWaited){
             waitTime -= context.speedManager.GetSpeed();//Total of this.previous coolDown + the (remains of) waitTime    
         }
@@ -32,10 +32,10 @@ public class SK_Weapon : Weapon{
 			coolDown = Math.min(1,(float)coolDown); // The coolDown max is 1
 		}
     }    
-    override public void Shoot(Actor owner,int px,int py){
+    virtual public void Shoot(Actor owner,int px,int py){
         this.Shoot(owner,px,py,0,0,null);
     }   
-    override public void Shoot(Actor owner,int px,int py,float vx,float vy,MovieClip endOfGun){//Shoot new ammo
+    virtual public void Shoot(Actor owner,int px,int py,float vx,float vy,MovieClip endOfGun){//Shoot new ammo
         if(!(owner is IHeurtableContainer)){
             new Error("Shooter must be IHeurtableContainer");
         }
@@ -74,15 +74,15 @@ public class SK_Weapon : Weapon{
     } 
     
     /* Reload all ammos in this weapon*/
-    override public void Reload(){
+    virtual public void Reload(){
         metaMKWeapon.nbAmmo = metaMKWeapon.ammoPerMags;   
     }
      
-    protected override void ShootAmmo(Actor owner){   
+    protected virtual void ShootAmmo(Actor owner){   
         ShootAmmo(owner,null);
     } 
     
-    protected override void ShootAmmo(Actor owner,MovieClip endOfGun){//Actually create the ammo
+    protected virtual void ShootAmmo(Actor owner,MovieClip endOfGun){//Actually create the ammo
         _isShooting = true;
         
         waitTime        = metaWeapon.waitBetweenShot;
@@ -137,18 +137,18 @@ public class SK_Weapon : Weapon{
         }     
     }
     
-    override public void Unshoot(){
+    virtual public void Unshoot(){
         this.Unshoot(true);
     }
     
-    override public void Unshoot(bool stopSound){
+    virtual public void Unshoot(bool stopSound){
         if(stopSound)DestroySound();
         UpdateCoolDownAndWait(); 
         this._isShooting = false;
 		DestroyLoopFx();	
     }
     
-    override public void PlaySoundLoop(Actor emetteur){
+    virtual public void PlaySoundLoop(Actor emetteur){
         if(_loopSound == null && metaWeapon.idSoundLoop != -1){
            _loopSound = Jukebox.getinstance().PlaySound2D(metaWeapon.idSoundLoop,emetteur,true);
        }else if(_loopSound != null && !_loopSound.isPlaying){
@@ -156,7 +156,7 @@ public class SK_Weapon : Weapon{
         } 
     }
     
-    override public void DestroySound(){
+    virtual public void DestroySound(){
         if(_loopSound !=null){
             if(_loopSound.isPlaying)_loopSound.Stop();
             Jukebox.getinstance().DestroySound(_loopSound);
@@ -173,21 +173,21 @@ public class SK_Weapon : Weapon{
 	}
     
     /** Gets and sets*/
-    override public bool     noMoreAmmmo     { get { return metaMKWeapon.nbAmmo <= 0; } }
-    override public bool     fullAmmoClip    { get { return metaMKWeapon.nbAmmo >= metaMKWeapon.ammoPerMags; } }
-    override public bool     hasToPump       { get { return metaMKWeapon.nbAmmo <= 0; } }
-    override public bool     canShoot        { get { return frameBetweenShotWaited && enoughCoolDown && canStartShooting; } } 
-    override public bool     frameBetweenShotWaited { get { return !(waitTime > 0); } }                    
-    override public bool     enoughCoolDown  { get { return !(coolDown < metaWeapon.coolDownCost); } }                
-    override public bool     canStartShooting{ get { //Keeps shooting, or starts once the coolDown is high enough                 
+    virtual public bool     noMoreAmmmo     { get { return metaMKWeapon.nbAmmo <= 0; } }
+    virtual public bool     fullAmmoClip    { get { return metaMKWeapon.nbAmmo >= metaMKWeapon.ammoPerMags; } }
+    virtual public bool     hasToPump       { get { return metaMKWeapon.nbAmmo <= 0; } }
+    virtual public bool     canShoot        { get { return frameBetweenShotWaited && enoughCoolDown && canStartShooting; } } 
+    virtual public bool     frameBetweenShotWaited { get { return !(waitTime > 0); } }                    
+    virtual public bool     enoughCoolDown  { get { return !(coolDown < metaWeapon.coolDownCost); } }                
+    virtual public bool     canStartShooting{ get { //Keeps shooting, or starts once the coolDown is high enough                 
         return (isShooting || coolDown >= metaWeapon.coolDownMinToStartShooting);        
     } }      
-    override public double       coolDownPrct    { get {  return metaWeapon.coolDown/metaWeapon.coolDownCost; } }        
-    override public double       coolDown        { get {  return metaWeapon.coolDown; }    set { metaWeapon.coolDown=(float)value;} }      
-    override public double       waitTime        { get {  return metaWeapon.waitTime; }    set { metaWeapon.waitTime=(float)value;} }     
-    override public Game         context         { get {  return _context;}}            
-    override public MetaWeapon       metaWeapon      { get {  return this.metaInfo as MetaWeapon;} }            
-    override public MetaMKWeapon     metaMKWeapon    { get {  return this.metaInfo as MetaMKWeapon;} }      
-    override public MovieClip gunVisuel{ get {  return _gunVisuel;} set {  _gunVisuel = value;} }       
-    override public bool isShooting{ get {  return _isShooting;} set {  _isShooting = value;} }   
+    virtual public double       coolDownPrct    { get {  return metaWeapon.coolDown/metaWeapon.coolDownCost; } }        
+    virtual public double       coolDown        { get {  return metaWeapon.coolDown; }    set { metaWeapon.coolDown=(float)value;} }      
+    virtual public double       waitTime        { get {  return metaWeapon.waitTime; }    set { metaWeapon.waitTime=(float)value;} }     
+    virtual public Game         context         { get {  return _context;}}            
+    virtual public MetaWeapon       metaWeapon      { get {  return this.metaInfo as MetaWeapon;} }            
+    virtual public MetaMKWeapon     metaMKWeapon    { get {  return this.metaInfo as MetaMKWeapon;} }      
+    virtual public MovieClip gunVisuel{ get {  return _gunVisuel;} set {  _gunVisuel = value;} }       
+    virtual public bool isShooting{ get {  return _isShooting;} set {  _isShooting = value;} }   
 }

@@ -13,7 +13,7 @@ public class SK_WeaponManager : WeaponManager
 	public static int ID_GUN_SHELL = 1;
 	public static int ID_GATLING_SHELL = 2;
 	
-	public override MetaMKWeapon CreateMetaMkWeapon(
+	public virtual MetaMKWeapon CreateMetaMkWeapon(
 		int instanceType,
 		int idAmmo,
 		int idFx,
@@ -92,7 +92,7 @@ public class SK_WeaponManager : WeaponManager
 		return metaWeapon;
 	}
 	
-	public override MetaMKWeapon CreateMetaWeapon5_2HandsShotgun()
+	public virtual MetaMKWeapon CreateMetaWeapon5_2HandsShotgun()
 	{
 		MetaMKWeaponSpread metaWeapon = 
 			CreateMetaMkWeapon(
@@ -220,7 +220,7 @@ public class SK_WeaponManager : WeaponManager
 		return metaWeapon;
 	}
 	
-	public override MetaMKWeapon CreateMetaRaptorWeapon()
+	public virtual MetaMKWeapon CreateMetaRaptorWeapon()
 	{
 		MetaMKWeapon metaObject = CreateMetaMkWeapon(
 			SK_WeaponFactory.ID_META_MK_WEAPON_THROW, 
@@ -234,7 +234,7 @@ public class SK_WeaponManager : WeaponManager
 		return metaObject;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponEnemy_Carabin(double dmg)
+	virtual public MetaMKWeapon CreateMetaWeaponEnemy_Carabin(double dmg)
 	{
 		MetaMKWeapon metaObject = CreateMetaMkWeapon(
 			SK_WeaponFactory.ID_META_MK_WEAPON_THROW, 
@@ -248,7 +248,7 @@ public class SK_WeaponManager : WeaponManager
 		return metaObject;
 	}
 
-	override public MetaMKWeapon CreateMetaWeaponEnemy_UZI(double dmg)
+	virtual public MetaMKWeapon CreateMetaWeaponEnemy_UZI(double dmg)
 	{
 		MetaMKWeapon metaObject = CreateMetaMkWeapon(
 			SK_WeaponFactory.ID_META_MK_WEAPON_THROW, 
@@ -264,7 +264,7 @@ public class SK_WeaponManager : WeaponManager
 	}
 
 	
-	override public MetaMKWeapon CreateMetaWeaponEnemy_Cocktail(double dmg)
+	virtual public MetaMKWeapon CreateMetaWeaponEnemy_Cocktail(double dmg)
 	{
 		MetaMKWeapon metaObject = CreateMetaMkWeapon(
 			SK_WeaponFactory.ID_META_MK_WEAPON_THROW, 
@@ -278,7 +278,7 @@ public class SK_WeaponManager : WeaponManager
 		return metaObject;
 	}
 
-	override public MetaMKWeapon CreateMetaWeaponEnemy18Roue_Cocktail(double dmg)
+	virtual public MetaMKWeapon CreateMetaWeaponEnemy18Roue_Cocktail(double dmg)
 	{
 		MetaMKWeapon metaObject = CreateMetaMkWeapon(
 			SK_WeaponFactory.ID_META_MK_WEAPON_THROW, 
@@ -293,7 +293,7 @@ public class SK_WeaponManager : WeaponManager
 	}
 	
 	
-	override public MetaMKWeapon CreateMetaWeaponEnemy_Miniboss()
+	virtual public MetaMKWeapon CreateMetaWeaponEnemy_Miniboss()
 	{
 		MetaMKWeapon metaObject = CreateMetaMkWeapon(
 			SK_WeaponFactory.ID_META_MK_WEAPON_THROW, 
@@ -308,7 +308,7 @@ public class SK_WeaponManager : WeaponManager
 		return metaObject;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponEnemy_Miniboss2()
+	virtual public MetaMKWeapon CreateMetaWeaponEnemy_Miniboss2()
 	{
 		MetaMKWeapon metaObject = CreateMetaMkWeapon(
 			SK_WeaponFactory.ID_META_MK_WEAPON_THROW, 
@@ -323,7 +323,7 @@ public class SK_WeaponManager : WeaponManager
 		return metaObject;
 	}
 	
-	override public MetaMKWeapon CreateMetaWeaponEnemy_Boss1()
+	virtual public MetaMKWeapon CreateMetaWeaponEnemy_Boss1()
 	{
 		MetaMKWeapon metaObject = CreateMetaMkWeapon(
 			SK_WeaponFactory.ID_META_MK_WEAPON_THROW, 
@@ -337,7 +337,7 @@ public class SK_WeaponManager : WeaponManager
 		metaObject.waitBetweenShot = 1;
 		return metaObject;
 	}
-	override public MetaMKWeapon CreateMetaWeaponEnemy_BossMissile()
+	virtual public MetaMKWeapon CreateMetaWeaponEnemy_BossMissile()
 	{
 		MetaMKWeapon metaObject = CreateMetaMkWeapon(
 			SK_WeaponFactory.ID_META_MK_WEAPON_THROW, 
@@ -352,7 +352,7 @@ public class SK_WeaponManager : WeaponManager
 		return metaObject;
 	}
 
-	override public MetaMKWeapon CreateRandomEnemyWeapon(double carabinDmg,double uziDmg,double cocktailDmg)
+	virtual public MetaMKWeapon CreateRandomEnemyWeapon(double carabinDmg,double uziDmg,double cocktailDmg)
 	{
 		var t = UnityEngine.Random.value;
 		if (t < 0.33)
@@ -366,7 +366,7 @@ public class SK_WeaponManager : WeaponManager
 		return CreateMetaWeaponEnemy_Cocktail(cocktailDmg);
 	}
 	
-	override public MetaMKWeapon CreateRandomEnemycarabin_uzi(double carabinDmg,double uziDmg)
+	virtual public MetaMKWeapon CreateRandomEnemycarabin_uzi(double carabinDmg,double uziDmg)
 	{
 		var t = UnityEngine.Random.value;
 		if (t < 0.5)
@@ -376,13 +376,13 @@ public class SK_WeaponManager : WeaponManager
 		return CreateMetaWeaponEnemy_UZI(uziDmg);
 	}
 	
-	override public MetaMKWeapon CreateCocktailWeapon()
+	virtual public MetaMKWeapon CreateCocktailWeapon()
 	{
 		return CreateMetaWeaponEnemy_Cocktail(35);
 	}
 	
 
-	public override MetaMKWeapon CreateFromMetaEquipWeapon(MetaEquipWeapon metaEquipWeapon)
+	public virtual MetaMKWeapon CreateFromMetaEquipWeapon(MetaEquipWeapon metaEquipWeapon)
 	{
 		MetaMKWeapon metaObject = null;
 		if (metaEquipWeapon == null)

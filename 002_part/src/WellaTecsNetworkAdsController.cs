@@ -30,6 +30,7 @@ public class WellaTecsNetworkAdsController : IAdsController  {
 		lastNetworkShownIndex = -1;
 		_goCreated = false;
 		_packageName = packageName;
+		_adsControllerArray = new MetaAdsController[] { new MetaAdsController(new AdbuddizAdsController()), new MetaAdsController(new HeyZapAdsController()) };
 		if (!_goCreated)
 		{
 			_goSource = new GameObject("WellaTecsNetworkSelectBehavior");

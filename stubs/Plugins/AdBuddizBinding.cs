@@ -1,9 +1,21 @@
-// Stand-in for the AdBuddiz SDK: logs the request; no ad is available here, so the listener hears of a failure.
+// Stand-in for the AdBuddiz SDK: logs the request; an ad is shown only when a test has made one available, otherwise the listener hears of the failure on the next frame.
 using UnityEngine;
 
 public static class AdBuddizBinding {
+	private static int _available;
+
+	// For a test only: the next request finds an ad.
+	public static void MarkAdAvailable() {
+		_available++;
+	}
+
 	public static void showAd() {
+		if (_available > 0) {
+			_available--;
+			Debug.Log("AdBuddizBinding.showAd: ad shown");
+			return;
+		}
 		Debug.Log("AdBuddizBinding.showAd: no ad available");
-		AdBuddizListener.FailToLoadInterstitial();
+		AdBuddizListener.loadFailed = true;
 	}
 }

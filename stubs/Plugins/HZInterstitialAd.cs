@@ -1,9 +1,18 @@
-// Stand-in for the Heyzap SDK's interstitial ad: logs the request and tells the listener that no ad could be fetched.
+// Stand-in for the Heyzap SDK's interstitial ad: logs the request; the ad is shown only when a test has made one available, otherwise it could not be fetched.
 using UnityEngine;
 
 public static class HZInterstitialAd {
+	private static int _available;
+
+	// For a test only: the next request finds an ad.
+	public static void MarkAdAvailable() {
+		_available++;
+	}
+
 	public static void show(string tag) {
-		Debug.Log("HZInterstitialAd.show " + tag + ": no ad available");
-		if (HeyzapAds.listener != null) HeyzapAds.listener("fetch_failed");
+		bool shown = _available > 0;
+		if (shown) _available--;
+		Debug.Log("HZInterstitialAd.show " + tag + (shown ? ": ad shown" : ": no ad available"));
+		HeyzapAds.pendingState = shown ? "show" : "fetch_failed";
 	}
 }

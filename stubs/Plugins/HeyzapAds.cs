@@ -1,17 +1,26 @@
-// Stand-in for the Heyzap ads SDK: logs what is asked; no ad is ever available here.
+// Stand-in for the Heyzap ads SDK: logs what is asked; its component hands an ad's state to the display listener on the frame after the request.
 using UnityEngine;
 
-public static class HeyzapAds {
+public class HeyzapAds : MonoBehaviour {
 	public delegate void AdDisplayListener(string adState);
 
 	public const int FLAG_NO_OPTIONS = 0;
-	internal static AdDisplayListener listener;
+	private static AdDisplayListener _listener;
+	internal static string pendingState;
 
 	public static void start(int flags) {
 		Debug.Log("HeyzapAds.start " + flags);
+		new GameObject("HeyzapAds").AddComponent(typeof(HeyzapAds));
 	}
 
 	public static void setDisplayListener(AdDisplayListener displayListener) {
-		listener = displayListener;
+		_listener = displayListener;
+	}
+
+	public virtual void Update() {
+		if (pendingState == null) return;
+		string state = pendingState;
+		pendingState = null;
+		if (_listener != null) _listener(state);
 	}
 }

@@ -13,6 +13,8 @@ namespace UnityEngine {
 		private static readonly List<Coroutine> _coroutines = new List<Coroutine>();
 		private static readonly List<Object> _toDestroy = new List<Object>();
 		internal static int levelToLoad = -1;
+		private static GameObject _mouseTarget;
+		private static bool _wasDown;
 		public static int frameCount;
 		public static float time;
 		// Builds scene n in code; false when the player does not know that scene.
@@ -20,6 +22,11 @@ namespace UnityEngine {
 
 		internal static void Register(GameObject go) {
 			_objects.Add(go);
+		}
+
+		// A prefab is out of the scene: only its copies get messages and are drawn.
+		public static void MakePrefab(GameObject go) {
+			_objects.Remove(go);
 		}
 
 		// Clears everything, as a new run of the player does.
@@ -30,6 +37,9 @@ namespace UnityEngine {
 			Random.generator = new System.Random(0);
 			Input.keys.Clear();
 			Input.mouseDown = false;
+			Resources.Clear();
+			_mouseTarget = null;
+			_wasDown = false;
 			levelToLoad = -1;
 			frameCount = 0;
 			time = 0;
@@ -107,6 +117,7 @@ namespace UnityEngine {
 				object result = Send(b, "Start");
 				if (result is IEnumerator) StartCoroutine(b, (IEnumerator)result);
 			}
+			MouseEvents();
 			foreach (MonoBehaviour b in Behaviours()) {
 				if (b.started && b.enabled && !b.destroyed && b.gameObject.active) Send(b, "Update");
 			}
@@ -125,6 +136,47 @@ namespace UnityEngine {
 			}
 			frameCount++;
 			time = frameCount * FRAME_TIME;
+		}
+
+		// OnMouseDown to the collider under the mouse when the button goes down; OnMouseUp to that one when it goes up.
+		private static void MouseEvents() {
+			if (Input.mouseDown && !_wasDown) {
+				_mouseTarget = ColliderAt(Input.mousePosition);
+				if (_mouseTarget != null) SendAll(_mouseTarget, "OnMouseDown");
+			} else if (!Input.mouseDown && _mouseTarget != null) {
+				GameObject target = _mouseTarget;
+				_mouseTarget = null;
+				if (!target.destroyed) SendAll(target, "OnMouseUp");
+			}
+			_wasDown = Input.mouseDown;
+		}
+
+		// The nearest box (smallest z; a negative size counts as its size) holding the screen point, seen through the current camera.
+		private static GameObject ColliderAt(Vector3 screen) {
+			Vector3 p = screen;
+			Camera cam = Camera.current;
+			if (cam != null) {
+				float h = cam.orthographicSize;
+				p.x = cam.transform.position.x + (screen.x / Screen.width - 0.5f) * 2 * h * Screen.width / Screen.height;
+				p.y = cam.transform.position.y + (screen.y / Screen.height - 0.5f) * 2 * h;
+			}
+			GameObject best = null;
+			float bestZ = float.MaxValue;
+			foreach (GameObject go in _objects) {
+				BoxCollider box = go.active ? (BoxCollider)go.GetComponent(typeof(BoxCollider)) : null;
+				if (box == null) continue;
+				Vector3 o = go.transform.position;
+				float z = o.z + box.center.z;
+				if (System.Math.Abs(p.x - o.x - box.center.x) <= System.Math.Abs(box.size.x) / 2 && System.Math.Abs(p.y - o.y - box.center.y) <= System.Math.Abs(box.size.y) / 2 && z < bestZ) {
+					best = go;
+					bestZ = z;
+				}
+			}
+			return best;
+		}
+
+		private static void SendAll(GameObject go, string message) {
+			foreach (Component c in go.components.ToArray()) if (c is MonoBehaviour) Send(c, message);
 		}
 
 		public static void Frames(int n) {

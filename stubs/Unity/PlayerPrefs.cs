@@ -5,36 +5,45 @@ using System.IO;
 
 namespace UnityEngine {
 	public static class PlayerPrefs {
-		private static Dictionary<string, int> _ints;
+		private static Dictionary<string, string> _values;
 
 		private static string FilePath {
 			get { return Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.txt"); }
 		}
 
-		private static Dictionary<string, int> Ints {
+		private static Dictionary<string, string> Values {
 			get {
-				if (_ints == null) {
-					_ints = new Dictionary<string, int>();
+				if (_values == null) {
+					_values = new Dictionary<string, string>();
 					if (File.Exists(FilePath)) {
 						foreach (string line in File.ReadAllLines(FilePath)) {
-							int tab = line.LastIndexOf('\t');
-							if (tab > 0) _ints[line.Substring(0, tab)] = int.Parse(line.Substring(tab + 1));
+							int tab = line.IndexOf('\t');
+							if (tab > 0) _values[line.Substring(0, tab)] = line.Substring(tab + 1);
 						}
 					}
 				}
-				return _ints;
+				return _values;
 			}
 		}
 
 		public static int GetInt(string key) {
 			int value;
-			return Ints.TryGetValue(key, out value) ? value : 0;
+			return int.TryParse(GetString(key), out value) ? value : 0;
 		}
 
 		public static void SetInt(string key, int value) {
-			Ints[key] = value;
+			SetString(key, value.ToString());
+		}
+
+		public static string GetString(string key) {
+			string value;
+			return Values.TryGetValue(key, out value) ? value : "";
+		}
+
+		public static void SetString(string key, string value) {
+			Values[key] = value;
 			List<string> lines = new List<string>();
-			foreach (KeyValuePair<string, int> pair in Ints) lines.Add(pair.Key + "\t" + pair.Value);
+			foreach (KeyValuePair<string, string> pair in Values) lines.Add(pair.Key + "\t" + pair.Value);
 			File.WriteAllLines(FilePath, lines);
 		}
 	}

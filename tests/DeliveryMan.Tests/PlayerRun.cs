@@ -6,14 +6,21 @@ using Xunit;
 [CollectionDefinition("player", DisableParallelization = true)]
 public class PlayerRun {
 	public static string Run(params string[] commands) {
-		TextWriter old = Console.Out;
-		StringWriter output = new StringWriter();
-		Console.SetOut(output);
-		try {
+		return Output(() => {
 			Player.Scenes.Start();
 			foreach (string command in commands) {
 				if (!Player.Program.Run(command.Split(' '))) break;
 			}
+		});
+	}
+
+	// What the run printed.
+	public static string Output(Action run) {
+		TextWriter old = Console.Out;
+		StringWriter output = new StringWriter();
+		Console.SetOut(output);
+		try {
+			run();
 		} finally {
 			Console.SetOut(old);
 		}
