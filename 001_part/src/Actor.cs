@@ -13,8 +13,8 @@ public class Actor : FactoryObject, IUpdatable
 	public float py;
 	public float vx;
 	public float vy;
-	public float grav;
 	public float mass;
+	public static float GRAVITY = 2;
 	public float xVisualOffSet;
 	public float yVisualOffSet;
 	public bool cameraCanControlMe;
@@ -179,6 +179,12 @@ public class Actor : FactoryObject, IUpdatable
 	public virtual float rayon
 	{
 		get { return _rayon; }
+	}
+
+	// The pull of gravity on this actor, from its mass.
+	public virtual float grav
+	{
+		get { return mass * GRAVITY; }
 	}
 
 }

@@ -5,6 +5,7 @@ public class Ammo : Actor, IHeurtable
 {
 	public float dmg;
 	private FlashAnimation _anim;
+	private Actor _owner;
 
 	public override void Init(MetaObject metaInfo, Game context)
 	{
@@ -25,12 +26,13 @@ public class Ammo : Actor, IHeurtable
 	public virtual object getowner()
 	{
 		MetaAmmo meta = metaInfo as MetaAmmo;
-		return meta == null ? null : meta.owner;
+		return meta == null ? _owner : meta.owner;
 	}
 
 	public virtual Actor owner
 	{
 		get { return getowner() as Actor; }
+		set { _owner = value; }
 	}
 
 	public virtual DisplayObject anim

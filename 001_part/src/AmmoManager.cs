@@ -16,6 +16,7 @@ public class AmmoManager : ActorManager
 	{
 		Ammo blast = new Ammo();
 		blast.dmg = dmg;
+		blast.owner = owner;
 		context.levelManager.GetLayerByMeta(metaLayer).HitTeam(x, y, radius, targetTeam, blast, false);
 	}
 

@@ -6,9 +6,13 @@ public class DestroyableAmmo : DM_Ammo
 {
 	private CircleCollision _circleCol;
 
+	[NonSerialized]
+	public static float SPLASH_RAYON = 50;
+
 	public override void Init(MetaObject metaInfo, Game context)
 	{
 		base.Init(metaInfo, context);
+		SetRayon(SPLASH_RAYON);
 		_circleCol = PhysicManager.getinstance().CreateCircleCollision(px, py, rayon, null);
 	}
 

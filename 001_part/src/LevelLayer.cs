@@ -102,7 +102,7 @@ public class LevelLayer
 		if (_teams.TryGetValue((int)team, out list)) list.Remove(circle);
 	}
 
-	// Hits the circles of a team that meet the circle (x, y, radius): their owners get OnOwnerHit.
+	// Hits the circles of a team that meet the circle (x, y, radius): their owners, and the attacker's, get OnOwnerHit.
 	public virtual bool HitTeam(float x, float y, float radius, int team, IHeurtable attacker, bool once)
 	{
 		List<Circle> list;
@@ -114,6 +114,8 @@ public class LevelLayer
 			hit = true;
 			CircleCollision col = c as CircleCollision;
 			if (col != null && col.getowner() != null) ((IHeurtableContainer)col.getowner()).OnOwnerHit(col, attacker, new Collision2D_Flash());
+			IHeurtableContainer by = attacker.getowner() as IHeurtableContainer;
+			if (col != null && by != null && by != col.getowner()) by.OnOwnerHit(col, attacker, new Collision2D_Flash());
 			if (once) break;
 		}
 		return hit;

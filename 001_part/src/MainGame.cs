@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public class MainGame : MovieClip
+public abstract class MainGame : MovieClip
 {
 	protected Game _game;
 	protected AnimationManager _animMgr;
@@ -16,49 +16,36 @@ public class MainGame : MovieClip
 		get { return _game; }
 	}
 
-	protected virtual void CreateManagers()
-	{
-		throw new NotImplementedException();
-	}
+	protected abstract void CreateManagers();
 
+	// The managers are made once the main is on the stage.
 	public virtual void Init()
 	{
-		throw new NotImplementedException();
+		CreateManagers();
 	}
 
-	public virtual void AfterIntro()
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void AfterIntro();
 
-	public virtual void LaunchGame(MetaLevel metaLevel)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void LaunchGame(MetaLevel metaLevel);
 
-	public virtual void LevelLoaded(bool createHero)
-	{
-		throw new NotImplementedException();
-	}
+	public abstract void LevelLoaded(bool createHero);
 
+	// The renderer's cached GameObjects are freed after this frame's draw.
 	public virtual void ClearAllCaches()
 	{
-		throw new NotImplementedException();
+		PrefabManager.getInstance().ClearCache();
 	}
 
 	public virtual void Destroy()
 	{
-		throw new NotImplementedException();
+		_game.DestroyAfterUpdate();
+		Utils.LazyRemoveFromParent(this);
 	}
 
-	// The store's, the scores' and the publisher plug-in's hooks: the game's main overrides those it needs.
-	public virtual void onConnect()
-	{
-	}
+	// The store's, the scores' and the publisher plug-in's hooks.
+	public abstract void onConnect();
 
-	public virtual void onScoreReceived()
-	{
-	}
+	public abstract void onScoreReceived();
 
 	// Buys the item from the store: paid, onItemPurchasedSuccess; refused, FailTransaction.
 	public virtual void Purchase(MetaExternalPremiumItem item)
@@ -73,17 +60,11 @@ public class MainGame : MovieClip
 		}
 	}
 
-	public virtual void FailTransaction()
-	{
-	}
+	public abstract void FailTransaction();
 
-	public virtual void OnLoadEntitlements(String[] a)
-	{
-	}
+	public abstract void OnLoadEntitlements(String[] a);
 
-	protected virtual void onItemPurchasedSuccess()
-	{
-	}
+	protected abstract void onItemPurchasedSuccess();
 
 	protected virtual void afterSavedFiledRetreived()
 	{

@@ -69,7 +69,7 @@ public class ScreenManager
 	}
 
 	// A MovieClip of the symbol of that class name in the loaded libraries.
-	private static MovieClip CreateMovieClip(string symbolName)
+	public static MovieClip CreateMovieClip(string symbolName)
 	{
 		foreach (MetaFla fla in PrefabManager.getInstance().metaFlas) {
 			if (fla == null || fla._allSymbol == null) continue;

@@ -1,10 +1,7 @@
 using System;
 
+// The rule of the small vehicles with its own waits (args [x, y, shootWait, shieldWait]).
 [Serializable]
-public class BehaviorBoss1 : Behavior
+public class BehaviorBoss1 : BehaviorEnemySmallVehicle
 {
-	public override void Control(Game context, Actor actor)
-	{
-		throw new NotImplementedException();
-	}
 }

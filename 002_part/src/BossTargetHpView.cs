@@ -14,8 +14,9 @@ public class BossTargetHpView : ObjectView
 		_target = target;
 	}
 
+	// The bar shows the target's hp left.
 	public override void Refresh()
 	{
-		throw new NotImplementedException();
+		visual.getChildByName("hpBar").scaleX = (float)_target.hpPrct;
 	}
 }

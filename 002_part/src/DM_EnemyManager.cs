@@ -762,7 +762,7 @@ public class DM_EnemyManager : EnemyManager
 
 	public virtual void KillAll()
 	{
-		for (int i = 0; i < numActive; i++)
+		for (int i = numActive - 1; i >= 0; i--)
 		{
 			Enemy enemy = activeFactoryObjects[i] as Enemy;
 			((DM_Actor)enemy).ForceDie();

@@ -3,9 +3,12 @@ using System;
 [Serializable]
 public class DM_HeroFactory : HeroFactory
 {
+	[NonSerialized]
+	public static int ID_HERO;
+
 	protected override void AddGameClass()
 	{
 		base.AddGameClass();
-		PushClassLink(typeof(Hero));
+		ID_HERO = PushClassLink(typeof(Hero));
 	}
 }

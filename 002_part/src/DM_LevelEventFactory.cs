@@ -5,6 +5,8 @@ public class DM_LevelEventFactory : LevelEventFactory
 {
 	protected override void AddGameClass()
 	{
-		throw new NotImplementedException();
+		PushClassLink(typeof(LevelEventMission));
+		PushClassLink(typeof(LevelEventShopScreen));
+		PushClassLink(typeof(LevelEventBoss));
 	}
 }

@@ -5,6 +5,5 @@ public class EnemyBoss1View : EnemySmallVehicleView
 {
 	public EnemyBoss1View(ActorAnimationContainer animationContainer) : base(animationContainer)
 	{
-		throw new NotImplementedException();
 	}
 }

@@ -29,14 +29,20 @@ public class EnemyBossView : EnemyView
 
 	private EnemyBoss _boss;
 
-	public EnemyBossView(ActorAnimationContainer animationContainer)
+	public EnemyBossView(ActorAnimationContainer animationContainer) : base(animationContainer)
 	{
-		throw new NotImplementedException();
+		for (int i = 0; i < 10; i++) _container.AddAnimationAssetGroup("PART" + (i + 1), ENEMYBOSS_PART1 + i);
 	}
 
 	public virtual void SetMetaBoss(MetaEnemyBoss metaEnemyBoss)
 	{
 		_metaEnemyBoss = metaEnemyBoss;
+		SetMetaEnemy(metaEnemyBoss);
+	}
+
+	public override void RefreshBlood()
+	{
+		ApplyParts(_metaEnemyBoss.parts, 0, 0, 0);
 	}
 
 	public virtual void SetBoss(EnemyBoss boss)
@@ -46,23 +52,27 @@ public class EnemyBossView : EnemyView
 
 	public virtual void SetIdle()
 	{
-		throw new NotImplementedException();
+		Refresh();
 	}
 
-	// starts an attack animation and returns its animation id
+	// starts an attack animation and returns its animation id; each target clip it shows goes to onTarget
 	public virtual int Attack(Callback onTarget)
 	{
-		throw new NotImplementedException();
+		int anim = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Utils.PickRandomIn(_metaEnemyBoss.animAtk));
+		Play(SHOOT, anim, null);
+		for (int i = 0; i < animEnemy.numChildren; i++)
+			if (animEnemy.getChildAt(i).name == "target") onTarget.DoCallbackWithParams((UnityScript.Lang.Array)new object[] { animEnemy.getChildAt(i) });
+		return anim;
 	}
 
 	public virtual bool isAttacking
 	{
-		get { throw new NotImplementedException(); }
+		get { return _action == SHOOT; }
 	}
 
 	public virtual bool isHitting
 	{
-		get { throw new NotImplementedException(); }
+		get { return _action == HIT; }
 	}
 
 	public virtual MetaEnemyBoss metaEnemyBoss

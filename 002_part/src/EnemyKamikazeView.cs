@@ -3,8 +3,13 @@ using System;
 [Serializable]
 public class EnemyKamikazeView : EnemyView
 {
-	public EnemyKamikazeView(ActorAnimationContainer animationContainer)
+	public EnemyKamikazeView(ActorAnimationContainer animationContainer) : base(animationContainer)
 	{
-		throw new NotImplementedException();
+	}
+
+	public override void RefreshBlood()
+	{
+		MetaKamikazeEnemy meta = metaEnemy as MetaKamikazeEnemy;
+		ApplyParts(meta.parts, meta.bikeFrameVisual, meta.facebloodFrameVisual, 0);
 	}
 }

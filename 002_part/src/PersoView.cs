@@ -4,10 +4,10 @@ using System;
 public class PersoView : ObjectView
 {
 	private MetaHero _metaPerso;
+	private FlashAnimation _animPerso;
 
 	public PersoView(FlashAnimation container) : base(container)
 	{
-		throw new NotImplementedException();
 	}
 
 	public virtual void SetMetaHero(MetaHero metaHero)
@@ -15,24 +15,42 @@ public class PersoView : ObjectView
 		_metaPerso = metaHero;
 	}
 
+	// The aim animation of the equipped gun, its gun on the gun's frame.
 	public override void Refresh()
 	{
-		throw new NotImplementedException();
+		MetaEquipWeapon gun = _metaPerso.metaInventory.equippedWeapon1 as MetaEquipWeapon;
+		int animId = gun == null ? -1 : gun.aimAnimId;
+		if (_animPerso == null || _animPerso.metaAnimation.instanceType != animId)
+		{
+			DestroyAnim();
+			if (animId == -1) return;
+			_animPerso = AnimationManager.getinstance().CreateAnimation(animId);
+			visual.addChild(_animPerso);
+		}
+		if (getweaponMcGun() != null) getweaponMcGun().gotoAndStop(gun.visualFrame);
+	}
+
+	private void DestroyAnim()
+	{
+		if (_animPerso == null) return;
+		AnimationManager.getinstance().Destroy(_animPerso);
+		_animPerso = null;
 	}
 
 	public override void Destroy()
 	{
-		throw new NotImplementedException();
+		DestroyAnim();
+		base.Destroy();
 	}
 
 	public virtual void Update(Game context)
 	{
-		throw new NotImplementedException();
+		if (_animPerso != null) _animPerso.Update(context);
 	}
 
 	public virtual MovieClip getweaponMcGun()
 	{
-		throw new NotImplementedException();
+		return weaponMc == null ? null : weaponMc.getChildByName("gun") as MovieClip;
 	}
 
 	public virtual MetaHero metaPerso
@@ -42,16 +60,16 @@ public class PersoView : ObjectView
 
 	public virtual MovieClip animPerso
 	{
-		get { throw new NotImplementedException(); }
+		get { return _animPerso; }
 	}
 
 	public virtual MovieClip weaponMc
 	{
-		get { throw new NotImplementedException(); }
+		get { return _animPerso == null ? null : _animPerso.getChildByName("weaponMc") as MovieClip; }
 	}
 
 	public virtual DisplayObject canonEnd
 	{
-		get { throw new NotImplementedException(); }
+		get { return weaponMc == null ? null : weaponMc.getChildByName("canonEnd"); }
 	}
 }

@@ -1,9 +1,20 @@
 using System;
 
+// A missile from the side of the screen that flies at the hero.
 [Serializable]
-public class RandomMissileAmmo : DestroyableAmmo
+public class RandomMissileAmmo : MissileAmmo
 {
-	public virtual double hp { get; set; }
+	[NonSerialized]
+	public static float SPEED = 10;
 
-	public virtual double maxHp { get; set; }
+	public override void Init(MetaObject metaInfo, Game context)
+	{
+		base.Init(metaInfo, context);
+		Point aim = new Point();
+		aim.x = hero.px - px;
+		aim.y = hero.py - 125 - py;
+		aim.normalize(SPEED);
+		vx = aim.x;
+		vy = aim.y;
+	}
 }

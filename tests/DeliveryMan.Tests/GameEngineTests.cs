@@ -10,7 +10,7 @@ public class GameEngineTests {
 	public class Target : Runner, IHeurtableContainer {
 		public float hp = 100;
 		public List<IHeurtable> hits = new List<IHeurtable>();
-		public void OnOwnerHit(IHeurtable victimCol, IHeurtable attackerCol, Collision2D_Flash oCol) { hits.Add(victimCol); hp -= (attackerCol as Ammo).dmg; }
+		public void OnOwnerHit(IHeurtable victimCol, IHeurtable attackerCol, Collision2D_Flash oCol) { if (victimCol.getowner() != this) return; hits.Add(victimCol); hp -= (attackerCol as Ammo).dmg; }
 	}
 	class Events : LevelEventFactory { protected override void AddGameClass() { PushClassLink(typeof(LevelEventShopScreen)); } }
 	class Heroes : HeroFactory { protected override void AddGameClass() { PushClassLink(typeof(Runner)); PushClassLink(typeof(Target)); } }
