@@ -66,8 +66,9 @@ public abstract class MainGame : MovieClip
 
 	protected abstract void onItemPurchasedSuccess();
 
+	// The saved file came back from the external API: the game in memory is let go, the subclass selects the one read again.
 	protected virtual void afterSavedFiledRetreived()
 	{
-		throw new NotImplementedException();
+		FileManager.getinstance().SelectGameProgress(null);
 	}
 }

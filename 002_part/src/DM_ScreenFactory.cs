@@ -30,6 +30,27 @@ public class DM_ScreenFactory : ObjectFactory
 	[NonSerialized]
 	public static int ID_MSGBOX_SCREEN;
 
+	[NonSerialized]
+	public static int ID_MENUTOP_SCREEN;
+
+	[NonSerialized]
+	public static int ID_MISSION_SCREEN;
+
+	[NonSerialized]
+	public static int ID_DELIVERYPOINT_SCREEN;
+
+	[NonSerialized]
+	public static int ID_ABORTPOP_SCREEN;
+
+	[NonSerialized]
+	public static int ID_ACHIEVEMENT_SCREEN;
+
+	[NonSerialized]
+	public static int ID_CREDIT_SCREEN;
+
+	[NonSerialized]
+	public static int ID_EQUIP_SCREEN;
+
 	protected override void AddGameClass()
 	{
 		base.AddGameClass();
@@ -42,5 +63,12 @@ public class DM_ScreenFactory : ObjectFactory
 		ID_MISSIONFAILED_SCREEN = PushClassLink(typeof(MissionFailedScreen), "MissionFailedScreen");
 		ID_DIALOG_SCREEN = PushClassLink(typeof(DialogScreen), "DialogScreen");
 		ID_MSGBOX_SCREEN = PushClassLink(typeof(QuestionBoxScreen), "QuestionBoxScreen");
+		ID_MENUTOP_SCREEN = PushClassLink(typeof(MenuTopScreen), "MenuTopScreen");
+		ID_MISSION_SCREEN = PushClassLink(typeof(MissionScreen), "MissionScreen");
+		ID_DELIVERYPOINT_SCREEN = PushClassLink(typeof(DeliveryPointScreen), "DeliveryPointScreen");
+		ID_ABORTPOP_SCREEN = PushClassLink(typeof(AbortPopScreen), "AbortPopScreen");
+		ID_ACHIEVEMENT_SCREEN = PushClassLink(typeof(AchievementScreen), "AchievementScreen");
+		ID_CREDIT_SCREEN = PushClassLink(typeof(CreditScreen), "CreditScreen");
+		ID_EQUIP_SCREEN = PushClassLink(typeof(EquipScreen), "EquipScreen");
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 
+// A button showing an equipment's icon; a click hands the equipment to its callback.
 [Serializable]
 public class EquipBtnView : ObjectView
 {
@@ -10,6 +11,7 @@ public class EquipBtnView : ObjectView
 	public EquipBtnView(MovieClip visual, Callback onClick) : base(visual)
 	{
 		_onClick = onClick;
+		if (onClick != null) visual.addEventListener("mouseUp", new Callback(new Action<FlashEvent>(OnClick), this, null));
 	}
 
 	public virtual void SetMetaEquipment(MetaEquipment metaEquipment)
@@ -17,8 +19,14 @@ public class EquipBtnView : ObjectView
 		_metaEquipment = metaEquipment;
 	}
 
+	private void OnClick(FlashEvent e)
+	{
+		_onClick.DoCallbackWithParams(new UnityScript.Lang.Array(new object[] { _metaEquipment }));
+	}
+
 	public override void Refresh()
 	{
-		throw new NotImplementedException();
+		visual.visible = _metaEquipment != null && !_metaEquipment.getisNull();
+		if (visual.visible) (visual.getChildByName("icon") as MovieClip).gotoAndStop(_metaEquipment.iconFrame);
 	}
 }

@@ -1,10 +1,6 @@
 using System;
 
 [Serializable]
-public class MissionCompletedScreen : FlashScreen
+public class MissionCompletedScreen : MissionEndScreen
 {
-	public virtual void onClickBack(FlashEvent e)
-	{
-		throw new NotImplementedException();
-	}
 }

@@ -1,10 +1,6 @@
 using System;
 
 [Serializable]
-public class MissionFailedScreen : FlashScreen
+public class MissionFailedScreen : MissionEndScreen
 {
-	public virtual void onClickBack(FlashEvent e)
-	{
-		throw new NotImplementedException();
-	}
 }

@@ -46,6 +46,12 @@ namespace Player {
 			if (path.StartsWith("Png/") || path.StartsWith("PngHD/")) return new Texture2D(1, 1) { name = name };
 			if (path.StartsWith("Sfx/")) return new AudioClip { name = name };
 			if (path == "DGPlugin") return new GameObject(path).AddComponent(typeof(DGPlugin)).gameObject;
+			if (path == "realads" || path == "housead2" || path == "shop") {
+				// The house ads and the sale shop: blank prefabs.
+				GameObject ads = new GameObject(path);
+				PlayerHost.MakePrefab(ads);
+				return ads;
+			}
 			return null;
 		}
 

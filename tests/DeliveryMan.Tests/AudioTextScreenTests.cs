@@ -7,8 +7,8 @@ using Xunit;
 [Collection("player")]
 public class AudioTextScreenTests {
 	const string Library = @"<All docName=""TestLib"" numTexture=""1"">
-<Symbol theClass=""lib.IngameScreen"" theClassId=""0"" isButton=""0"" isAnimAsset=""0""><Frame i=""0"" bounds=""0,0,10,10""/></Symbol>
-<Symbol theClass=""lib.PauseScreen"" theClassId=""1"" isButton=""0"" isAnimAsset=""0""><Frame i=""0"" bounds=""0,0,10,10""><DisplayObject name=""panel"" theClass=""lib.IngameScreen"" theClassId=""0"" transform=""1,0,0,1,0,0"" colorTransform=""0,0,0,0"" alpha=""1""/></Frame></Symbol>
+<Symbol theClass=""lib.TutoScreen"" theClassId=""0"" isButton=""0"" isAnimAsset=""0""><Frame i=""0"" bounds=""0,0,10,10""/></Symbol>
+<Symbol theClass=""lib.QuestionBoxScreen"" theClassId=""1"" isButton=""0"" isAnimAsset=""0""><Frame i=""0"" bounds=""0,0,10,10""><DisplayObject name=""panel"" theClass=""lib.TutoScreen"" theClassId=""0"" transform=""1,0,0,1,0,0"" colorTransform=""0,0,0,0"" alpha=""1""/></Frame></Symbol>
 <Symbol theClass=""lib.TitleScreen"" theClassId=""2"" isButton=""0"" isAnimAsset=""0""><Frame i=""0"" bounds=""0,0,10,10""/></Symbol>
 <Symbol theClass=""lib.FlashScreenColor"" theClassId=""3"" isButton=""0"" isAnimAsset=""0""><Frame i=""0"" bounds=""0,0,10,10""/></Symbol>
 <Symbol theClass=""lib.CURSOR_CROSSHAIR"" theClassId=""4"" isButton=""0"" isAnimAsset=""0""><Frame i=""0"" bounds=""0,0,10,10""/></Symbol>
@@ -113,8 +113,8 @@ public class AudioTextScreenTests {
 		TestLibrary();
 		MovieClip container = new MovieClip();
 		ScreenManager screens = new ScreenManager(null, container, new DM_ScreenFactory(), null);
-		IngameScreen ingame = screens.ShowScreen(DM_ScreenFactory.ID_INGAME_SCREEN, false, true) as IngameScreen;
-		PauseScreen pause = screens.ShowScreen(DM_ScreenFactory.ID_PAUSE_SCREEN) as PauseScreen;
+		TutoScreen ingame = screens.ShowScreen(DM_ScreenFactory.ID_TUTO_SCREEN, false, true) as TutoScreen;
+		QuestionBoxScreen pause = screens.ShowScreen(DM_ScreenFactory.ID_MSGBOX_SCREEN) as QuestionBoxScreen;
 		Assert.Equal(FlashScreen.STATE_IDLE, pause.state);
 		Assert.NotNull(pause.visual.getChildByName("panel"));
 		Assert.Same(pause.visual, container.getChildAt(1));
@@ -123,11 +123,11 @@ public class AudioTextScreenTests {
 		Assert.NotEqual(FlashScreen.STATE_IDLE, pause.state);
 		Assert.Same(ingame, screens.activeFactoryObjects[0]);
 		Assert.Equal(1, container.numChildren);
-		screens.ShowScreen(DM_ScreenFactory.ID_PAUSE_SCREEN);
+		screens.ShowScreen(DM_ScreenFactory.ID_MSGBOX_SCREEN);
 		TitleScreen title = screens.ShowScreen(DM_ScreenFactory.ID_TITLE_SCREEN, true, false) as TitleScreen;
 		Assert.Equal(1, screens.numActive);
 		Assert.Same(title.visual, container.getChildAt(0));
-		screens.ShowScreen(DM_ScreenFactory.ID_INGAME_SCREEN, false, false);
+		screens.ShowScreen(DM_ScreenFactory.ID_TUTO_SCREEN, false, false);
 		Assert.Same(title.visual, container.getChildAt(1));
 
 		screens.CreateFlashScreen(0xFF0000, 4);

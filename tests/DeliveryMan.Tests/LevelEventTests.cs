@@ -11,6 +11,7 @@ public class LevelEventTests {
 		public override int nbComboPoint { get { return combo; } }
 		public override void AddComboPoint() { }
 		public override void ShowHeadShot() { }
+		public override void Refresh() { }
 	}
 	class TestGame : DM_Game {
 		public Ingame screen = new Ingame();
@@ -88,13 +89,14 @@ public class LevelEventTests {
 		Assert.Equal("Delivery man: We've got to deliver this cargo of food to poor people.", ReadDialog()[0]);
 		Assert.True(story.GetMission(1).isLocked);
 		game.screen.combo = 50;
-		int spawned = 0;
+		int spawned = 0, jumps = 0;
 		for (int i = 0; i < 2000 && !game.completed; i++) {
 			Frames(1);
 			spawned = System.Math.Max(spawned, game.enemyActive);
+			jumps = System.Math.Max(jumps, game.itemManager.GetNbActiveById(DM_ItemFactory.ID_JUMP));
 			if (i % 50 == 49) KillAllEnemies();
 		}
-		Assert.True(spawned > 0 && game.completed && game.AllEnemyDead());
+		Assert.True(spawned > 0 && jumps > 0 && game.completed && game.AllEnemyDead());
 		Assert.NotNull(Screen<MissionCompletedScreen>());
 		Assert.True(story.GetMission(0).completed && !story.GetMission(1).isLocked && story.GetMission(2).isLocked);
 		Assert.Equal(1, game.numComboRank);
@@ -142,10 +144,14 @@ public class LevelEventTests {
 	}
 
 	[Fact]
-	public void AMissionsThugsAreOfItsTierAndTheMenuLevelBringsNone() {
+	public void AMissionsThugsAreOfItsTierARoadMissionHasAnUpperFloorAndTheMenuLevelBringsNone() {
 		Play(29);
 		while (game.enemyActive == 0) Frames(1);
 		Assert.Equal(30, enemies.tiers[0]);
+		Frames(5);
+		KillAllEnemies();
+		for (int i = 0; i < 200 && game.floorLine2 == null; i++) Frames(1);
+		Assert.NotNull(game.floorLine2);
 		bool miniboss = false, flyer = false;
 		for (int i = 0; i < 60; i++) miniboss |= enemies.CreateRandomThug(30) is EnemyMiniboss;
 		for (int i = 0; i < 60; i++) { EnemySmallVehicle t = enemies.CreateRandomThug(2) as EnemySmallVehicle; flyer |= t == null || t.metaSmallVehicle.isFlying; }

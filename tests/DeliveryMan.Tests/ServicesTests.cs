@@ -2,37 +2,34 @@ using System;
 using UnityEngine;
 using Xunit;
 
+// Google Play's services: the ads networks, the store's purchase flow and the debug cheats.
 [Collection("player")]
-public class ServicesTests
-{
-	private static void InOrder(string output, params string[] lines)
-	{
-		int num = 0;
-		foreach (string text in lines)
-		{
-			num = output.IndexOf(text, num);
-			Assert.True(num >= 0, text + " missing in order from:\n" + output);
+public class ServicesTests {
+	private static void InOrder(string output, params string[] lines) {
+		int at = 0;
+		foreach (string line in lines) {
+			at = output.IndexOf(line, at);
+			Assert.True(at >= 0, line + " missing in order from:\n" + output);
 		}
 	}
 
-	private static MetaGameProgress NewGame(int cash)
-	{
+	// A new game in slot 0 of a "Test" save, the store connected as DM_Main connects it.
+	private static MetaGameProgress NewGame(int cash) {
 		ExternalAPIManager.SetPremiumAPI(new InAppStoreController());
-		FileManager fileManager = new FileManager(null, new DM_GameProgressFactory(), 1, "Test");
-		fileManager.SelectGameProgress(fileManager.GetGameProgress(0));
-		MetaGameProgress metaProgress = DM_GameProgress.getgameProgess().metaProgress;
-		metaProgress.cash = cash;
-		return metaProgress;
+		FileManager files = new FileManager(null, new DM_GameProgressFactory(), 1, "Test");
+		files.SelectGameProgress(files.GetGameProgress(0));
+		MetaGameProgress progress = DM_GameProgress.getgameProgess().metaProgress;
+		progress.cash = cash;
+		return progress;
 	}
 
 	[Fact]
-	public void AnInterstitialShowsThroughTheNextActiveNetworkAFailureMovesOnAndThreeFailuresInARowStop()
-	{
-		string output = PlayerRun.Output(() =>
-		{
-			PlayerHost.Reset();
-			DM_Main.diffAdsNetwork = new WellaTecsNetworkAdsController("googleplay", "com.evretor.deliveryman", "devidID");
-			PlayerHost.Frames(2);
+	public void OnGooglePlayTheServicesStartAndAnInterstitialShowsThroughTheNextActiveNetworkAFailureMovingOn() {
+		string output = PlayerRun.Run("frames 200");
+		InOrder(output, "InAppBilling.Connect", "HeyzapAds.start", "WWW http://gamedata.example/api/network?c=googleplay",
+			"DGPlugin.LoadEntitlements", "Flurry event: Num Sessions", "ActivateAll");
+		Assert.DoesNotContain("Exception", output);
+		output = PlayerRun.Output(() => {
 			AdBuddizBinding.MarkAdAvailable();
 			DM_Main.ShowInterstitial();
 			PlayerHost.Frames(2);
@@ -40,10 +37,12 @@ public class ServicesTests
 			DM_Main.ShowInterstitial();
 			PlayerHost.Frames(2);
 		});
-		InOrder(output, "WWW http://gamedata.example/api/network?c=googleplay", "ActivateAll", "AdBuddizBinding.showAd: ad shown", "Show ADs OF adbudiz", "HZInterstitialAd.show default: no ad available", "Show ADs OF heyzap", "Heyzap : Fail to load interstitial", "AdBuddizBinding.showAd: ad shown", "Show ADs OF adbudiz");
+		InOrder(output, "AdBuddizBinding.showAd: ad shown", "Show ADs OF adbudiz",
+			"HZInterstitialAd.show default: no ad available", "Show ADs OF heyzap", "Heyzap : Fail to load interstitial",
+			"AdBuddizBinding.showAd: ad shown", "Show ADs OF adbudiz");
 		Assert.Equal(0, DM_Main.diffAdsNetwork.lastNetworkShownIndex);
-		output = PlayerRun.Output(() =>
-		{
+		// With no ad anywhere, the networks are tried in turn until three failures in a row.
+		output = PlayerRun.Output(() => {
 			DM_Main.ShowInterstitial();
 			PlayerHost.Frames(10);
 		});
@@ -51,67 +50,59 @@ public class ServicesTests
 		Assert.Equal(3, output.Split("Show ADs OF").Length - 1);
 	}
 
-	private static string Buy(DM_Main main, MetaExternalPremiumItem item)
-	{
-		Exception ex = Record.Exception(() =>
-		{
-			main.Purchase(item);
+	// Buys in the game started in the player (its store connected by DM_Main.Init); what the player then draws.
+	private static string Buy(MetaExternalPremiumItem item) {
+		return PlayerRun.Output(() => {
+			DM_Main.getinstance().Purchase(item);
+			PlayerHost.Frames(2);
+			Player.Program.Run(new[] { "dump" });
 		});
-		if (ex == null)
-		{
-			return "";
-		}
-		Assert.Contains("DM_Main.ShowMsgBox", ex.StackTrace);
-		return ex.StackTrace;
 	}
 
 	[Fact]
-	public void AnUnpaidPurchaseChangesNothingAndShowsTheFailure()
-	{
-		MetaGameProgress metaGameProgress = NewGame(100);
-		MetaExternalPremiumItem mETA_GOLD = MetaExternalItemEnum.META_GOLD1;
-		int itemNumBought = ExternalAPIManager.getpremiumAPI().GetItemNumBought(mETA_GOLD);
-		string actualString = Buy(new DM_Main(), mETA_GOLD);
-		Assert.Equal(100, metaGameProgress.cash);
-		Assert.Equal(itemNumBought, ExternalAPIManager.getpremiumAPI().GetItemNumBought(mETA_GOLD));
-		Assert.Contains("DM_Main.FailTransaction", actualString);
+	public void AnUnpaidPurchaseChangesNothingAndShowsTheFailure() {
+		PlayerRun.Run("frames 200");
+		MetaGameProgress progress = DM_GameProgress.getgameProgess().metaProgress;
+		MetaExternalPremiumItem gold1 = MetaExternalItemEnum.META_GOLD1;
+		int cash = progress.cash, bought = ExternalAPIManager.getpremiumAPI().GetItemNumBought(gold1);
+		string output = Buy(gold1);
+		Assert.Equal(cash, progress.cash);
+		Assert.Equal(bought, ExternalAPIManager.getpremiumAPI().GetItemNumBought(gold1));
+		Assert.Contains("Oops ! We couldn't complete your transaction", output);
 	}
 
 	[Fact]
-	public void APaidGoldPackAddsItsCashOnce()
-	{
-		MetaGameProgress metaGameProgress = NewGame(100);
-		MetaExternalPremiumItem mETA_GOLD = MetaExternalItemEnum.META_GOLD2;
-		InAppBilling.MarkPaid(mETA_GOLD.id1);
-		DM_Main main = new DM_Main();
-		Assert.Contains("DM_Main.onItemPurchasedSuccess", Buy(main, mETA_GOLD));
-		Assert.Equal(10100, metaGameProgress.cash);
-		Assert.Contains("DM_Main.FailTransaction", Buy(main, mETA_GOLD));
-		Assert.Equal(10100, metaGameProgress.cash);
+	public void APaidGoldPackAddsItsCashOnce() {
+		PlayerRun.Run("frames 200");
+		MetaGameProgress progress = DM_GameProgress.getgameProgess().metaProgress;
+		MetaExternalPremiumItem gold2 = MetaExternalItemEnum.META_GOLD2;
+		int cash = progress.cash;
+		InAppBilling.MarkPaid(gold2.id1);
+		Assert.Contains("Transaction Completed!", Buy(gold2));
+		Assert.Equal(cash + 10000, progress.cash);
+		Assert.Contains("Oops ! We couldn't complete your transaction", Buy(gold2));
+		Assert.Equal(cash + 10000, progress.cash);
 	}
 
 	[Fact]
-	public void TheMoneyCommandAddsItsAmountToTheCash()
-	{
-		MetaGameProgress metaGameProgress = NewGame(100);
+	public void TheMoneyCommandAddsItsAmountToTheCash() {
+		MetaGameProgress progress = NewGame(100);
 		DM_Debug.Init(null);
 		GameTree.DoCommand("money_5000");
-		Assert.Equal(5100, metaGameProgress.cash);
+		Assert.Equal(5100, progress.cash);
 	}
 
 	[Fact]
-	public void AddmoneyAddsTheSaleCoinsToTheCashAndSaves()
-	{
-		MetaGameProgress metaGameProgress = NewGame(100);
+	public void AddmoneyAddsTheSaleCoinsToTheCashAndSaves() {
+		MetaGameProgress progress = NewGame(100);
 		PlayerPrefs.SetInt("salecoins", 300);
-		PlayerRun.Output(() =>
-		{
+		PlayerRun.Output(() => {
 			PlayerHost.Reset();
 			new GameObject("addmoney").AddComponent(typeof(addmoney));
 			PlayerHost.Frame();
 		});
-		Assert.Equal(400, metaGameProgress.cash);
-		FileManager fileManager = new FileManager(null, new DM_GameProgressFactory(), 1, "Test");
-		Assert.Equal(400, (fileManager.GetGameProgress(0) as DM_GameProgress).metaProgress.cash);
+		Assert.Equal(400, progress.cash);
+		FileManager saved = new FileManager(null, new DM_GameProgressFactory(), 1, "Test");
+		Assert.Equal(400, (saved.GetGameProgress(0) as DM_GameProgress).metaProgress.cash);
 	}
 }

@@ -1,0 +1,143 @@
+using System.Globalization;
+using UnityEngine;
+using Xunit;
+
+// The whole game through the player: the title, the menus, a mission ridden and won, the shop, the back key.
+[Collection("player")]
+public class ScreensGameTests {
+	static DM_Game game { get { return DM_Game.instance; } }
+	static MetaGameProgress progress { get { return DM_GameProgress.getgameProgess().metaProgress; } }
+
+	static T Screen<T>() where T : FlashScreen {
+		for (int i = 0; i < ScreenManager.getinstance().numActive; i++) if (ScreenManager.getinstance().activeFactoryObjects[i].GetType() == typeof(T)) return (T)ScreenManager.getinstance().activeFactoryObjects[i];
+		return null;
+	}
+
+	// A user's click on the centre of the button, in Unity's screen points through the game camera.
+	static void Click(DisplayObject btn) {
+		Vector3 at = btn.colListener.goTransform.position, c = btn.colListener.boxCollider.center;
+		at.x += c.x;
+		at.y += c.y;
+		Camera cam = Camera.current;
+		float h = cam.orthographicSize, w = h * UnityEngine.Screen.width / UnityEngine.Screen.height;
+		Player.Program.Run(new[] { "click", (((at.x - cam.transform.position.x) / (2 * w) + 0.5f) * UnityEngine.Screen.width).ToString(CultureInfo.InvariantCulture),
+			(((at.y - cam.transform.position.y) / (2 * h) + 0.5f) * UnityEngine.Screen.height).ToString(CultureInfo.InvariantCulture) });
+	}
+
+	static void Click(FlashScreen screen, string name) {
+		Click(screen.visual.getChildByName(name));
+	}
+
+	// A new user, from scene 0 to the title, then "play" to the menus over the shop's level.
+	static void NewUser() {
+		PlayerPrefs.SetString("Game0", "");
+		PlayerPrefs.SetInt("adsremoved", 1);
+		PlayerRun.Run("frames 400");
+		Assert.Same(AllMetaLevels.LevelScreen, game.metaLevel);
+		Click(Screen<TitleScreen>(), "playBtn");
+		Assert.Null(Screen<TitleScreen>());
+		Assert.NotNull(Screen<MenuTopScreen>());
+	}
+
+	static void Key(string code) {
+		Player.Program.Run(new[] { "key", code });
+		PlayerHost.Frame();
+		Player.Program.Run(new[] { "keyup", code });
+	}
+
+	[Fact]
+	public void ANewUserPicksTheFirstMissionShootsItsThugsWinsItAndIsBackInTheMenusWithTheProgressSaved() {
+		NewUser();
+		Click(Screen<MenuBottomScreen>(), "missionBtn");
+		Assert.Equal("1", ((TextField)Screen<MissionScreen>().visual.getChildByName("missionTxt")).text);
+		Click(Screen<MissionScreen>(), "playBtn");
+		PlayerHost.Frames(5);
+		Assert.Same(AllMetaLevels.Missions[0], game.metaLevel);
+		Assert.Null(Screen<MenuBottomScreen>());
+		Assert.NotNull(Screen<TutoScreen>());
+		while (Screen<DialogScreen>() != null) Click(Screen<DialogScreen>(), "btn_next");
+		Assert.True(game.started);
+		int cash = progress.cash, kills = progress.kills;
+		for (int i = 0; i < 3000 && Screen<MissionCompletedScreen>() == null; i++) {
+			PlayerHost.Frame();
+			if (game.enemyActive == 0) continue;
+			DM_Actor thug = (DM_Actor)game.enemyManager.activeFactoryObjects[0];
+			if (thug.shadow == null) continue;
+			game.ammoManager.DoDamageAt(game, (int)thug.px, (int)thug.py, 0, 0, 300, 100000, game.teamFactory.ENEMY1_TEAM, game.GetPlayer1(), game.actionLayer.metaLayer);
+		}
+		Assert.True(progress.cash > cash && progress.kills > kills);
+		Assert.Null(Screen<TutoScreen>());
+		MissionCompletedScreen done = Screen<MissionCompletedScreen>();
+		Assert.Equal(progress.kills + "", ((TextField)done.visual.getChildByName("killsTxt")).text);
+		Assert.Equal(progress.cash + "", ((TextField)done.visual.getChildByName("cashTxt")).text);
+		Click(done, "backBtn");
+		PlayerHost.Frames(5);
+		Assert.Same(AllMetaLevels.LevelScreen, game.metaLevel);
+		Assert.Equal(progress.cash + "", ((TextField)Screen<MenuTopScreen>().visual.getChildByName("cashTxt")).text);
+		int saved = progress.cash;
+		PlayerRun.Run("frames 400");
+		Assert.Equal(saved, progress.cash);
+		Assert.True(progress.metaStory.GetMission(0).completed);
+	}
+
+	[Fact]
+	public void ALockedMissionIsRefusedAndTheBackKeyClosesTheTopScreenOfTheChainInOrder() {
+		NewUser();
+		Click(Screen<MenuBottomScreen>(), "missionBtn");
+		Click(Screen<MissionScreen>(), "nextBtn");
+		Assert.True(Screen<MissionScreen>().visual.getChildByName("lockMc").visible);
+		Click(Screen<MissionScreen>(), "playBtn");
+		PlayerHost.Frames(5);
+		Assert.Same(AllMetaLevels.LevelScreen, game.metaLevel);
+		Assert.Equal(TextFactory.getinstance().GetMsg(DM_TextFactory.ID_POPUP_MISSION_LOCKED), ((TextField)Screen<QuestionBoxScreen>().visual.getChildByName("msgTxt")).text);
+		Key("Escape");
+		Assert.Null(Screen<QuestionBoxScreen>());
+		Click(Screen<MissionScreen>(), "prevBtn");
+		Click(Screen<MissionScreen>(), "playBtn");
+		PlayerHost.Frames(5);
+		DialogScreen dialog = Screen<DialogScreen>();
+		Key("Escape");
+		Assert.Same(dialog, Screen<DialogScreen>());
+		while (Screen<DialogScreen>() != null) Key("Escape");
+		Key("Escape");
+		Assert.True(Screen<PauseScreen>() != null && game.paused);
+		Click(Screen<PauseScreen>(), "resumeBtn");
+		Assert.False(game.paused);
+		Click(game.ingame, "pauseBtn");
+		Click(Screen<PauseScreen>(), "abortBtn");
+		Key("Escape");
+		PlayerHost.Frames(5);
+		Assert.Same(AllMetaLevels.LevelScreen, game.metaLevel);
+		Assert.Null(Screen<PauseScreen>());
+		Click(Screen<MenuBottomScreen>(), "missionBtn");
+		Key("Escape");
+		Assert.Null(Screen<MissionScreen>());
+		Key("Escape");
+		Assert.NotNull(Screen<TitleScreen>());
+	}
+
+	[Fact]
+	public void BuyingAGunInTheShopTakesItsCostAndIsSavedThenItIsEquippedAndOneTooDearIsRefused() {
+		NewUser();
+		progress.cash = 2500;
+		Click(Screen<MenuBottomScreen>(), "shopBtn");
+		EquipScreen shop = Screen<EquipScreen>();
+		DisplayObjectContainer details = (DisplayObjectContainer)shop.visual.getChildByName("weaponDetails");
+		Click(shop, "item1");
+		Assert.Equal("Bolt Action", ((TextField)details.getChildByName("titleTxt")).text);
+		Assert.True(details.visible && details.getChildByName("buyBtn").visible, "buy");
+		Click(details.getChildByName("buyBtn"));
+		Assert.Equal(500, progress.cash);
+		Assert.True(MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.getisOwned());
+		Assert.Equal("500", ((TextField)Screen<MenuTopScreen>().visual.getChildByName("cashTxt")).text);
+		Click(details.getChildByName("equip1Btn"));
+		Assert.Same(MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION, progress.metaInventory.equippedWeapon1);
+		Click(shop, "item2");
+		Click(details.getChildByName("buyBtn"));
+		Assert.Equal(500, progress.cash);
+		Assert.NotNull(Screen<QuestionBoxScreen>());
+		PlayerRun.Run("frames 400");
+		Assert.Equal(500, progress.cash);
+		Assert.Same(MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION, progress.metaInventory.equippedWeapon1);
+	}
+}
