@@ -40,9 +40,10 @@ public class EquipScreen : FlashScreen
 		_weaponDetails = new EquipWeaponDetailsView(visual.getChildByName("weaponDetails") as MovieClip);
 		for (int i = 0; i < _upgrades.Length; i++)
 			_upgrades[i] = new EquipWeaponUpgradeView(_weaponDetails.visual.getChildByName("upg" + (i + 1)) as MovieClip, i + 1);
+		_costumeDetails = new EquipCostumeDetailsView(visual.getChildByName("costumeDetails") as MovieClip);
 		_details = new EquipDetailsView(visual.getChildByName("details") as MovieClip);
-		visual.getChildByName("costumeDetails").visible = false;
 		AddBuyAndEquip(_weaponDetails);
+		AddBuyAndEquip(_costumeDetails);
 		AddBuyAndEquip(_details);
 		_weaponDetails.equip1Btn.addEventListener("mouseUp", new Callback(new Action<FlashEvent, int>(onClickEquip), this, new UnityScript.Lang.Array(new object[] { MetaHero.EQUIP_SLOT_FIRST })));
 		_weaponDetails.equip2Btn.addEventListener("mouseUp", new Callback(new Action<FlashEvent, int>(onClickEquip), this, new UnityScript.Lang.Array(new object[] { MetaHero.EQUIP_SLOT_SECOND })));
@@ -76,14 +77,9 @@ public class EquipScreen : FlashScreen
 	public virtual void Select(MetaEquipment equip)
 	{
 		_selected = equip;
-		if (equip is MetaEquipCostume && _costumeDetails == null)
-		{
-			_costumeDetails = new EquipCostumeDetailsView(visual.getChildByName("costumeDetails") as MovieClip);
-			AddBuyAndEquip(_costumeDetails);
-		}
 		EquipDetailsView view = equip is MetaEquipWeapon ? _weaponDetails : equip is MetaEquipCostume ? (EquipDetailsView)_costumeDetails : _details;
 		_weaponDetails.visual.visible = view == _weaponDetails;
-		visual.getChildByName("costumeDetails").visible = view == _costumeDetails;
+		_costumeDetails.visual.visible = view == _costumeDetails;
 		_details.visual.visible = view == _details;
 		view.SetMetaEquipment(equip);
 		foreach (EquipWeaponUpgradeView upgrade in _upgrades) upgrade.SetWeapon(equip as MetaEquipWeapon);
@@ -96,7 +92,7 @@ public class EquipScreen : FlashScreen
 		foreach (EquipBtnView item in _items) item.Refresh();
 		foreach (EquipWeaponUpgradeView upgrade in _upgrades) upgrade.Refresh();
 		_weaponDetails.Refresh();
-		if (_costumeDetails != null) _costumeDetails.Refresh();
+		_costumeDetails.Refresh();
 		_details.Refresh();
 		_details.visual.getChildByName("buyBtn").visible = !_selected.getisOwned();
 		_details.visual.getChildByName("equipBtn").visible = _selected.getisOwned();
