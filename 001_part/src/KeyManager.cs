@@ -17,8 +17,9 @@ public class KeyManager
 		return Input.GetMouseButton(0);
 	}
 
+	// In Flash's stage way: y down from the top of the screen.
 	public static Vector3 GetMousePos()
 	{
-		return Input.mousePosition;
+		return new Vector3(Input.mousePosition.x, Screen.height - Input.mousePosition.y, Input.mousePosition.z);
 	}
 }

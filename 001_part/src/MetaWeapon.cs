@@ -13,8 +13,8 @@ public class MetaWeapon : MetaObject
 	public float angleErreur;
 	public int idSound;
 	public int idFx;
-	public int idFxLoop;
-	public int idSoundLoop;
+	public int idFxLoop = -1;
+	public int idSoundLoop = -1;
 
 	public virtual bool isAuto { get; }
 	public virtual int nShakeCamera { get; set; }

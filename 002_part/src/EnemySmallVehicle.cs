@@ -302,7 +302,7 @@ public class EnemySmallVehicle : Enemy
 
     private void Crash()
     {
-        shadow.animationContainer.visible = false;
+        if (shadow != (Actor)null) shadow.animationContainer.visible = false;
         ((EnemyView)_enemyView).SetDie(new Callback(new CallableAction(afterDie), this, (Array)null));
         if (!((DM_Actor)this).abort)
             Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_MOTO_DEAD);

@@ -38,7 +38,7 @@ public class LitePackedSprite : MonoBehaviour {
 	internal override string Describe() {
 		Renderer r = gameObject.renderer;
 		if (r != null && !r.enabled || !HasArea()) return null;
-		Vector3 p = DrawnAt();
+		Vector3 p = PlayerHost.OnScreen(DrawnAt());
 		return string.Format(CultureInfo.InvariantCulture, "LitePackedSprite {0} at ({1:F1}, {2:F1}) sheet {3} frame {4} color {5}", gameObject.name, p.x, p.y, packedSpriteIndex, _frame, _color);
 	}
 }

@@ -16,7 +16,7 @@ public class PackedSprite : MonoBehaviour {
 	internal override string Describe() {
 		Renderer r = gameObject.renderer;
 		if (r != null && !r.enabled) return null;
-		Vector3 p = DrawnAt();
+		Vector3 p = PlayerHost.OnScreen(DrawnAt());
 		return string.Format(CultureInfo.InvariantCulture, "PackedSprite {0} at ({1:F1}, {2:F1}) color {3}", gameObject.name, p.x, p.y, _color);
 	}
 }

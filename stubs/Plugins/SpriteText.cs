@@ -72,7 +72,7 @@ public class SpriteText : MonoBehaviour {
 	internal override string Describe() {
 		Renderer r = gameObject.renderer;
 		if (r != null && !r.enabled) return null;
-		Vector3 p = transform.position;
+		Vector3 p = PlayerHost.OnScreen(transform.position);
 		return string.Format(CultureInfo.InvariantCulture, "SpriteText {0} at ({1:F1}, {2:F1}) size {3} color {4} text \"{5}\"", gameObject.name, p.x, p.y, _characterSize, _color, _text.Replace("\n", "\\n"));
 	}
 }

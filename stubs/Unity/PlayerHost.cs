@@ -45,8 +45,9 @@ namespace UnityEngine {
 			time = 0;
 		}
 
+		// x, y: screen pixels from the top-left corner, as the user sees them; Unity keeps y from the bottom.
 		public static void MoveMouse(float x, float y) {
-			Input.mousePosition = new Vector3(x, y, 0);
+			Input.mousePosition = new Vector3(x, Screen.height - y, 0);
 		}
 
 		public static void SetMouseButton(bool down) {
@@ -149,6 +150,18 @@ namespace UnityEngine {
 				if (!target.destroyed) SendAll(target, "OnMouseUp");
 			}
 			_wasDown = Input.mouseDown;
+		}
+
+		// A world point's screen pixels from the top-left corner, seen through the current camera (ColliderAt's inverse).
+		public static Vector3 OnScreen(Vector3 p) {
+			Camera cam = Camera.current;
+			if (cam != null) {
+				float h = cam.orthographicSize;
+				p.x = ((p.x - cam.transform.position.x) / (2 * h * Screen.width / Screen.height) + 0.5f) * Screen.width;
+				p.y = ((p.y - cam.transform.position.y) / (2 * h) + 0.5f) * Screen.height;
+			}
+			p.y = Screen.height - p.y;
+			return p;
 		}
 
 		// The nearest box (smallest z; a negative size counts as its size) holding the screen point, seen through the current camera.

@@ -198,6 +198,7 @@ public class EnemyTests {
 		Frames(2);
 		MetaGameProgress progress = DM_GameProgress.getgameProgess().metaProgress;
 		int cash = progress.cash;
+		enemies.CreateThugs1();
 		enemies.KillAll();
 		Frames(120);
 		Assert.Equal((0, cash, 0), (enemies.numEnemies, progress.cash, progress.kills));

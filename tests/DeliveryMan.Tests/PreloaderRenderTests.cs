@@ -74,17 +74,16 @@ public class PreloaderRenderTests {
 		SpriteText text = (SpriteText)title.metaGo.packedSprite;
 		Assert.Equal("Hello", text.Text);
 		Assert.Equal(SpriteText.Anchor_Pos.Upper_Center, text.anchor);
-		Assert.Contains("LitePackedSprite LitePackedSprite(Clone) at (-190.0, 140.0) sheet 0 frame 3", PlayerHost.Dump());
+		Assert.Contains("LitePackedSprite LitePackedSprite(Clone) at (46.2, 10.0) sheet 0 frame 3", PlayerHost.Dump());
 
 		BoxCollider box = btn.colListener.boxCollider;
 		Assert.Equal(new Vector3(40, 20, 0), new Vector3(box.size.x, System.Math.Abs(box.size.y), 0));
-		// Unity's screen point of the collider's centre moved by dx stage pixels, through the game camera.
+		// A click at the screen pixels of the collider's centre moved by dx stage pixels.
 		Vector3 at = btn.colListener.goTransform.position;
-		Camera cam = Camera.current;
-		float h = cam.orthographicSize, w = h * Screen.width / Screen.height;
-		System.Action<float> click = dx => Player.Program.Run(new[] { "click",
-			(((at.x + box.center.x + dx - cam.transform.position.x) / (2 * w) + 0.5f) * Screen.width).ToString(System.Globalization.CultureInfo.InvariantCulture),
-			(((at.y + box.center.y - cam.transform.position.y) / (2 * h) + 0.5f) * Screen.height).ToString(System.Globalization.CultureInfo.InvariantCulture) });
+		System.Action<float> click = dx => {
+			Vector3 p = PlayerHost.OnScreen(new Vector3(at.x + box.center.x + dx, at.y + box.center.y, 0));
+			Player.Program.Run(new[] { "click", p.x.ToString(System.Globalization.CultureInfo.InvariantCulture), p.y.ToString(System.Globalization.CultureInfo.InvariantCulture) });
+		};
 		click(25);
 		Assert.Equal(0, down.calls);
 		click(15);

@@ -13,15 +13,11 @@ public class ScreensGameTests {
 		return null;
 	}
 
-	// A user's click on the centre of the button, in Unity's screen points through the game camera.
+	// A user's click on the centre of the button, in screen pixels from the top-left, as the dump shows them.
 	static void Click(DisplayObject btn) {
 		Vector3 at = btn.colListener.goTransform.position, c = btn.colListener.boxCollider.center;
-		at.x += c.x;
-		at.y += c.y;
-		Camera cam = Camera.current;
-		float h = cam.orthographicSize, w = h * UnityEngine.Screen.width / UnityEngine.Screen.height;
-		Player.Program.Run(new[] { "click", (((at.x - cam.transform.position.x) / (2 * w) + 0.5f) * UnityEngine.Screen.width).ToString(CultureInfo.InvariantCulture),
-			(((at.y - cam.transform.position.y) / (2 * h) + 0.5f) * UnityEngine.Screen.height).ToString(CultureInfo.InvariantCulture) });
+		at = PlayerHost.OnScreen(new Vector3(at.x + c.x, at.y + c.y, 0));
+		Player.Program.Run(new[] { "click", at.x.ToString(CultureInfo.InvariantCulture), at.y.ToString(CultureInfo.InvariantCulture) });
 	}
 
 	static void Click(FlashScreen screen, string name) {
@@ -32,9 +28,9 @@ public class ScreensGameTests {
 	static void NewUser() {
 		PlayerPrefs.SetString("Game0", "");
 		PlayerPrefs.SetInt("adsremoved", 1);
-		PlayerRun.Run("frames 400");
+		Assert.Contains("at (209.6, 216.2) size 24 color RGBA(1.000, 1.000, 1.000, 1.000) text \"play\"", PlayerRun.Run("frames 400", "dump"));
 		Assert.Same(AllMetaLevels.LevelScreen, game.metaLevel);
-		Click(Screen<TitleScreen>(), "playBtn");
+		Player.Program.Run(new[] { "click", "209.6", "216.2" });
 		Assert.Null(Screen<TitleScreen>());
 		Assert.NotNull(Screen<MenuTopScreen>());
 	}

@@ -61,7 +61,7 @@ public class WeaponsTests {
 		MetaMKWeapon gun = hero.weapon.metaMKWeapon;
 		int mags = gun.ammoPerMags;
 		PlayerHost.SetMouseButton(true);
-		game.Update();
+		Assert.DoesNotContain("SFX_CASH", PlayerRun.Output(game.Update));
 		Assert.Equal(mags - 1, gun.nbAmmo);
 		Assert.IsType<NormalAmmo>(game.ammoManager.activeFactoryObjects[0]);
 		int frames = 0;
