@@ -85,8 +85,8 @@ public class LevelLayer
 		boundsVisibleInCam.y = camY - h / 2;
 		boundsVisibleInCam.width = w;
 		boundsVisibleInCam.height = h;
-		_heroes.x = _backFx.x = _foreFx.x = _debug.x = camera.GetOffsetX(this) + metaLayer.xOffset;
-		_heroes.y = _backFx.y = _foreFx.y = _debug.y = camera.GetOffsetY(this) + metaLayer.yOffset;
+		_debug.x = camera.GetOffsetX(this);
+		_debug.y = camera.GetOffsetY(this);
 	}
 
 	public virtual void AddTeamCollision(Circle circle, float team)

@@ -42,6 +42,7 @@ public class DM_LevelEvent : LevelEvent
 		{
 			float width = layers[i].metaLayer.levelPartWidth;
 			_backs[i].x = (_backs[i].x + LAYER3_VX / layers[i].GetPctOfView()) % width;
+			_backs[i].y = context.camera.GetOffsetY(layers[i]) + layers[i].metaLayer.yOffset;
 		}
 	}
 

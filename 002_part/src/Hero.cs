@@ -67,8 +67,8 @@ public class Hero : DM_Actor
 			sx *= o.scaleX;
 			sy *= o.scaleY;
 		}
-		handleAim.x = (x - ox) / sx;
-		handleAim.y = (y - oy) / sy;
+		handleAim.x = (x - ox) / sx - context.camera.GetOffsetX(layer);
+		handleAim.y = (y - oy) / sy - context.camera.GetOffsetY(layer);
 		bool keys = false;
 		for (int i = 0; i < DM_Game.KEYS_SHOOT.length; i++) keys = keys || KeyManager.IsKeyDown((int)DM_Game.KEYS_SHOOT[i]);
 		handleShoot = KeyManager.IsMouseDown() || keys;

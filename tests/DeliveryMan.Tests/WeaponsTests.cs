@@ -57,6 +57,9 @@ public class WeaponsTests {
 		PlayerHost.MoveMouse(Screen.width / 2 - 200, Screen.height / 2);
 		game.Update();
 		Assert.Equal(0, game.ammoManager.numActive);
+		Point seen = game.camera.ConvertPointToMoteur(new Point { x = Screen.width / 2 - 200 + ResolutionManager.GetXOffsetLeft(), y = Screen.height / 2 + ResolutionManager.GetYOffsetDown() }, game.actionLayer);
+		Assert.Equal(seen.x, hero.handleAim.x, 2);
+		Assert.Equal(seen.y, hero.handleAim.y, 2);
 		DM_Actor foe = AddFoe(game, hero.handleAim.x, hero.handleAim.y);
 		MetaMKWeapon gun = hero.weapon.metaMKWeapon;
 		int mags = gun.ammoPerMags;
