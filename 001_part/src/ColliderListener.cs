@@ -24,12 +24,14 @@ public class ColliderListener : MonoBehaviour {
 	}
 	public virtual void OnMouseDown() {
 		if (_wasDown) return;
+		KeyManager.pressOnButton = true;
 		DoCallback(displayObj.GetAllMouseDownEvent());
 		_wasDown = true;
 	}
 	
 	public virtual void OnMouseUp() {
 		if (!_wasDown) return;
+		KeyManager.pressOnButton = false;
 		DoCallback(displayObj.GetAllMouseUpEvent());
 		_wasDown = false;
 	}

@@ -12,9 +12,13 @@ public class KeyManager
 		return Input.GetKey((KeyCode)key);
 	}
 
+	// A press that began on a button (ColliderListener) is the button's, not the game's, until the mouse is released.
+	public static bool pressOnButton;
+
 	public static bool IsMouseDown()
 	{
-		return Input.GetMouseButton(0);
+		if (!Input.GetMouseButton(0)) pressOnButton = false;
+		return Input.GetMouseButton(0) && !pressOnButton;
 	}
 
 	// In Flash's stage way: y down from the top of the screen.

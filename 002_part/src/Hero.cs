@@ -15,6 +15,7 @@ public class Hero : DM_Actor
 	private Point _pShoot = new Point();
 	private Point _pAim = new Point();
 	private bool _jumping;
+	private bool _wasFiring;
 
 	public override void Init(MetaObject metaObject, Game context)
 	{
@@ -53,7 +54,8 @@ public class Hero : DM_Actor
 		heroView.Update(context);
 	}
 
-	// The crosshair (the mouse, as the cursor shows it) in the hero's layer; the button or the shoot keys fire.
+	// The crosshair (the mouse, as the cursor shows it) in the hero's layer; the button or the shoot keys fire:
+	// every gun once a press, an automatic gun while held.
 	private void ReadControls(Game context)
 	{
 		Vector3 mouse = KeyManager.GetMousePos();
@@ -71,7 +73,10 @@ public class Hero : DM_Actor
 		handleAim.y = (y - oy) / sy - context.camera.GetOffsetY(layer);
 		bool keys = false;
 		for (int i = 0; i < DM_Game.KEYS_SHOOT.length; i++) keys = keys || KeyManager.IsKeyDown((int)DM_Game.KEYS_SHOOT[i]);
-		handleShoot = KeyManager.IsMouseDown() || keys;
+		bool firing = KeyManager.IsMouseDown() || keys;
+		handleShoot = firing && !_wasFiring;
+		handleShootAuto = firing;
+		_wasFiring = firing;
 	}
 
 	// Each ready gun fires from its hand toward the crosshair; an empty one reloads, a pump gun pumps.
@@ -81,7 +86,7 @@ public class Hero : DM_Actor
 		{
 			SK_Weapon w = _weapons[i];
 			if (w == null) continue;
-			if (_reloadPos[i] >= 0 || _pumpPos[i] >= 0)
+			if (_reloadPos[i] >= 0 || _pumpPos[i] >= 0 || auto && !w.metaMKWeapon.isAuto)
 			{
 				w.Unshoot();
 				continue;

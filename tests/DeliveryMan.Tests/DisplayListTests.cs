@@ -99,6 +99,7 @@ public class DisplayListTests {
 		btn.onEnterFrame();
 		btn.onEnterFrame();
 		Assert.Equal(5, btn.currentFrame);
+		KeyManager.pressOnButton = false;
 	}
 
 	[Fact]

@@ -49,7 +49,7 @@ public class WeaponsTests {
 	}
 
 	[Fact]
-	public void TheHeroShootsTheEnemyUnderTheMouseWhileHeldEmptiesHisMagazineAndReloads() {
+	public void TheHeroShootsTheEnemyUnderTheMouseOnceAPressEmptiesHisMagazineAndReloads() {
 		Game game = NewLevel();
 		Hero hero = AddHero(game);
 		Assert.IsType<WeaponThrowAmmo>(hero.weapon);
@@ -70,8 +70,13 @@ public class WeaponsTests {
 		int frames = 0;
 		while (foe.hp == 10000 && frames++ < 20) game.Update();
 		Assert.Equal(10000 - gun.metaAmmo.dmg, foe.hp);
-		while (gun.nbAmmo > 0 && frames++ < 100) game.Update();
+		Assert.Equal(mags - 1, gun.nbAmmo);
+		while (gun.nbAmmo > 0 && frames++ < 100) {
+			PlayerHost.SetMouseButton(frames % 2 == 0);
+			game.Update();
+		}
 		Assert.Equal(0, gun.nbAmmo);
+		PlayerHost.SetMouseButton(true);
 		game.Update();
 		Assert.Equal(0, gun.nbAmmo);
 		while (gun.nbAmmo == 0 && frames++ < 100) game.Update();
@@ -109,6 +114,11 @@ public class WeaponsTests {
 		gatling.coolDown = 1;
 		hero.weapon.Shoot(hero, 0, 0, 1, 0, null);
 		Assert.Equal((2, gatling.ammoPerMags - 2), (game.ammoManager.numActive, gatling.nbAmmo));
+		// An automatic gun fires while the mouse is held.
+		PlayerHost.SetMouseButton(true);
+		for (int i = 0; i < 30; i++) game.Update();
+		PlayerHost.SetMouseButton(false);
+		Assert.True(gatling.nbAmmo < gatling.ammoPerMags - 6);
 	}
 
 	class Near : System.Collections.Generic.IEqualityComparer<(double, double)> {
@@ -127,9 +137,14 @@ public class WeaponsTests {
 		PlayerHost.SetMouseButton(true);
 		game.Update();
 		Assert.Equal(mags - 1, bolt.nbAmmo);
+		PlayerHost.SetMouseButton(false);
 		for (int i = 0; i < pumpFrames - 1; i++) game.Update();
-		Assert.Equal(mags - 1, bolt.nbAmmo);
+		PlayerHost.SetMouseButton(true);
 		game.Update();
+		Assert.Equal(mags - 1, bolt.nbAmmo);
+		PlayerHost.SetMouseButton(false);
+		game.Update();
+		PlayerHost.SetMouseButton(true);
 		game.Update();
 		Assert.Equal(mags - 2, bolt.nbAmmo);
 		PlayerHost.SetMouseButton(false);
