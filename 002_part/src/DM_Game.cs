@@ -334,6 +334,7 @@ public class DM_Game : Game  {
 			return;
 		}
 		_started = true;
+		Jukebox.getinstance().FadeToMusic(Math.random() < 0.5 ? DM_SfxFactory.ID_MUSIC_INGAME1 : DM_SfxFactory.ID_MUSIC_INGAME2);
 		ingame.Refresh();
 	}
 	

@@ -66,6 +66,12 @@ public class DM_SfxFactory : ObjectFactory
     public static int ID_SFX_WEAPON_MAC11;
     [System.NonSerialized]
     public static int ID_MUSIC_BOSS;
+    [System.NonSerialized]
+    public static int ID_MUSIC_MENU;
+    [System.NonSerialized]
+    public static int ID_MUSIC_INGAME1;
+    [System.NonSerialized]
+    public static int ID_MUSIC_INGAME2;
 
     private static UnityScript.Lang.Array _ricochets;
     private static UnityScript.Lang.Array _ennemyHits;
@@ -134,6 +140,9 @@ public class DM_SfxFactory : ObjectFactory
         ID_SFX_CAR_LAND = PushClassLink(typeof(SFX_CAR_LANDING));
         ID_SFX_WEAPON_MAC11 = PushClassLink(typeof(SFX_WEAPON_MAC11));
         ID_MUSIC_BOSS = PushClassLink(typeof(MUSIC_BOSS));
+        ID_MUSIC_MENU = PushClassLink(typeof(MUSIC_MENU));
+        ID_MUSIC_INGAME1 = PushClassLink(typeof(MUSIC_INGAME1));
+        ID_MUSIC_INGAME2 = PushClassLink(typeof(MUSIC_INGAME2));
         _ricochets = PushClassLinks(typeof(SFX_AMMO_RICOCHET_1), typeof(SFX_AMMO_RICOCHET_2), typeof(SFX_AMMO_RICOCHET_3), typeof(SFX_AMMO_RICOCHET_4), typeof(SFX_AMMO_RICOCHET_5), typeof(SFX_AMMO_RICOCHET_6));
         _ennemyHits = PushClassLinks(typeof(SFX_ENNEMY_HITED_1), typeof(SFX_ENNEMY_HITED_2), typeof(SFX_ENEMY_HIT3));
         _whizs = PushClassLinks(typeof(SFX_AMMO_WHIZ_1), typeof(SFX_AMMO_WHIZ_2), typeof(SFX_AMMO_WHIZ_3), typeof(SFX_AMMO_WHIZ_4));

@@ -4,4 +4,10 @@ using System;
 [Serializable]
 public class LevelEventShopScreen : DM_LevelEvent
 {
+	// The menus' music plays while this level is on.
+	public override void Init(Game context)
+	{
+		base.Init(context);
+		Jukebox.getinstance().FadeToMusic(DM_SfxFactory.ID_MUSIC_MENU);
+	}
 }

@@ -51,7 +51,7 @@ public class ScreensGameTests {
 		Assert.Same(AllMetaLevels.Missions[0], game.metaLevel);
 		Assert.Null(Screen<MenuBottomScreen>());
 		Assert.NotNull(Screen<TutoScreen>());
-		while (Screen<DialogScreen>() != null) Click(Screen<DialogScreen>(), "btn_next");
+		Assert.Matches("Sound play MUSIC_INGAME[12]", PlayerRun.Output(() => { while (Screen<DialogScreen>() != null) Click(Screen<DialogScreen>(), "btn_next"); }));
 		Assert.True(game.started);
 		int cash = progress.cash, kills = progress.kills;
 		for (int i = 0; i < 3000 && Screen<MissionCompletedScreen>() == null; i++) {
@@ -66,8 +66,7 @@ public class ScreensGameTests {
 		MissionCompletedScreen done = Screen<MissionCompletedScreen>();
 		Assert.Equal(progress.kills + "", ((TextField)done.visual.getChildByName("killsTxt")).text);
 		Assert.Equal(progress.cash + "", ((TextField)done.visual.getChildByName("cashTxt")).text);
-		Click(done, "backBtn");
-		PlayerHost.Frames(5);
+		Assert.Contains("Sound play MUSIC_MENU", PlayerRun.Output(() => { Click(done, "backBtn"); PlayerHost.Frames(5); }));
 		Assert.Same(AllMetaLevels.LevelScreen, game.metaLevel);
 		Assert.Equal(progress.cash + "", ((TextField)Screen<MenuTopScreen>().visual.getChildByName("cashTxt")).text);
 		int saved = progress.cash;
