@@ -1,6 +1,7 @@
 using System;
+using UnityEngine;
 
-// The texts of the game in each language, by text id; GetMsg gives the text in the current language.
+// The texts of the game in each language, by text id; GetMsg gives the text in the current language, the system's language when the texts are made.
 [Serializable]
 public class TextFactory
 {
@@ -27,6 +28,7 @@ public class TextFactory
 	public static void CreateInstance(TextFactory factory)
 	{
 		_instance = factory;
+		factory.language = Application.systemLanguage == SystemLanguage.French ? LANG_FR : LANG_EN;
 		factory.AddText();
 	}
 

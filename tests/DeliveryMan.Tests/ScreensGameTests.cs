@@ -136,4 +136,25 @@ public class ScreensGameTests {
 		Assert.Equal(500, progress.cash);
 		Assert.Same(MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION, progress.metaInventory.equippedWeapon1);
 	}
+
+	[Fact]
+	public void OnAFrenchSystemTheMissionsDialogAndThePauseScreensLabelsReadInFrench() {
+		string locale = System.Environment.GetEnvironmentVariable("LC_ALL");
+		System.Environment.SetEnvironmentVariable("LC_ALL", "fr_FR.UTF-8");
+		try {
+			NewUser();
+		} finally {
+			System.Environment.SetEnvironmentVariable("LC_ALL", locale);
+		}
+		Click(Screen<MenuBottomScreen>(), "missionBtn");
+		Click(Screen<MissionScreen>(), "playBtn");
+		PlayerHost.Frames(5);
+		Assert.Equal("Nous devons livrer ce cargo de nourriture aux pauvres.", ((TextField)Screen<DialogScreen>().visual.getChildByName("desc")).text);
+		while (Screen<DialogScreen>() != null) Click(Screen<DialogScreen>(), "btn_next");
+		Click(Screen<IngameScreen>(), "pauseBtn");
+		Assert.NotNull(Screen<PauseScreen>());
+		string dump = PlayerRun.Output(() => Player.Program.Run(new[] { "dump" }));
+		Assert.Contains("text \"reprendre\"", dump);
+		Assert.Contains("text \"quitter\"", dump);
+	}
 }
