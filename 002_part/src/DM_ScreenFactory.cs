@@ -51,6 +51,9 @@ public class DM_ScreenFactory : ObjectFactory
 	[NonSerialized]
 	public static int ID_EQUIP_SCREEN;
 
+	[NonSerialized]
+	public static int ID_PREMIUMSHOP_SCREEN;
+
 	protected override void AddGameClass()
 	{
 		base.AddGameClass();
@@ -70,5 +73,6 @@ public class DM_ScreenFactory : ObjectFactory
 		ID_ACHIEVEMENT_SCREEN = PushClassLink(typeof(AchievementScreen), "AchievementScreen");
 		ID_CREDIT_SCREEN = PushClassLink(typeof(CreditScreen), "CreditScreen");
 		ID_EQUIP_SCREEN = PushClassLink(typeof(EquipScreen), "EquipScreen");
+		ID_PREMIUMSHOP_SCREEN = PushClassLink(typeof(PremiumShopScreen), "PremiumShopScreen");
 	}
 }

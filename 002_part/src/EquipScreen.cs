@@ -1,7 +1,7 @@
 using System;
 
 // The equipment shop: the equipped items, a tab of items (weapons, cars, cargos, costumes) and the chosen one's details,
-// whose buttons buy, upgrade and equip it (cash, or delivery points for costumes); each change is saved.
+// whose buttons buy, upgrade and equip it (cash, or delivery points for costumes); each change is saved. "get more cash" opens the premium shop.
 [Serializable]
 public class EquipScreen : FlashScreen
 {
@@ -49,6 +49,8 @@ public class EquipScreen : FlashScreen
 		_weaponDetails.equip2Btn.addEventListener("mouseUp", new Callback(new Action<FlashEvent, int>(onClickEquip), this, new UnityScript.Lang.Array(new object[] { MetaHero.EQUIP_SLOT_SECOND })));
 		_weaponDetails.upgradeBtn.addEventListener("mouseUp", new Callback(new Action<FlashEvent>(onClickUpgrade), this, null));
 		visual.getChildByName("backBtn").addEventListener("mouseUp", new Callback(new Action<FlashEvent>(onClickBack), this, null));
+		visual.getChildByName("moreCashBtn").addEventListener("mouseUp", new Callback(new Action<FlashEvent>(onClickMoreCash), this, null));
+		visual.getChildByName("premiumTab").addEventListener("mouseUp", new Callback(new Action<FlashEvent>(onClickMoreCash), this, null));
 		onClickTab(null, 0);
 	}
 
@@ -113,7 +115,7 @@ public class EquipScreen : FlashScreen
 		{
 			if (progress.cash < _selected.cost)
 			{
-				DM_Main.ShowMsgBox(DM_TextFactory.ID_POPUP_NO_ENOUGH_MONEY);
+				NoEnoughMoney();
 				return;
 			}
 			progress.BuyEquip(_selected);
@@ -125,7 +127,7 @@ public class EquipScreen : FlashScreen
 	{
 		if (progress.cash < (_selected as MetaEquipWeapon).nextCost)
 		{
-			DM_Main.ShowMsgBox(DM_TextFactory.ID_POPUP_NO_ENOUGH_MONEY);
+			NoEnoughMoney();
 			return;
 		}
 		progress.UpgradeEquip(_selected as MetaEquipWeapon);
@@ -142,6 +144,17 @@ public class EquipScreen : FlashScreen
 	{
 		FileManager.getinstance().SaveToExternalAPI();
 		ScreenManager.getinstance().RefreshAll();
+	}
+
+	// Too little cash: "Do You Want More?", whose yes opens the premium shop.
+	private void NoEnoughMoney()
+	{
+		DM_Main.ShowMsgBox(DM_TextFactory.ID_POPUP_NO_ENOUGH_MONEY_WANT_MORE, new Callback(new Action<FlashEvent>(onClickMoreCash), this, null));
+	}
+
+	public virtual void onClickMoreCash(FlashEvent e)
+	{
+		ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_PREMIUMSHOP_SCREEN);
 	}
 
 	public virtual void onClickBack(FlashEvent e)

@@ -1,6 +1,6 @@
 using System;
 
-// A message with "yes" (or "ok") and, when there is something to do on "no", "no"; each closes it and calls back.
+// A message with "yes" (or "ok") and, when there is something to do on an answer, "no"; each closes it and calls back.
 [Serializable]
 public class QuestionBoxScreen : FlashScreen
 {
@@ -24,7 +24,7 @@ public class QuestionBoxScreen : FlashScreen
 		((TextField)visual.getChildByName("msgTxt")).text = msgText;
 		visual.getChildByName("yesBtn").addEventListener("mouseUp", new Callback(new Action<FlashEvent>(onYes), this, null));
 		visual.getChildByName("noBtn").addEventListener("mouseUp", new Callback(new Action<FlashEvent>(onNo), this, null));
-		visual.getChildByName("noBtn").visible = noCallback != null;
+		visual.getChildByName("noBtn").visible = yesCallback != null || noCallback != null;
 	}
 
 	public virtual void onYes(FlashEvent e)

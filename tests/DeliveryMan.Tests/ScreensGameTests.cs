@@ -2,7 +2,7 @@ using System.Globalization;
 using UnityEngine;
 using Xunit;
 
-// The whole game through the player: the title, the menus, a mission ridden and won, the shop, the back key.
+// The whole game through the player: the title, the menus, a mission ridden and won, the shop and its premium shop, the back key.
 [Collection("player")]
 public class ScreensGameTests {
 	static DM_Game game { get { return DM_Game.instance; } }
@@ -135,5 +135,20 @@ public class ScreensGameTests {
 		PlayerRun.Run("frames 400");
 		Assert.Equal(500, progress.cash);
 		Assert.Same(MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION, progress.metaInventory.equippedWeapon1);
+	}
+
+	[Fact]
+	public void AGoldPackBoughtThroughThePremiumShopsButtonAddsItsCashAndIsCounted() {
+		NewUser();
+		Click(Screen<MenuBottomScreen>(), "shopBtn");
+		Click(Screen<EquipScreen>(), "moreCashBtn");
+		MetaExternalPremiumItem gold3 = MetaExternalItemEnum.META_GOLD3;
+		int cash = progress.cash, bought = progress.moneyBought;
+		InAppBilling.MarkPaid(gold3.id1);
+		Click(Screen<PremiumShopScreen>(), "pack3");
+		Assert.Equal(cash + 22500, progress.cash);
+		Assert.Equal(bought + 22500, progress.moneyBought);
+		Assert.Equal(TextFactory.getinstance().GetMsg(DM_TextFactory.ID_INAPP_SUCCESS), ((TextField)Screen<QuestionBoxScreen>().visual.getChildByName("msgTxt")).text);
+		Assert.Equal(cash + 22500 + "", ((TextField)Screen<MenuTopScreen>().visual.getChildByName("cashTxt")).text);
 	}
 }
