@@ -1,6 +1,6 @@
 using System;
 
-// The menus' bar (missions, shop, trophies, credits): shown, it takes the place of the other screens, under the menus' top.
+// The menus' bar (missions, shop, trophies, credits, more games): shown, it takes the place of the other screens, under the menus' top.
 [Serializable]
 public class MenuBottomScreen : FlashScreen
 {
@@ -11,6 +11,7 @@ public class MenuBottomScreen : FlashScreen
 		visual.getChildByName("shopBtn").addEventListener("mouseUp", new Callback(new Action<FlashEvent>(onClickShop), this, null));
 		visual.getChildByName("trophyBtn").addEventListener("mouseUp", new Callback(new Action<FlashEvent>(onClickTrophy), this, null));
 		visual.getChildByName("creditBtn").addEventListener("mouseUp", new Callback(new Action<FlashEvent>(onClickCredit), this, null));
+		visual.getChildByName("moreBtn").addEventListener("mouseUp", new Callback(new Action<FlashEvent>(onClickMore), this, null));
 		RemoveAllBut(this);
 		ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_MENUTOP_SCREEN);
 	}
@@ -42,5 +43,10 @@ public class MenuBottomScreen : FlashScreen
 	public virtual void onClickCredit(FlashEvent e)
 	{
 		ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_CREDIT_SCREEN);
+	}
+
+	public virtual void onClickMore(FlashEvent e)
+	{
+		DM_Main.ShowMoreGames();
 	}
 }

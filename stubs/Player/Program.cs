@@ -12,9 +12,10 @@ namespace Player {
 				Console.WriteLine("> " + line);
 				if (!Run(line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries))) break;
 			}
+			PlayerHost.Quit();
 		}
 
-		// Runs one command; false on quit.
+		// Runs one command; false on quit or once the game has quit.
 		public static bool Run(string[] words) {
 			if (words.Length == 0) return true;
 			switch (words[0]) {
@@ -35,7 +36,7 @@ namespace Player {
 				case "quit": return false;
 				default: Console.WriteLine("Unknown command: " + words[0]); break;
 			}
-			return true;
+			return !PlayerHost.quitted;
 		}
 
 		private static float Number(string word) {

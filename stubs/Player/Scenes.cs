@@ -47,9 +47,11 @@ namespace Player {
 			if (path.StartsWith("Sfx/")) return new AudioClip { name = name };
 			if (path == "DGPlugin") return new GameObject(path).AddComponent(typeof(DGPlugin)).gameObject;
 			if (path == "realads" || path == "housead2" || path == "shop") {
-				// The house ads and the sale shop: blank prefabs.
+				// The ads service, the house ad (blank) and the sale shop, which keeps the cash for its page.
 				GameObject ads = new GameObject(path);
 				PlayerHost.MakePrefab(ads);
+				if (path == "realads") ads.AddComponent(typeof(RealAds));
+				if (path == "shop") ads.AddComponent(typeof(showmoney));
 				return ads;
 			}
 			return null;

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Application: the game runs as its Android build; loading a level asks the player to build that scene at the end of the frame.
+// Stand-in for UnityEngine.Application: the game runs as its Android build; loading a level asks the player to build that scene at the end of the frame; quitting ends the run at the end of the frame.
 namespace UnityEngine {
 	public static class Application {
 		public static int targetFrameRate = -1;
@@ -13,6 +13,7 @@ namespace UnityEngine {
 
 		public static void Quit() {
 			Debug.Log("Application.Quit");
+			PlayerHost.quitAtEndOfFrame = true;
 		}
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for Unity's runtime: the scene's GameObjects, the frame loop at 30 frames a second of game time,
-// Unity's messages in Unity's order, coroutines and level loading. The player (stubs/Player) drives it.
+// Unity's messages in Unity's order, coroutines, level loading and the end of the run. The player (stubs/Player) drives it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,6 +13,9 @@ namespace UnityEngine {
 		private static readonly List<Coroutine> _coroutines = new List<Coroutine>();
 		private static readonly List<Object> _toDestroy = new List<Object>();
 		internal static int levelToLoad = -1;
+		internal static bool quitAtEndOfFrame;
+		// The run has ended: no more frames.
+		public static bool quitted;
 		private static GameObject _mouseTarget;
 		private static bool _wasDown;
 		public static int frameCount;
@@ -41,6 +44,8 @@ namespace UnityEngine {
 			_mouseTarget = null;
 			_wasDown = false;
 			levelToLoad = -1;
+			quitAtEndOfFrame = false;
+			quitted = false;
 			frameCount = 0;
 			time = 0;
 		}
@@ -112,6 +117,7 @@ namespace UnityEngine {
 		}
 
 		public static void Frame() {
+			if (quitted) return;
 			foreach (MonoBehaviour b in Behaviours()) {
 				if (b.started || !b.enabled || b.destroyed || !b.gameObject.active) continue;
 				b.started = true;
@@ -137,6 +143,14 @@ namespace UnityEngine {
 			}
 			frameCount++;
 			time = frameCount * FRAME_TIME;
+			if (quitAtEndOfFrame) Quit();
+		}
+
+		// Ends the run as Unity does: OnApplicationQuit to the live components, then no more frames.
+		public static void Quit() {
+			if (quitted) return;
+			quitted = true;
+			foreach (MonoBehaviour b in Behaviours()) Send(b, "OnApplicationQuit");
 		}
 
 		// OnMouseDown to the collider under the mouse when the button goes down; OnMouseUp to that one when it goes up.

@@ -50,6 +50,20 @@ public class ServicesTests {
 		Assert.Equal(3, output.Split("Show ADs OF").Length - 1);
 	}
 
+	[Fact]
+	public void AMissionWonAsksTheAdNetworksForAnInterstitialThenShowsTheRestOfTheHouseAds() {
+		PlayerRun.Run("frames 400");
+		PlayerPrefs.SetInt("adsremoved", 0);
+		string output = PlayerRun.Output(() => {
+			DM_Main.getinstance().LaunchGame(AllMetaLevels.Missions[0]);
+			PlayerHost.Frames(5);
+			DM_Game.instance.FinishLevel();
+			PlayerHost.Frames(100);
+		});
+		InOrder(output, "FinishLevel", "ShowInterstitial", "AdBuddizBinding.showAd: no ad available", "Show ADs OF adbudiz", "show rest", "show rest 2");
+		Assert.Equal(DM_GameProgress.getgameProgess().metaProgress.cash, PlayerPrefs.GetInt("tempscash"));
+	}
+
 	// Buys in the game started in the player (its store connected by DM_Main.Init); what the player then draws.
 	private static string Buy(MetaExternalPremiumItem item) {
 		return PlayerRun.Output(() => {
