@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Application: the game runs as its Android build; loading a level asks the player to build that scene at the end of the frame;
-// the system's language is the machine's locale (LC_ALL, then LANG: fr_FR.UTF-8 is French), English when neither is set.
+// quitting ends the run at the end of the frame; the system's language is the machine's locale (LC_ALL, then LANG: fr_FR.UTF-8 is French), English when neither is set.
 namespace UnityEngine {
 	public static class Application {
 		public static int targetFrameRate = -1;
@@ -22,6 +22,7 @@ namespace UnityEngine {
 
 		public static void Quit() {
 			Debug.Log("Application.Quit");
+			PlayerHost.quitAtEndOfFrame = true;
 		}
 	}
 }
