@@ -34,11 +34,16 @@ public class AchievementManager
 		get { return bestowedKeys.Length; }
 	}
 
+	public virtual bool IsBestowed(MetaTrophy trophy)
+	{
+		return System.Array.IndexOf(bestowedKeys, trophy.metaAch.key) >= 0;
+	}
+
 	// Once per trophy: kept, then shown with the id the game services know it by.
 	public virtual void BestowAchievement(MetaTrophy trophy)
 	{
 		MetaExternalAchievement metaAch = trophy.metaAch;
-		if (System.Array.IndexOf(bestowedKeys, metaAch.key) >= 0)
+		if (IsBestowed(trophy))
 		{
 			return;
 		}

@@ -198,6 +198,60 @@ public class DM_Game : Game  {
 		HideTuto();
 	}
 	
+	// A mission completed, its ranks saved: the trophies of levels 10 to 40 and of the game completed, then those of the ranks.
+	public virtual void AddMissionCompleted()
+	{
+		MetaStoryProgress story = metaGameProgess.metaStory;
+		if (story.GetMission(9).completed)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_9);
+		}
+		if (story.GetMission(19).completed)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_10);
+		}
+		if (story.GetMission(29).completed)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_11);
+		}
+		if (story.GetMission(39).completed)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_12);
+		}
+		if (story.GetMission(MetaStoryProgress.NUM_MISSION - 1).completed)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_13);
+		}
+		if (numComboRank >= 10)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_19);
+		}
+		if (numComboRank >= 25)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_20);
+		}
+		if (numComboRank >= MetaStoryProgress.NUM_MISSION)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_21);
+		}
+		if (numHeadShotRank >= 10)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_22);
+		}
+		if (numHeadShotRank >= 25)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_23);
+		}
+		if (numHeadShotRank >= MetaStoryProgress.NUM_MISSION)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_24);
+		}
+		if (numComboRank >= MetaStoryProgress.NUM_MISSION && numHeadShotRank >= MetaStoryProgress.NUM_MISSION)
+		{
+			AchievementManager.getinstance().BestowAchievement(MetaTrophyEnum.TROPHY_25);
+		}
+	}
+	
 	public virtual int numComboRank
 	{
 		get
@@ -361,6 +415,7 @@ public class DM_Game : Game  {
 			return;
 		}
 		_completed = true;
+		AddMissionCompleted();
 		ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_MISSIONCOMPLETED_SCREEN);
 	}
 	

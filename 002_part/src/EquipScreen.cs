@@ -118,6 +118,7 @@ public class EquipScreen : FlashScreen
 			}
 			progress.BuyEquip(_selected);
 		}
+		BestowTrophies(MetaTrophyEnum.TROPHY_1);
 		Saved();
 	}
 
@@ -129,6 +130,7 @@ public class EquipScreen : FlashScreen
 			return;
 		}
 		progress.UpgradeEquip(_selected as MetaEquipWeapon);
+		BestowTrophies(MetaTrophyEnum.TROPHY_5);
 		Saved();
 	}
 
@@ -136,6 +138,29 @@ public class EquipScreen : FlashScreen
 	{
 		progress.metaHero.Equip(_selected, slot);
 		Saved();
+	}
+
+	// A buy or an upgrade done: its trophy, then those of the costumes bought, a weapon at its max, and all weapons, cars or cargos owned.
+	private void BestowTrophies(MetaTrophy done)
+	{
+		AchievementManager trophies = AchievementManager.getinstance();
+		trophies.BestowAchievement(done);
+		if (progress.numCostume - 1 >= 1) trophies.BestowAchievement(MetaTrophyEnum.TROPHY_2);
+		if (progress.numCostume - 1 >= 5) trophies.BestowAchievement(MetaTrophyEnum.TROPHY_3);
+		if (_selected is MetaEquipWeapon && (_selected as MetaEquipWeapon).isMaxed) trophies.BestowAchievement(MetaTrophyEnum.TROPHY_6);
+		if (OwnsAll(typeof(MetaEquipWeapon))) trophies.BestowAchievement(MetaTrophyEnum.TROPHY_4);
+		if (OwnsAll(typeof(MetaEquipCar))) trophies.BestowAchievement(MetaTrophyEnum.TROPHY_7);
+		if (OwnsAll(typeof(MetaEquipCargo))) trophies.BestowAchievement(MetaTrophyEnum.TROPHY_8);
+	}
+
+	private bool OwnsAll(Type type)
+	{
+		for (int id = 0; id < MetaEquipmentEnum.getnumEquip(); id++)
+		{
+			MetaEquipment equip = MetaEquipmentEnum.GetFromId(id);
+			if (equip.GetType() == type && !equip.getisOwned()) return false;
+		}
+		return true;
 	}
 
 	private void Saved()

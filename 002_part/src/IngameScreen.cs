@@ -4,6 +4,9 @@ using System;
 [Serializable]
 public class IngameScreen : FlashScreen, IUpdatable
 {
+	// The trophies of a combo modifier of 5, 10, 15, 20 and 25.
+	private static MetaTrophy[] COMBO_TROPHIES = new MetaTrophy[] { MetaTrophyEnum.TROPHY_26, MetaTrophyEnum.TROPHY_27, MetaTrophyEnum.TROPHY_28, MetaTrophyEnum.TROPHY_29, MetaTrophyEnum.TROPHY_30 };
+
 	private ComboFeedbackView _comboView;
 
 	private int _combo;
@@ -37,6 +40,8 @@ public class IngameScreen : FlashScreen, IUpdatable
 		_combo++;
 		DM_Game.instance.metaGameProgess.higherCombo = _combo;
 		_comboView.AddComboPoint();
+		for (int i = 0; i < COMBO_TROPHIES.Length; i++)
+			if (_combo >= 5 * (i + 1)) AchievementManager.getinstance().BestowAchievement(COMBO_TROPHIES[i]);
 	}
 
 	public virtual void ShowHeadShot()

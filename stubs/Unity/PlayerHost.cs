@@ -14,6 +14,7 @@ namespace UnityEngine {
 		private static readonly List<Object> _toDestroy = new List<Object>();
 		internal static int levelToLoad = -1;
 		private static GameObject _mouseTarget;
+		private static GameObject _overTarget;
 		private static bool _wasDown;
 		public static int frameCount;
 		public static float time;
@@ -39,6 +40,7 @@ namespace UnityEngine {
 			Input.mouseDown = false;
 			Resources.Clear();
 			_mouseTarget = null;
+			_overTarget = null;
 			_wasDown = false;
 			levelToLoad = -1;
 			frameCount = 0;
@@ -139,8 +141,13 @@ namespace UnityEngine {
 			time = frameCount * FRAME_TIME;
 		}
 
+		// OnMouseExit to the collider the mouse has left, OnMouseOver each frame to the one under it;
 		// OnMouseDown to the collider under the mouse when the button goes down; OnMouseUp to that one when it goes up.
 		private static void MouseEvents() {
+			GameObject over = ColliderAt(Input.mousePosition);
+			if (_overTarget != null && _overTarget != over && !_overTarget.destroyed) SendAll(_overTarget, "OnMouseExit");
+			_overTarget = over;
+			if (over != null) SendAll(over, "OnMouseOver");
 			if (Input.mouseDown && !_wasDown) {
 				_mouseTarget = ColliderAt(Input.mousePosition);
 				if (_mouseTarget != null) SendAll(_mouseTarget, "OnMouseDown");

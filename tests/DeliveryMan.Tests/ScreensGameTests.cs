@@ -1,6 +1,7 @@
 using System.Globalization;
 using UnityEngine;
 using Xunit;
+using static MetaTrophyEnum;
 
 // The whole game through the player: the title, the menus, a mission ridden and won, the shop, the back key.
 [Collection("player")]
@@ -39,6 +40,43 @@ public class ScreensGameTests {
 		Player.Program.Run(new[] { "key", code });
 		PlayerHost.Frame();
 		Player.Program.Run(new[] { "keyup", code });
+	}
+
+	// Each trophy given once its count has reached its threshold, not before.
+	static void Trophies(int count, int[] thresholds, params MetaTrophy[] trophies) {
+		for (int i = 0; i < trophies.Length; i++) Assert.Equal(count >= thresholds[i], AchievementManager.getinstance().IsBestowed(trophies[i]));
+	}
+
+	[Fact]
+	public void TheTrophiesThatCountAreGivenAtTheirThresholdAndNotBefore() {
+		NewUser();
+		PlayerPrefs.SetString("Achievements", "");
+		for (int combo = 1; combo <= 26; combo++) {
+			game.ingame.AddComboPoint();
+			Trophies(combo, new[] { 5, 10, 15, 20, 25 }, TROPHY_26, TROPHY_27, TROPHY_28, TROPHY_29, TROPHY_30);
+		}
+		int all = MetaStoryProgress.NUM_MISSION;
+		for (int n = 1; n <= all; n++) {
+			progress.metaStory.GetMission(n - 1).completed = true;
+			progress.metaStory.GetMission(n - 1).rank = MetaMissionProgress.RANK_1;
+			game.AddMissionCompleted();
+			Trophies(n, new[] { 10, 20, 30, 40, all, 10, 25, all, all + 1, all + 1 }, TROPHY_9, TROPHY_10, TROPHY_11, TROPHY_12, TROPHY_13, TROPHY_19, TROPHY_20, TROPHY_21, TROPHY_22, TROPHY_25);
+		}
+		for (int n = 1; n <= all; n++) {
+			progress.metaStory.GetMission(n - 1).rank = MetaMissionProgress.RANK_3;
+			game.AddMissionCompleted();
+			Trophies(n, new[] { 10, 25, all, all }, TROPHY_22, TROPHY_23, TROPHY_24, TROPHY_25);
+		}
+		Click(Screen<MenuBottomScreen>(), "shopBtn");
+		EquipScreen shop = Screen<EquipScreen>();
+		Click(shop, "costumeTab");
+		for (int bought = 1; bought <= 5; bought++) {
+			Trophies(bought - 1, new[] { 1, 5 }, TROPHY_2, TROPHY_3);
+			Click(shop, "item" + bought);
+			Click(((DisplayObjectContainer)shop.visual.getChildByName("costumeDetails")).getChildByName("buyBtn"));
+		}
+		Trophies(5, new[] { 1, 5 }, TROPHY_2, TROPHY_3);
+		Assert.Equal(20, AchievementManager.getinstance().numBestowed);
 	}
 
 	[Fact]
