@@ -24,6 +24,7 @@ public class LevelManager : IUpdatable
 			if (metaLevel.layers[i].bActionLayer) _actionLayer = _layers[i];
 			if (onProgress != null) onProgress.DoCallbackWithParams(new UnityScript.Lang.Array((i + 1f) / _layers.Length));
 		}
+		_context.camera.SetBounds(metaLevel.camBoundsLeft, metaLevel.camBoundsRight, metaLevel.camBoundsUp, metaLevel.camBoundsDown);
 		_context.camera.Goto(_context, metaLevel.camPos.x, metaLevel.camPos.y, metaLevel.camZ);
 		if (onLoaded != null) onLoaded.DoCallback();
 	}

@@ -31,7 +31,7 @@ public class Utils
 		return array[(int)Math.floor(Math.random() * array.length) % array.length];
 	}
 
-	// Where d's origin is in the layer's container.
+	// Where d's origin is in the level (the space of px/py): its point in the layer's container, the camera's offset taken back out.
 	public static void FindPointOptimized(Point outPoint, Game context, LevelLayer layer, DisplayObject d)
 	{
 		DisplayObject stop = layer.GetContainer();
@@ -45,8 +45,8 @@ public class Utils
 			py = t.y + t.scaleX * sin * px + t.scaleY * cos * py;
 			px = nx;
 		}
-		outPoint.x = px;
-		outPoint.y = py;
+		outPoint.x = px - context.camera.GetOffsetX(layer);
+		outPoint.y = py - context.camera.GetOffsetY(layer);
 	}
 
 	public static void LazyRemoveFromParent(DisplayObject d)

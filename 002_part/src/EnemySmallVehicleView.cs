@@ -92,6 +92,12 @@ public class EnemySmallVehicleView : EnemyView
 		Play(SHIELD, meta.shieldOutAnimId, null);
 	}
 
+	// Up to the landing: the landing animation is no longer a jump.
+	public override bool isJumping
+	{
+		get { return base.isJumping && _jumpPhase != 3; }
+	}
+
 	public virtual bool isShielding
 	{
 		get { return _action == SHIELD; }

@@ -1,6 +1,6 @@
 using System;
 
-// A delivery: waves of thugs of the mission's tier, a jump ramp and a change of floor between waves;
+// A delivery: waves of thugs of the mission's tier, a change of floor and a jump ramp to the upper floor while it is there;
 // delivered when the last wave is dead.
 [Serializable]
 public class LevelEventMission : DM_LevelEvent
@@ -51,9 +51,9 @@ public class LevelEventMission : DM_LevelEvent
 				CompleteMission(rank);
 				return;
 			}
-			if (_wave % 2 == 1) CreateJump();
 			if (game.DMMetaLevel.isRoad && _wave % 4 == 1) game.Add2ndFloor();
 			if (_wave % 4 == 3) game.remove2ndFloor();
+			if (_wave % 2 == 1 && game.floorLine2 != null) CreateJump();
 		}
 		if (--_wait > 0) return;
 		_wait = WAVE_DELAY;

@@ -34,8 +34,8 @@ public class LevelXML
                                                                   "Name=\"MK_Level\" " +
                                                                   "visualStaticBack=\"\">" +
                                                             "<startPos hero1=\"961~239\" " +
-                                                            "cameraPos=\"694~-65~1300\" " +
-                                                            "cameraBounds=\"-100~1349~-1442~256\"/>" +
+                                                            "cameraPos=\"694~39~1300\" " +
+                                                            "cameraBounds=\"-100~1349~-1442~538\"/>" +
                                                              "<Layer Name=\"LayerAction1\" " +
                                                                 "z=\"-450\" " +
                                                                 "bDrawable=\"false\" " +
@@ -114,8 +114,8 @@ public class LevelXML
                                                                   "Name=\"MK_Level\" " +
                                                                   "visualStaticBack=\"\">" +
                                                             "<startPos hero1=\"961~239\" " +
-                                                            "cameraPos=\"694~-65~1300\" " +
-                                                            "cameraBounds=\"-100~1349~-1442~256\"/>" +
+                                                            "cameraPos=\"694~39~1300\" " +
+                                                            "cameraBounds=\"-100~1349~-1442~538\"/>" +
                                                             "<Layer Name=\"LayerAction1\" " +
                                                                 "z=\"-450\" " +
                                                                 "bDrawable=\"false\" " +
@@ -198,8 +198,8 @@ public class LevelXML
                                                                   "Name=\"MK_Level\" " +
                                                                   "visualStaticBack=\"\">" +
                                                             "<startPos hero1=\"961~239\" " +
-                                                                            "cameraPos=\"694~-65~1300\" " +
-                                                                            "cameraBounds=\"-100~1349~-1442~256\"/>" +
+                                                                            "cameraPos=\"694~39~1300\" " +
+                                                                            "cameraBounds=\"-100~1349~-1442~538\"/>" +
                                                             "<Layer Name=\"LayerAction1\" " +
                                                                 "z=\"-450\" " +
                                                                 "bDrawable=\"false\" " +

@@ -85,6 +85,17 @@ public class EnemyTests {
 	}
 
 	[Fact]
+	public void AThugsShotFromItsGunHurtsTheCourier() {
+		NewLevel();
+		EnemySmallVehicle thug = enemies.CreateThugs6();
+		while (game.ammoManager.numActive == 0) Frames(1);
+		Ammo shot = (Ammo)game.ammoManager.activeFactoryObjects[0];
+		Assert.True(System.Math.Abs(shot.py - thug.py) < 200);
+		Frames(30);
+		Assert.True(hero.hp < heroHp);
+	}
+
+	[Fact]
 	public void AHeadshotCountsDoubleAndIsCounted() {
 		NewLevel();
 		EnemySmallVehicle thug = enemies.CreateThugs1();

@@ -45,7 +45,7 @@ public class GameEngineTests {
 		Assert.Equal(4, game.levelManager.GetAllLayers().Length);
 		Assert.Same(game.levelManager.GetLayer(3), game.actionLayer);
 		Rectangle bounds = game.camera.GetBounds();
-		Assert.Equal(new float[] { -100, 1349, -1442, 256 }, new float[] { bounds.left, bounds.right, bounds.top, bounds.bottom });
+		Assert.Equal(new float[] { -100, 1349, -1442, 538 }, new float[] { bounds.left, bounds.right, bounds.top, bounds.bottom });
 		Assert.Equal(0, game.levelEventManager.GetCurrentLevelEvent().frame);
 		Actor runner = AddHero(game, 0, 500, 10);
 		game.camera.SetDynamicFollow(runner);
@@ -64,7 +64,7 @@ public class GameEngineTests {
 		Assert.Equal(0, level.levelEventId);
 		Assert.Equal("MK_Level", level.name);
 		Assert.Equal("", level.visualStaticBack);
-		Assert.Equal(new float[] { 961, 239, 694, -65, 1300 }, new float[] { level.heroPos.x, level.heroPos.y, level.camPos.x, level.camPos.y, level.camZ });
+		Assert.Equal(new float[] { 961, 239, 694, 39, 1300 }, new float[] { level.heroPos.x, level.heroPos.y, level.camPos.x, level.camPos.y, level.camZ });
 		MetaLayer far = level.layers[0], action = level.layers[3];
 		Assert.Equal(("LayerAction1", -450f, false, false, 1f, 256, 256, -60f, -13f), (far.name, far.z, far.bDrawable, far.bActionLayer, far.compression, far.levelPartWidth, far.levelPartHeight, far.xOffset, far.yOffset));
 		Assert.Equal(("", "", false, true, false, "com.delivery.exported.BG_DEFILE_DIRT_PLAIN"), (far.fxVisual, far.enemyVisual, far.bTransparent, far.tileHor, far.tileVer, far.dynamicVisual));

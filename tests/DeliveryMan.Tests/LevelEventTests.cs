@@ -96,7 +96,7 @@ public class LevelEventTests {
 			jumps = System.Math.Max(jumps, game.itemManager.GetNbActiveById(DM_ItemFactory.ID_JUMP));
 			if (i % 50 == 49) KillAllEnemies();
 		}
-		Assert.True(spawned > 0 && jumps > 0 && game.completed && game.AllEnemyDead());
+		Assert.True(spawned > 0 && jumps == 0 && game.completed && game.AllEnemyDead());
 		Assert.NotNull(Screen<MissionCompletedScreen>());
 		Assert.True(story.GetMission(0).completed && !story.GetMission(1).isLocked && story.GetMission(2).isLocked);
 		Assert.Equal(1, game.numComboRank);
