@@ -1,12 +1,17 @@
 using System;
 
-// A delivery: waves of thugs of the mission's tier, a change of floor and a jump ramp to the upper floor while it is there;
+// A delivery: waves of thugs of the mission's tier (thug 6, then kamikazes and raptors, then bomber minibosses joining them
+// from a tier on), a change of floor that the riding enemies follow and a jump ramp to the upper floor while it is there;
 // delivered when the last wave is dead.
 [Serializable]
 public class LevelEventMission : DM_LevelEvent
 {
 	[NonSerialized]
 	public static int WAVE_DELAY = 120;
+
+	// The last missions of CreateRandomThug's tiers.
+	[NonSerialized]
+	public static int[] TIERS = new int[] { 3, 10, 25 };
 
 	private int _mission;
 
@@ -51,16 +56,45 @@ public class LevelEventMission : DM_LevelEvent
 				CompleteMission(rank);
 				return;
 			}
-			if (game.DMMetaLevel.isRoad && _wave % 4 == 1) game.Add2ndFloor();
-			if (_wave % 4 == 3) game.remove2ndFloor();
+			if (game.DMMetaLevel.isRoad && _wave % 4 == 1 && game.floorLine2 == null)
+			{
+				game.Add2ndFloor();
+				enemies.JumpAll();
+			}
+			if (_wave % 4 == 3 && game.floorLine2 != null)
+			{
+				game.remove2ndFloor();
+				enemies.JumpAll2();
+			}
 			if (_wave % 2 == 1 && game.floorLine2 != null) CreateJump();
 		}
 		if (--_wait > 0) return;
 		_wait = WAVE_DELAY;
 		_wave++;
 		int n = 1 + _mission / 10 + _wave / 3;
-		for (int i = 0; i < n; i++) ((DM_EnemyManager)game.enemyManager).CreateRandomThug(_mission);
+		for (int i = 0; i < n; i++) enemies.CreateRandomThug(_mission);
+		for (int i = 0; i < NumOfKind(1); i++) enemies.CreateThugs6();
+		for (int i = 0; i < NumOfKind(2); i++)
+		{
+			enemies.CreateKamikaze();
+			enemies.CreateRaptor();
+		}
+		for (int i = 0; i < NumOfKind(3); i++) enemies.CreateThugsMiniBoss2();
 		_numThugs += n;
+	}
+
+	// How many of a kind that comes from the tier `from` of CreateRandomThug's tiers on (missions up to 3, 10, 25, then the rest)
+	// a wave of this mission holds: one from its tier, one more each tier after.
+	private int NumOfKind(int from)
+	{
+		int tier = 0;
+		while (tier < TIERS.Length && _mission > TIERS[tier]) tier++;
+		return System.Math.Max(0, tier - from + 1);
+	}
+
+	private DM_EnemyManager enemies
+	{
+		get { return (DM_EnemyManager)game.enemyManager; }
 	}
 
 	private void CreateJump()

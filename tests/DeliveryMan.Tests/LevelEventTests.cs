@@ -144,6 +144,17 @@ public class LevelEventTests {
 	}
 
 	[Fact]
+	public void AMissionOfTheTierAfterTenBringsARaptorAndAKamikazeInItsWave() {
+		Play(10);
+		while (game.enemyActive == 0) Frames(1);
+		List<Type> kinds = new List<Type>();
+		for (int i = 0; i < enemies.numActive; i++) kinds.Add(enemies.activeFactoryObjects[i].GetType());
+		Assert.Contains(typeof(EnemyRaptor), kinds);
+		Assert.Contains(typeof(EnemyKamikaze), kinds);
+		Assert.Contains(typeof(EnemySmallVehicle), kinds);
+	}
+
+	[Fact]
 	public void AMissionsThugsAreOfItsTierARoadMissionHasAnUpperFloorAndTheMenuLevelBringsNone() {
 		Play(29);
 		while (game.enemyActive == 0) Frames(1);
