@@ -96,7 +96,7 @@ public class LevelEventTests {
 			jumps = System.Math.Max(jumps, game.itemManager.GetNbActiveById(DM_ItemFactory.ID_JUMP));
 			if (i % 50 == 49) KillAllEnemies();
 		}
-		Assert.True(spawned > 0 && jumps > 0 && game.completed && game.AllEnemyDead());
+		Assert.True(spawned > 0 && jumps == 0 && game.completed && game.AllEnemyDead());
 		Assert.NotNull(Screen<MissionCompletedScreen>());
 		Assert.True(story.GetMission(0).completed && !story.GetMission(1).isLocked && story.GetMission(2).isLocked);
 		Assert.Equal(1, game.numComboRank);
@@ -141,6 +141,17 @@ public class LevelEventTests {
 		Frames(300);
 		Assert.True(game.completed && game.enemyActive == 0 && !story.GetMission(2).completed);
 		Assert.NotNull(Screen<MenuBottomScreen>());
+	}
+
+	[Fact]
+	public void AMissionOfTheTierAfterTenBringsARaptorAndAKamikazeInItsWave() {
+		Play(10);
+		while (game.enemyActive == 0) Frames(1);
+		List<Type> kinds = new List<Type>();
+		for (int i = 0; i < enemies.numActive; i++) kinds.Add(enemies.activeFactoryObjects[i].GetType());
+		Assert.Contains(typeof(EnemyRaptor), kinds);
+		Assert.Contains(typeof(EnemyKamikaze), kinds);
+		Assert.Contains(typeof(EnemySmallVehicle), kinds);
 	}
 
 	[Fact]
