@@ -22,11 +22,11 @@ public class DestroyableAmmo : DM_Ammo
 		base.Destroy();
 	}
 
-	public virtual bool MakeSplashDmg(int dmg, bool once)
+	// The ammo's damage to the target team's circles within a squared distance, in Flash's way (the cocktail's 10000: 100 pixels);
+	// true when it hit.
+	public virtual bool MakeSplashDmg(int squaredRadius, bool once)
 	{
-		Ammo blast = new Ammo();
-		blast.dmg = dmg;
-		return layer.HitTeam(_circleCol.x, _circleCol.y, _circleCol.rayon, ((MetaAmmo)metaInfo).targetTeam, blast, once);
+		return layer.HitTeam(_circleCol.x, _circleCol.y, (float)System.Math.Sqrt(squaredRadius), ((MetaAmmo)metaInfo).targetTeam, this, once);
 	}
 
 	public virtual void CreateExplosionAndDie()

@@ -32,7 +32,7 @@ public class MissileAmmo : DestroyableAmmo, IHeurtableContainer
 		UpdateCircleColPos();
 		_shootCol.x = px;
 		_shootCol.y = py;
-		if (MakeSplashDmg((int)dmg, true)) CreateExplosionAndDie();
+		if (MakeSplashDmg((int)(rayon * rayon), true)) CreateExplosionAndDie();
 		else if (!context.camera.IsInFieldOfView(this, 600)) context.ammoManager.DestroyActor(this);
 	}
 

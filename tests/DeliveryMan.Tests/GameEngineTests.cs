@@ -144,13 +144,14 @@ public class GameEngineTests {
 		MetaAmmo meta = MetaManager.getinstance().CreateMetaAmmo(0, game.actionLayer.metaLayer, game.teamFactory.ENEMY1_TEAM, null);
 		meta.x = 200;
 		meta.y = 200;
+		meta.dmg = 40;
 		DestroyableAmmo ammo = (DestroyableAmmo)game.ammoManager.CreateAmmo(meta);
 		ammo.SetRayon(10);
 		ammo.UpdateCircleColPos();
-		Assert.False(ammo.MakeSplashDmg(40, true));
+		Assert.False(ammo.MakeSplashDmg(100, true));
 		ammo.px = 290;
 		ammo.UpdateCircleColPos();
-		Assert.True(ammo.MakeSplashDmg(40, true));
+		Assert.True(ammo.MakeSplashDmg(100, true));
 		Assert.Equal(60f, enemy.hp);
 		game.ammoManager.DestroyAllAmmo();
 		Assert.Equal(0, game.ammoManager.numActive);

@@ -177,11 +177,12 @@ public class WeaponsTests {
 		Assert.True(top < hero.py - 50 && frames < 200);
 		Assert.True(cocktail.py >= limit && cocktail.py < limit + 50 + cocktail.vy);
 		Assert.True(game.gameEffectManager.numActive > 0);
-		Assert.False(hero.IsDead());
+		double hp = hero.hp;
+		Assert.Equal(hp, hero.maxHp);
 		cocktail = Throw(game, foe, hero.px, hero.py - 100);
 		for (int i = 0; i < 100 && game.ammoManager.numActive > 0; i++) game.Update();
 		Assert.True(cocktail.py < limit);
-		Assert.True(hero.IsDead());
+		Assert.Equal(hp - 45, hero.hp);
 		Assert.Equal(10000, foe.hp);
 	}
 
@@ -189,6 +190,7 @@ public class WeaponsTests {
 		MetaAmmo meta = DM_MetaManager.gettypedInstance().CreateMetaAmmo(DM_AmmoFactory.ID_COCKTAIL_AMMO, game.actionLayer.metaLayer, game.teamFactory.ALLY1_TEAM, thrower);
 		meta.x = x;
 		meta.y = y;
+		meta.dmg = 45;
 		return (CocktailAmmo)game.ammoManager.CreateAmmo(meta);
 	}
 
