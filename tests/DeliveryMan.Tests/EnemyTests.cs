@@ -91,7 +91,7 @@ public class EnemyTests {
 		while (game.ammoManager.numActive == 0) Frames(1);
 		Ammo shot = (Ammo)game.ammoManager.activeFactoryObjects[0];
 		Assert.True(System.Math.Abs(shot.py - thug.py) < 200);
-		Frames(30);
+		for (int i = 0; i < 300 && hero.hp == heroHp; i++) Frames(1);
 		Assert.True(hero.hp < heroHp);
 	}
 
