@@ -15,6 +15,7 @@ public class EnemyMiniboss : Enemy
 		_enemyView.SetMetaEnemy(metaMiniboss);
 		_enemyView.Refresh();
 		circleCol.rayon = 60;
+		mass = 0.7f + (float)Math.random() * -0.15f;
 		baseRayon = circleCol.rayon;
 		_tookOff = _tookOff2 = false;
 		Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_MOTO_IN);

@@ -17,6 +17,7 @@ public class EnemyRaptor : Enemy
 		_enemyView.Refresh();
 		_enemyView.SetParts(metaRaptor.parts, metaRaptor.bikeFrameVisual, metaRaptor.facebloodFrameVisual, 0);
 		circleCol.rayon = 40;
+		mass = 0.7f + (float)Math.random() * -0.15f;
 		baseRayon = circleCol.rayon;
 		_tookOff = _tookOff2 = false;
 		if (metaRaptor.upFloor)

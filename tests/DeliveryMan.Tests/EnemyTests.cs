@@ -187,6 +187,20 @@ public class EnemyTests {
 	}
 
 	[Fact]
+	public void ARaptorAndAMinibossThatJumpComeBackToTheirFloor() {
+		NewLevel();
+		EnemyRaptor raptor = enemies.CreateRaptor();
+		EnemyMiniboss boss = enemies.CreateThugsMiniboss();
+		Frames(2);
+		raptor.Jump();
+		boss.Jump();
+		Frames(5);
+		Assert.True(raptor.jumpOffset < -20 && boss.jumpOffset < -20);
+		Frames(120);
+		Assert.Equal((0d, 0d), (raptor.jumpOffset, boss.jumpOffset));
+	}
+
+	[Fact]
 	public void TheTruckFiresItsCocktailBurstAfterAnAttack() {
 		NewLevel();
 		EnemyBoss18Roue truck = enemies.CreateBoss4();
