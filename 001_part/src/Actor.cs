@@ -69,6 +69,7 @@ public class Actor : FactoryObject, IUpdatable
 		_context.camera.RemoveActeur(this);
 		if (_animationContainer.parent != null) _animationContainer.parent.removeChild(_animationContainer);
 		oldParent = null;
+		_context = null;
 	}
 
 	public virtual void Update(Game context)

@@ -58,7 +58,7 @@ public class FlashAnimation : MovieClip
 		}
 	}
 
-	// Back to its first frame, playing, placed nowhere and without callbacks, for its next use.
+	// Back to its first frame with new children, playing, placed nowhere and without callbacks, for its next use.
 	public virtual void Reset()
 	{
 		_callbacks.Clear();
@@ -68,6 +68,7 @@ public class FlashAnimation : MovieClip
 		alpha = 1;
 		visible = true;
 		Utils.SetColor(this);
+		ClearTimeline();
 		gotoAndPlay(1);
 	}
 }

@@ -118,6 +118,15 @@ public class MovieClip : DisplayObjectContainer
 		}
 	}
 
+	// The timeline's children go; the next frame shown makes them anew, as a new instance's.
+	protected void ClearTimeline()
+	{
+		foreach (DisplayObject child in _timeline.Values) if (child.parent == this) removeChild(child);
+		_timeline.Clear();
+		_placedBy.Clear();
+		_shownMetaFrame = -1;
+	}
+
 	private static bool SamePlace(Meta2DTransform a, Meta2DTransform b)
 	{
 		return a.x == b.x && a.y == b.y && a.scaleX == b.scaleX && a.scaleY == b.scaleY && a.rotation == b.rotation && a.colorTransform.alpha == b.colorTransform.alpha && a.colorTransform.a == b.colorTransform.a;

@@ -90,10 +90,12 @@ public class Enemy : DM_Actor
 		_weapon.destroyMeta = false;
 	}
     
+    // An enemy pays once, on the death that kills it (a kamikaze's blast may have killed and removed it already).
     override public void Die()
     {
+        bool wasDead = IsDead();
         base.Die();
-        if (this is EnemyBoss || this is EnemyBoss1 || hp > 0 || abort) return;
+        if (wasDead || this is EnemyBoss || this is EnemyBoss1 || hp > 0 || abort) return;
         ((DM_Game)context).ingame.AddComboPoint();
         ((DM_Game)context).AddCash(metaEnemy.cashReward);
         ((DM_Game)context).AddKill();

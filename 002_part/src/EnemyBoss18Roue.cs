@@ -48,6 +48,7 @@ public class EnemyBoss18Roue : EnemyBoss
 	public override void Update(Game context)
 	{
 		base.Update(context);
+		if(IsDead()) return;
 		
 		if(_shootPossible && (bossView as EnemyView).animEnemy.className =="ENEMY_BOSS_5_IDLE")
 		{

@@ -65,6 +65,12 @@ public class EnemyBossView : EnemyView
 		return anim;
 	}
 
+	// The boss's hit (all the targets of an attack shot down) stops the attack.
+	public override void SetHit()
+	{
+		if (!isDying) Play(HIT, metaEnemy.hitAnimId, null);
+	}
+
 	public virtual bool isAttacking
 	{
 		get { return _action == SHOOT; }

@@ -222,7 +222,7 @@ public class EnemyKamikaze : Enemy
 		if(context==null)
 			return;
 		
-		shadow.animationContainer.visible = false;
+		if(shadow!=null) shadow.animationContainer.visible = false;
 		
 
 		GameEffect fx = _context.gameEffectManager.CreateStaticFx(DM_AnimationFactory.ID_FX_EXPLOSION, GameEffectContainerId.ABOVE, (int)(px+Math.random()*200-100), (int)(py+Math.random()*100-50), layer.metaLayer);

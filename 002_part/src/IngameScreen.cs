@@ -56,7 +56,7 @@ public class IngameScreen : FlashScreen, IUpdatable
 		DM_Actor hero = DM_Game.instance.GetPlayer1() as DM_Actor;
 		Hero gunner = hero as Hero;
 		((TextField)visual.getChildByName("cashTxt")).text = DM_Game.instance.metaGameProgess.cash + "";
-		((TextField)visual.getChildByName("hpTxt")).text = hero == null ? "" : Math.ceil((float)hero.hp) + "";
+		((TextField)visual.getChildByName("hpTxt")).text = hero == null ? "" : Math.ceil(Math.max(0, (float)hero.hp)) + "";
 		((TextField)visual.getChildByName("ammoTxt")).text = gunner == null || gunner.weapon == null ? "" : gunner.weapon.metaMKWeapon.nbAmmo + "";
 	}
 

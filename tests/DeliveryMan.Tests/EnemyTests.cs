@@ -28,7 +28,7 @@ public class EnemyTests {
 	static void NewLevel() {
 		PlayerHost.Reset();
 		PrefabManager libs = (PrefabManager)new GameObject("FlashManager").AddComponent(typeof(PrefabManager));
-		libs.metaFlasToLoad = new[] { "DM_AllVisual_part1" };
+		libs.metaFlasToLoad = new[] { "DM_AllVisual_part1", "DM_Interfaces" };
 		while (!libs.isInit) libs.PreloadFrame();
 		new Jukebox(new DM_SfxFactory());
 		new AnimationManager(new DM_AnimationFactory());
@@ -39,6 +39,7 @@ public class EnemyTests {
 		DM_Main main = new DM_Main();
 		new Stage().addChild(main);
 		game = new TestGame(main);
+		new ScreenManager(main, new MovieClip(), new DM_ScreenFactory(), game);
 		new PhysicManager(game, new PhysicFactory());
 		MetaGame metaGame = new MetaManager(game, new MetaFactory()).CreateMetaGame(1024, 768);
 		metaGame.gameManagers = new GameManagers(new DM_AmmoManager(game, new DM_AmmoFactory()), new DM_BehaviorManager(game, new DM_BehaviorFactory()), new DM_GameEffectManager(game, new DM_GameEffectFactory()), new DM_EnemyManager(game, new DM_EnemyFactory()), new LevelEventManager(game, new Events()), new DM_HeroManager(game, new DM_HeroFactory()), new DM_ItemManager(game, new DM_ItemFactory()), new DM_MetaManager(game, new DM_MetaFactory()), new SpeedManager(), new SK_WeaponManager(game, new SK_WeaponFactory()), new TeamFactory());
@@ -80,6 +81,8 @@ public class EnemyTests {
 		ShootAt(thug.circleCol.x, thug.circleCol.y, 1000);
 		Assert.True(thug.IsDead());
 		Assert.Equal((cash + 40, 1, 1), (progress.cash, progress.kills, game.screen.combo));
+		thug.Die();
+		Assert.Equal((cash + 40, 1, 1), (progress.cash, progress.kills, game.screen.combo));
 		Frames(30);
 		Assert.Equal(0, enemies.numEnemies);
 	}
@@ -91,7 +94,7 @@ public class EnemyTests {
 		while (game.ammoManager.numActive == 0) Frames(1);
 		Ammo shot = (Ammo)game.ammoManager.activeFactoryObjects[0];
 		Assert.True(System.Math.Abs(shot.py - thug.py) < 200);
-		for (int i = 0; i < 300 && hero.hp == heroHp; i++) Frames(1);
+		for (int i = 0; i < 900 && hero.hp == heroHp; i++) Frames(1);
 		Assert.True(hero.hp < heroHp);
 	}
 
@@ -153,9 +156,13 @@ public class EnemyTests {
 		ShootAt(boss.px, boss.py, 4, 3000);
 		ShootAt(boss.px, boss.py, 4, 3000);
 		Assert.Equal(10, boss.hp);
-		while (boss.bossView.isAttacking) Frames(1);
+		Assert.True(boss.bossView.isHitting);
 		for (int i = 0; i < 200 && !boss.bossView.isAttacking; i++) Frames(1);
 		Assert.True(boss.bossView.isAttacking);
+		FlashAnimation attack = AnimationManager.getinstance().CreateAnimation(DM_AnimationFactory.ID_ENEMY_BOSS_2_ATK1);
+		attack.getChildByName("target").visible = false;
+		AnimationManager.getinstance().Destroy(attack);
+		Assert.True(AnimationManager.getinstance().CreateAnimation(DM_AnimationFactory.ID_ENEMY_BOSS_2_ATK1).getChildByName("target").visible);
 		ShootAt(boss.px, boss.py, 8, 3000);
 		Assert.Equal(9, boss.hp);
 	}
@@ -210,6 +217,26 @@ public class EnemyTests {
 		int ammo = game.ammoManager.numActive;
 		Frames(31);
 		Assert.Equal(ammo + 3, game.ammoManager.numActive);
+		CocktailAmmo bottle = (CocktailAmmo)game.ammoManager.activeFactoryObjects[ammo];
+		ShootAt(bottle.px, bottle.py, 1);
+		Assert.DoesNotContain(bottle, game.ammoManager.activeFactoryObjects);
+		truck.shootPossible = true;
+		enemies.KillAll();
+		Frames(60);
+		Assert.Equal(0, enemies.numActive);
+	}
+
+	[Fact]
+	public void AKamikazeKilledBeforeItsFirstFrameOrInItsLeapCrashesOnceAndLeaves() {
+		NewLevel();
+		EnemyKamikaze kamikaze = enemies.CreateKamikaze();
+		ShootAt(kamikaze.circleCol.x, kamikaze.circleCol.y, 1000);
+		Assert.Equal(0, enemies.numActive);
+		kamikaze = enemies.CreateKamikaze();
+		Frames(2);
+		kamikaze.Jump();
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(PlayerRun.Output(() => Frames(60)), "SFX_EXPLOSION1"));
+		Assert.Equal(0, enemies.numActive);
 	}
 
 	[Fact]

@@ -114,6 +114,21 @@ public class ScreensGameTests {
 	}
 
 	[Fact]
+	public void ACourierHitBelowZeroLosesTheMissionWithHisLifeShownAtZero() {
+		NewUser();
+		Click(Screen<MenuBottomScreen>(), "missionBtn");
+		Click(Screen<MissionScreen>(), "playBtn");
+		PlayerHost.Frames(5);
+		while (Screen<DialogScreen>() != null) Click(Screen<DialogScreen>(), "btn_next");
+		DM_Actor courier = (DM_Actor)game.GetPlayer1();
+		game.ammoManager.DoDamageAt(game, (int)courier.circleCol.x, (int)courier.circleCol.y, 0, 0, 1, (float)courier.hp + 25, game.teamFactory.ALLY1_TEAM, null, game.actionLayer.metaLayer);
+		PlayerHost.Frames(5);
+		Assert.NotNull(Screen<MissionFailedScreen>());
+		Assert.Equal(-25d, courier.hp);
+		Assert.Equal("0", ((TextField)game.ingame.visual.getChildByName("hpTxt")).text);
+	}
+
+	[Fact]
 	public void ALockedMissionIsRefusedAndTheBackKeyClosesTheTopScreenOfTheChainInOrder() {
 		NewUser();
 		Click(Screen<MenuBottomScreen>(), "missionBtn");
@@ -125,6 +140,7 @@ public class ScreensGameTests {
 		Assert.Equal(TextFactory.getinstance().GetMsg(DM_TextFactory.ID_POPUP_MISSION_LOCKED), ((TextField)Screen<QuestionBoxScreen>().visual.getChildByName("msgTxt")).text);
 		Key("Escape");
 		Assert.Null(Screen<QuestionBoxScreen>());
+		PlayerHost.Frames(2); // the closed box's backdrop takes the clicks until the renderer drops its collider
 		Click(Screen<MissionScreen>(), "prevBtn");
 		Click(Screen<MissionScreen>(), "playBtn");
 		PlayerHost.Frames(5);
@@ -200,6 +216,8 @@ public class ScreensGameTests {
 		NewUser();
 		Click(Screen<MenuBottomScreen>(), "shopBtn");
 		Click(Screen<EquipScreen>(), "moreCashBtn");
+		Click(Screen<EquipScreen>(), "costumeTab");
+		Assert.False(Screen<EquipScreen>().visual.getChildByName("costumeDetails").visible);
 		MetaExternalPremiumItem gold3 = MetaExternalItemEnum.META_GOLD3;
 		int cash = progress.cash, bought = progress.moneyBought;
 		InAppBilling.MarkPaid(gold3.id1);

@@ -167,7 +167,7 @@ public class WeaponsTests {
 		Hero hero = AddHero(game);
 		DM_Actor foe = AddFoe(game, hero.px, hero.py);
 		float limit = game.camera.GetY() + 200;
-		CocktailAmmo cocktail = Throw(game, foe, hero.px - 600, hero.py);
+		CocktailAmmo cocktail = Throw(game, foe, hero.px - 600, hero.py - 1); // above its lowest limit
 		float top = cocktail.py;
 		int frames = 0;
 		while (game.ammoManager.numActive > 0 && frames++ < 200) {
