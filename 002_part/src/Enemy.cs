@@ -95,7 +95,8 @@ public class Enemy : DM_Actor
     {
         bool wasDead = IsDead();
         base.Die();
-        if (wasDead || this is EnemyBoss || this is EnemyBoss1 || hp > 0 || abort) return;
+        if (wasDead) return;
+        if (this is EnemyBoss || this is EnemyBoss1 || hp > 0 || abort) return;
         ((DM_Game)context).ingame.AddComboPoint();
         ((DM_Game)context).AddCash(metaEnemy.cashReward);
         ((DM_Game)context).AddKill();
