@@ -23,7 +23,7 @@ public class Callback {
 		_args = args;
 	}
 
-	// A method that is called with the callback given as the first argument.
+	// A method whose first parameter is a callback (Game.LevelLoaded): it gets the params and args as any other, its callback among them.
 	public Callback(Action<Callback> function, object thisObj, UnityScript.Lang.Array args) : this((Delegate)function, thisObj, args) {
 	}
 

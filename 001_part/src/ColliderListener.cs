@@ -103,6 +103,7 @@ public class ColliderListener : MonoBehaviour {
 		ColliderListener current = _firstActiveCollider;
 		ColliderListener prev = null;
 		while (current != null) {
+			ColliderListener next = current.nextCollider;
 			if (current.notUsed) {
 				if (prev != null) prev.nextCollider = current.nextCollider;
 				if (current == _firstActiveCollider) _firstActiveCollider = current.nextCollider;
@@ -111,9 +112,9 @@ public class ColliderListener : MonoBehaviour {
 				UnityEngine.Object.Destroy(current.go);
 			} else {
 				current.notUsed = true;
+				prev = current;
 			}
-			prev = current;
-			current = current.nextCollider;
+			current = next;
 		}
 	}
 }

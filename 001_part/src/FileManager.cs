@@ -20,6 +20,8 @@ public class FileManager
 
 	private GameProgress[] _slots;
 
+	private int _crntSlot;
+
 	public FileManager(MainGame main, GameProgressFactory factory, int numSlots, string name)
 	{
 		_main = main;
@@ -62,11 +64,12 @@ public class FileManager
 			_crntGameProgress.Destroy();
 		}
 		_crntGameProgress = gameProgress;
+		_crntSlot = System.Array.IndexOf(_slots, gameProgress);
 	}
 
 	// Saves the current game in its slot.
 	public virtual void SaveToExternalAPI()
 	{
-		_prefs.Save(_name + System.Array.IndexOf(_slots, _crntGameProgress), _crntGameProgress.Encode());
+		_prefs.Save(_name + _crntSlot, _crntGameProgress.Encode());
 	}
 }

@@ -267,7 +267,7 @@ public class Game : MovieClip
 
     public virtual int GetNBUpdatable()
     {
-        return Extensions.get_length(_tabUpdate);
+        return _tabUpdateIndex;
     }
 
     public virtual LevelLayer actionLayer
@@ -1032,11 +1032,11 @@ public class GameCamera : IUpdatable, IControllable, IMessageListener
         }
         else if (messageType == MSG_ZOOM_TO)
         {
-            if (!FlashUtils.myIsNan(RuntimeServices.UnboxSingle(tab[0]))) this.SetZoom(RuntimeServices.UnboxSingle(tab[0])); else Debug.Log(RuntimeServices.op_Addition("ERROR :: Camera_c :: OnMessge :: ZOOM_TO :: Wrong Paramters ", s));
+            if (!FlashUtils.myIsNan(FlashUtils.myParseFloat((string)tab[0]))) this.SetZoom(FlashUtils.myParseFloat((string)tab[0])); else Debug.Log(RuntimeServices.op_Addition("ERROR :: Camera_c :: OnMessge :: ZOOM_TO :: Wrong Paramters ", s));
         }
         else if (messageType == MSG_CHANGE_EASE)
         {
-            if (!FlashUtils.myIsNan(RuntimeServices.UnboxSingle(tab[0]))) this.SetEase(RuntimeServices.UnboxSingle(tab[0]), RuntimeServices.UnboxSingle(tab[0]), RuntimeServices.UnboxSingle(tab[0])); else Debug.Log(RuntimeServices.op_Addition("ERROR :: Camera_c :: OnMessge :: MSG_CHANGE_EASE :: Wrong Paramters ", s));
+            if (!FlashUtils.myIsNan(FlashUtils.myParseFloat((string)tab[0]))) this.SetEase(FlashUtils.myParseFloat((string)tab[0]), FlashUtils.myParseFloat((string)tab[0]), FlashUtils.myParseFloat((string)tab[0])); else Debug.Log(RuntimeServices.op_Addition("ERROR :: Camera_c :: OnMessge :: MSG_CHANGE_EASE :: Wrong Paramters ", s));
         }
         else
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 [Serializable]
 public class MetaLayer : MetaObject
@@ -22,14 +23,14 @@ public class MetaLayer : MetaObject
 	public virtual void LoadFromXML(XML xml)
 	{
 		name = xml.GetValue("@Name");
-		z = float.Parse(xml.GetValue("@z"));
+		z = float.Parse(xml.GetValue("@z"), CultureInfo.InvariantCulture);
 		bDrawable = xml.GetValue("@bDrawable") == "true";
 		bActionLayer = xml.GetValue("@bActionLayer") == "true";
-		compression = float.Parse(xml.GetValue("@compression"));
-		levelPartWidth = int.Parse(xml.GetValue("@levelPartWidth"));
-		levelPartHeight = int.Parse(xml.GetValue("@levelPartHeight"));
-		xOffset = float.Parse(xml.GetValue("@xOffset"));
-		yOffset = float.Parse(xml.GetValue("@yOffset"));
+		compression = float.Parse(xml.GetValue("@compression"), CultureInfo.InvariantCulture);
+		levelPartWidth = int.Parse(xml.GetValue("@levelPartWidth"), CultureInfo.InvariantCulture);
+		levelPartHeight = int.Parse(xml.GetValue("@levelPartHeight"), CultureInfo.InvariantCulture);
+		xOffset = float.Parse(xml.GetValue("@xOffset"), CultureInfo.InvariantCulture);
+		yOffset = float.Parse(xml.GetValue("@yOffset"), CultureInfo.InvariantCulture);
 		fxVisual = xml.GetValue("@fxVisual");
 		enemyVisual = xml.GetValue("@enemyVisual");
 		bTransparent = xml.GetValue("@bTransparent") == "true";

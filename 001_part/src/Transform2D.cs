@@ -22,6 +22,11 @@ public class Transform2D
 		get { return (float)System.Math.Sqrt(concatenedMatrix.m00 * concatenedMatrix.m00 + concatenedMatrix.m10 * concatenedMatrix.m10); }
 	}
 
+	public virtual float scaleYFromMatrix
+	{
+		get { return (float)System.Math.Sqrt(concatenedMatrix.m01 * concatenedMatrix.m01 + concatenedMatrix.m11 * concatenedMatrix.m11); }
+	}
+
 	// Flash's y goes down, Unity's up: the matrix maps a Flash point to Unity space.
 	public virtual void CalcMatrix()
 	{

@@ -17,6 +17,7 @@ public class AdbuddizAdsController : IAdsController  {
 		GameObject tmpGo = new GameObject("AdbuddizAndroidManager");
 		_adBuddizListener = tmpGo.AddComponent(typeof(AdBuddizListener)) as AdBuddizListener;
 		AdBuddizListener.didFailToLoadInterstitialEvent += new Action(onFailInterstitial);
+		AdBuddizListener.didShowInterstitialEvent += new Action(onFinishInterstitial);
 	}
 	
 	public virtual bool getconnected()
@@ -42,6 +43,15 @@ public class AdbuddizAdsController : IAdsController  {
 		if (_error != null)
 		{
 			_error.DoCallback();
+		}
+	}
+	
+	private void onFinishInterstitial()
+	{
+		Debug.Log("Adbuddiz : Ads Success");
+		if (_success != null)
+		{
+			_success.DoCallback();
 		}
 	}
 }

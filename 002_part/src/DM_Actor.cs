@@ -166,8 +166,7 @@ public class DM_Actor : Actor, IHeurtableContainer
 
 	public virtual float GetVascilleOffSet()
 	{
-		GetVascilleOffSet(3, 30);
-		return 0;
+		return GetVascilleOffSet(3, 30);
 	}
 	
 	public virtual float GetVascilleOffSet(int spd, float width)

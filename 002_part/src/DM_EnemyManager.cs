@@ -235,7 +235,7 @@ public class DM_EnemyManager : EnemyManager
 	public virtual EnemySmallVehicle CreateThugs6()
 	{
 		DM_EnemyManager manager = this;
-		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xFlyThugs, manager.yFlyThugs, 100, 500 }));
+		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
 		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemy(200, ((SK_WeaponManager)context.weaponManager).CreateRandomEnemycarabin_uzi(8, 0.5f), manager.xMotoThug, manager.yMotoThug, metaBehavior);
 		metaSmallVehicleEnemy.animAsset = (int)(Math.random() * 5);
 		metaSmallVehicleEnemy.shieldIdleAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_3_WHEELE_IDLE;
@@ -728,7 +728,7 @@ public class DM_EnemyManager : EnemyManager
 		}
 		else
 		{
-			enemy = ((double)value < 0.2) ? CreateThugs1() : (((double)value < 0.4) ? CreateThugs2() : (((double)value < 0.6) ? CreateThugs3() : (((double)value < 0.8) ? CreateThugs3() : (CreateThugsMiniboss()))));
+			enemy = ((double)value < 0.2) ? CreateThugs1() : (((double)value < 0.4) ? CreateThugs2() : (((double)value < 0.6) ? CreateThugs3() : (((double)value < 0.8) ? CreateThugs4() : (CreateThugsMiniboss()))));
 		}
 		return enemy;
 	}

@@ -124,7 +124,7 @@ public class DM_Game : Game  {
 			}
 		}
 		_cursorManager.Update(this);
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			DM_Main.OnBackAndroid();
 		}

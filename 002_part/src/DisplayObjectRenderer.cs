@@ -375,7 +375,7 @@ public class DisplayObjectRenderer : MonoBehaviour {
 			
 			prefab.transform.localScale = localScale;
 	
-			scalex = txt.transform.scaleXFromMatrix;
+			scalex = txt.transform.scaleYFromMatrix;
 			localScale  = prefab.transform.localScale;
 			localScale.y = scalex;
 			

@@ -369,7 +369,7 @@ public class EnemyBoss : Enemy
 	public override void  OnOwnerHit(IHeurtable victimCol, IHeurtable attackerCol, Collision2D_Flash oCol)
 	{
 		for (int i = 0; i < _ColArray.length; i++)
-			if (RuntimeServices.EqualityOperator(victimCol, _ColArray[i]))
+			if (attackerCol is Ammo && RuntimeServices.EqualityOperator(victimCol, _ColArray[i]))
 				CreateRicochet(attackerCol as Ammo);
 		
 		BossTarget target = FindTarget(victimCol as CircleCollision);

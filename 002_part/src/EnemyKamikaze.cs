@@ -152,7 +152,7 @@ public class EnemyKamikaze : Enemy
 			jumpOffset = (float)Math.min((float)(jumpOffset+vy), (float)0);
 			vy+=grav;
 		}
-		else
+		else if(!_tookOff)
 			animationContainer.rotation = 0;
 		
 		

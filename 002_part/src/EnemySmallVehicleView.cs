@@ -41,7 +41,11 @@ public class EnemySmallVehicleView : EnemyView
 		_shieldTime = frames;
 		if (_action == SHIELD || (_action != IDLE && _action != HIT)) return;
 		_shieldPhase = 1;
-		if (flying) AfterAction(SHIELD);
+		if (flying)
+		{
+			if (onEnd != null) onEnd.DoCallback();
+			AfterAction(SHIELD);
+		}
 		else Play(SHIELD, meta.shieldInAnimId, onEnd);
 	}
 

@@ -76,7 +76,7 @@ public class MetaHero : Object
             {
                 if (slot == EQUIP_SLOT_AUTO)
                 {
-                    if (!(metaInventory.equippedWeapon1.getisNull()))
+                    if (!(metaInventory.equippedWeapon1.getisNull()) && metaInventory.equippedWeapon1 != metaEquip)
                     {
                         Desequip(metaInventory.equippedWeapon2);
                         metaInventory.equippedWeapon2 = metaInventory.equippedWeapon1;

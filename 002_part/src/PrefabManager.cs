@@ -113,7 +113,7 @@ public class PrefabManager : SymbolManager
 			if(GetPrctPreloadComplete() < 1)
 				PreloadFrame();
 			
-			if(isInit && mainCreated){
+			if(isInit && mainCreated && GetPrctPreloadComplete() >= 1){
 				StartGame();
 				loadOnInit = false;
 			}
@@ -190,7 +190,7 @@ public class PrefabManager : SymbolManager
 			if(_numPreloads == 0){
 				int id = GetMetaFlaIdByName(prefab);
 				for(int i = 0; i < 250; i++)
-					InstantiatePrefab(id, prefab, true);
+					CacheGO(InstantiatePrefab(id, prefab, true));
 			}
 			_numPreloads++;
 		}else{
@@ -507,7 +507,7 @@ public class PrefabManager : SymbolManager
 			if(!(value is string) ) value = RuntimeServices.Coerce(value, typeof(string));
 			docName = (string) value;
 			PreloadSingle(docName);
-			_prctPreloaded = i / flaToPreload.length;
+			_prctPreloaded = (float)(i + 1) / flaToPreload.length;
 		}
 	}	
 	public override void PreloadSingle(string metaFlaName){

@@ -187,7 +187,7 @@ public class Preloader : MonoBehaviour
 	}
 	
 	public virtual bool isJa() {
-		return RuntimeServices.op_Equality((System.Array) _quotesJA, (System.Array) _crntQuotes);
+		return _quotesJA != null && RuntimeServices.op_Equality((System.Array) _quotesJA, (System.Array) _crntQuotes);
 	}
 	
 	private class EndFadeCallable : Boo.Lang.ICallable

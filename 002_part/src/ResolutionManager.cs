@@ -45,7 +45,7 @@ public class ResolutionManager  {
 		float scaleY = screenH / h;
 		int w2 = (((int)(w * scaleY)));
 		int dw = (((int)(screenW - w2)));
-		return 1 + ((float)dw + 0) / ((float)w + 0);
+		return 1 + ((float)dw + 0) / ((float)w2 + 0);
 	}
 	
 	public static int GetXOffset(int w, int h)

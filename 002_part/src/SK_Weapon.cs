@@ -56,7 +56,7 @@ public class SK_Weapon : Weapon{
         }else{                     
             UpdateCoolDownAndWait();           
             ShootAmmo(owner,endOfGun);
-            if(((context.GetPlayer1()) as Hero).weapon.metaMKWeapon.shellDisplayType == SK_WeaponManager.ID_GATLING_SHELL){
+            if(metaMKWeapon.shellDisplayType == SK_WeaponManager.ID_GATLING_SHELL){
                 ShootAmmo(owner,endOfGun);//On le repete car il estsplus rapide a tirer
                 metaMKWeapon.nbAmmo--; 
             }           

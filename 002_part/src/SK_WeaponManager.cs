@@ -439,6 +439,8 @@ public class SK_WeaponManager : WeaponManager
 		{
 			metaObject = CreateMetaWeapon12_BigMK19();
 		}
+		if (metaObject == null)
+			return null;
 		
 		metaObject.waitBetweenShot = 0;
 		metaObject.coolDown = 0;

@@ -1,4 +1,4 @@
-// Stand-in for the AdBuddiz SDK: logs the request; an ad is shown only when a test has made one available, otherwise the listener hears of the failure on the next frame.
+// Stand-in for the AdBuddiz SDK: logs the request; an ad is shown only when a test has made one available; the listener hears of the show or the failure on the next frame.
 using UnityEngine;
 
 public static class AdBuddizBinding {
@@ -13,6 +13,7 @@ public static class AdBuddizBinding {
 		if (_available > 0) {
 			_available--;
 			Debug.Log("AdBuddizBinding.showAd: ad shown");
+			AdBuddizListener.shown = true;
 			return;
 		}
 		Debug.Log("AdBuddizBinding.showAd: no ad available");

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 namespace UnityEngine {
 	public static class Input {
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+		internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 		internal static bool mouseDown;
 		public static Vector3 mousePosition;
 
@@ -13,6 +14,11 @@ namespace UnityEngine {
 
 		public static bool GetKey(KeyCode key) {
 			return keys.Contains(key);
+		}
+
+		// Pressed since the frame before.
+		public static bool GetKeyDown(KeyCode key) {
+			return keysDown.Contains(key);
 		}
 	}
 }

@@ -40,6 +40,7 @@ namespace UnityEngine {
 			_toDestroy.Clear();
 			Random.generator = new System.Random(0);
 			Input.keys.Clear();
+			Input.keysDown.Clear();
 			Input.mouseDown = false;
 			Resources.Clear();
 			_mouseTarget = null;
@@ -62,8 +63,8 @@ namespace UnityEngine {
 		}
 
 		public static void SetKey(KeyCode key, bool down) {
-			if (down) Input.keys.Add(key);
-			else Input.keys.Remove(key);
+			if (down && Input.keys.Add(key)) Input.keysDown.Add(key);
+			else if (!down) Input.keys.Remove(key);
 		}
 
 		public static void LoadLevel(int index) {
@@ -134,6 +135,7 @@ namespace UnityEngine {
 				if (!co.done && Ready(co)) Step(co);
 			}
 			_coroutines.RemoveAll(co => co.done);
+			Input.keysDown.Clear();
 			foreach (Object obj in _toDestroy.ToArray()) {
 				if (!obj.destroyed) DestroyNow(obj);
 			}

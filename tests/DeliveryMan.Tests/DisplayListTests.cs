@@ -187,11 +187,15 @@ public class DisplayListTests {
 		PlayerHost.Reset();
 		PlayerHost.SetKey(KeyCode.Home, true);
 		PlayerHost.SetKey((KeyCode)'a', true);
+		PlayerHost.SetKey(KeyCode.LeftArrow, true);
+		PlayerHost.SetKey(KeyCode.RightShift, true);
 		PlayerHost.MoveMouse(10, 20);
 		PlayerHost.SetMouseButton(true);
 		Assert.True(KeyManager.IsKeyDown(Keyboard.HOME));
 		Assert.True(KeyManager.IsKeyDown('A'));
 		Assert.False(KeyManager.IsKeyDown(Keyboard.SPACE));
+		// Flash's left arrow (37) and shift (16); not its right arrow (39) nor control (17).
+		Assert.Equal(new[] { true, true, false, false }, new[] { KeyManager.IsKeyDown(37), KeyManager.IsKeyDown(16), KeyManager.IsKeyDown(39), KeyManager.IsKeyDown(17) });
 		Assert.True(KeyManager.IsMouseDown());
 		Assert.Equal(new Vector3(10, 20, 0), KeyManager.GetMousePos());
 		PlayerHost.Reset();

@@ -268,7 +268,7 @@ public class EnemyTests {
 			Frames(1);
 			enemies.KillAll();
 			Frames(120);
-			Assert.Equal(lvl <= 3 ? "1,2" : lvl <= 10 ? "1,2,4" : lvl <= 25 ? "1,2,3,4" : "1,2,3,M", string.Join(",", new System.Collections.Generic.SortedSet<string>(kinds)));
+			Assert.Equal(lvl <= 3 ? "1,2" : lvl <= 10 ? "1,2,4" : lvl <= 25 ? "1,2,3,4" : "1,2,3,4,M", string.Join(",", new System.Collections.Generic.SortedSet<string>(kinds)));
 		}
 	}
 

@@ -55,6 +55,12 @@ public class GameEngineTests {
 		Assert.Equal(camX + (510 - camX) * GameCamera.DEFAULT_EASE_X, game.camera.GetX(), 2);
 		Assert.Equal(1, game.levelEventManager.GetCurrentLevelEvent().frame);
 		Assert.Same(game.actionLayer.GetHeroContainer(), runner.animationContainer.parent);
+		// The camera's messages carry their number as text; one that is no number is refused.
+		Assert.Contains("ZOOM_TO :: Wrong Paramters", PlayerRun.Output(() => game.camera.OnMessage("ZOOM_TO,none")));
+		game.camera.OnMessage("CHANGE_EASE,0.5");
+		camX = game.camera.GetX();
+		game.Update();
+		Assert.Equal(camX + (520 - camX) * 0.5f, game.camera.GetX(), 2);
 	}
 
 	[Fact]
@@ -70,6 +76,16 @@ public class GameEngineTests {
 		Assert.Equal(("", "", false, true, false, "com.delivery.exported.BG_DEFILE_DIRT_PLAIN"), (far.fxVisual, far.enemyVisual, far.bTransparent, far.tileHor, far.tileVer, far.dynamicVisual));
 		Assert.True(action.bDrawable && action.bActionLayer);
 		Assert.Equal(129f, action.yOffset);
+		// Its numbers are read with dots whatever the system's culture.
+		System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+		try {
+			MetaLayer layer = new MetaLayer();
+			layer.LoadFromXML(((UnityScript.Lang.Array)new XMLParser().Parse("<Layer Name=\"L\" z=\"-0.5\" compression=\"0.75\" levelPartWidth=\"256\" levelPartHeight=\"256\" xOffset=\"1.5\" yOffset=\"2\"/>").GetNodeList("Layer"))[0] as XML);
+			Assert.Equal((-0.5f, 0.75f, 1.5f), (layer.z, layer.compression, layer.xOffset));
+		} finally {
+			System.Globalization.CultureInfo.CurrentCulture = culture;
+		}
 	}
 
 	[Fact]

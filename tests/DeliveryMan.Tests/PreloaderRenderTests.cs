@@ -88,5 +88,14 @@ public class PreloaderRenderTests {
 		Assert.Equal(0, down.calls);
 		click(15);
 		Assert.Equal(new[] { 1, 1 }, new[] { down.calls, up.calls });
+		// Two panels taken off the stage lose their buttons' colliders in the same pass, the newer one first in the list.
+		MovieClip other = new MovieClip(fla, (MetaMovieClip)fla.GetMetaDisplayObject(0));
+		PrefabManager.getInstance().stage.addChild(other);
+		PlayerHost.Frames(2);
+		DisplayObject otherBtn = other.getChildByName("btn");
+		PrefabManager.getInstance().stage.removeChild(panel);
+		PrefabManager.getInstance().stage.removeChild(other);
+		PlayerHost.Frames(2);
+		Assert.Equal(new ColliderListener[2], new[] { otherBtn.colListener, btn.colListener });
 	}
 }

@@ -71,6 +71,9 @@ public class ProgressTests {
 		hero.Equip(Bolt, MetaHero.EQUIP_SLOT_FIRST);
 		Assert.Same(Bolt, inventory.equippedWeapon1);
 		Assert.Same(akm, inventory.equippedWeapon2);
+		hero.Equip(Bolt);
+		Assert.Same(Bolt, inventory.equippedWeapon1);
+		Assert.Same(akm, inventory.equippedWeapon2);
 		hero.Equip(cal50);
 		Assert.Same(cal50, inventory.equippedWeapon1);
 		Assert.True(inventory.equippedWeapon2.getisNull());
@@ -91,6 +94,8 @@ public class ProgressTests {
 		progress.metaHero.Equip(Bolt, MetaHero.EQUIP_SLOT_SECOND);
 		progress.BuyEquip(MetaEquipmentEnum.CAR_3);
 		progress.metaHero.Equip(MetaEquipmentEnum.CAR_3);
+		FileManager.getinstance().SaveToExternalAPI();
+		FileManager.getinstance().GetGameProgress(0); // the slot read again: the next save still goes to it
 		progress.metaStory.GetMission(0).completed = true;
 		progress.metaStory.GetMission(0).rank = MetaMissionProgress.RANK_3;
 		string saved = DM_GameProgress.getgameProgess().Encode();

@@ -37,17 +37,17 @@ public class ServicesTests {
 			DM_Main.ShowInterstitial();
 			PlayerHost.Frames(2);
 		});
-		InOrder(output, "AdBuddizBinding.showAd: ad shown", "Show ADs OF adbudiz",
+		InOrder(output, "AdBuddizBinding.showAd: ad shown", "Show ADs OF adbudiz", "Adbuddiz : Ads Success",
 			"HZInterstitialAd.show default: no ad available", "Show ADs OF heyzap", "Heyzap : Fail to load interstitial",
-			"AdBuddizBinding.showAd: ad shown", "Show ADs OF adbudiz");
-		Assert.Equal(0, DM_Main.diffAdsNetwork.lastNetworkShownIndex);
-		// With no ad anywhere, the networks are tried in turn until three failures in a row.
+			"AdBuddizBinding.showAd: ad shown", "Show ADs OF adbudiz", "Adbuddiz : Ads Success");
+		Assert.Equal((0, 0), (DM_Main.diffAdsNetwork.lastNetworkShownIndex, DM_Main.diffAdsNetwork.errorInARow));
+		// With no ad anywhere, the networks are tried in turn: the first try, then three more while fewer than three failed in a row.
 		output = PlayerRun.Output(() => {
 			DM_Main.ShowInterstitial();
 			PlayerHost.Frames(10);
 		});
 		InOrder(output, "Show ADs OF heyzap", "Show ADs OF adbudiz", "Show ADs OF heyzap");
-		Assert.Equal(3, output.Split("Show ADs OF").Length - 1);
+		Assert.Equal(4, output.Split("Show ADs OF").Length - 1);
 	}
 
 	[Fact]

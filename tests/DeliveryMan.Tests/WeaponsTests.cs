@@ -114,6 +114,12 @@ public class WeaponsTests {
 		gatling.coolDown = 1;
 		hero.weapon.Shoot(hero, 0, 0, 1, 0, null);
 		Assert.Equal((2, gatling.ammoPerMags - 2), (game.ammoManager.numActive, gatling.nbAmmo));
+		// Another shooter fires once a shot while the courier holds the Gatling.
+		MetaMKWeapon uzi = ((SK_WeaponManager)game.weaponManager).CreateMetaWeaponEnemy_UZI(5);
+		uzi.coolDown = 1;
+		((SK_Weapon)game.weaponManager.CreateWeapon(uzi)).Shoot(AddFoe(game, 0, 0), 0, 0, 1, 0, null);
+		Assert.Equal((3, uzi.ammoPerMags - 1), (game.ammoManager.numActive, uzi.nbAmmo));
+		Assert.Null(((SK_WeaponManager)game.weaponManager).CreateFromMetaEquipWeapon(MetaEquipmentEnum.ENEMY_SMALL_GUN_UZI));
 		// An automatic gun fires while the mouse is held.
 		PlayerHost.SetMouseButton(true);
 		for (int i = 0; i < 30; i++) game.Update();
