@@ -77,10 +77,10 @@ public class ColliderListener : MonoBehaviour {
 	
 	public static ColliderListener GetColliderListener(DisplayObject d) {
 		ColliderListener colL = null;
-		ColliderListener tmp;
+		ColliderListener listener;
 		if (d.colListener != null) {
 			d.colListener.notUsed = false;
-			tmp = d.colListener;
+			listener = d.colListener;
 		} else {
 			GameObject go = new GameObject();
 			colL = ((ColliderListener)(((ColliderListener)(go.AddComponent(typeof(ColliderListener)))) as ColliderListener));
@@ -94,9 +94,9 @@ public class ColliderListener : MonoBehaviour {
 			d.colListener = colL;
 			colL.nextCollider = _firstActiveCollider;
 			_firstActiveCollider = colL;
-			tmp = colL;
+			listener = colL;
 		}
-		return tmp;
+		return listener;
 	}
 	
 	public static void CacheAll() {

@@ -49,16 +49,16 @@ public class DM_Debug
 
     private static void Money(string s, Game context)
     {
-        Array params2 = FlashUtils.mySplit(s, "_");
+        Array parts = FlashUtils.mySplit(s, "_");
         var progMeta = DM_GameProgress.getgameProgess().metaProgress;
-        float tmp = DM_GameProgress.getgameProgess().metaProgress.cash;
+        float cash = DM_GameProgress.getgameProgess().metaProgress.cash;
 
-        object p = params2[1];
+        object p = parts[1];
 
         if (p as string == null)
             p = RuntimeServices.Coerce(p, typeof(string));
 
-        progMeta.cash = (int)(tmp+FlashUtils.myParseFloat((string)p));
+        progMeta.cash = (int)(cash+FlashUtils.myParseFloat((string)p));
     }
 
     private static void TraceDebug(Game context, DebugTree child)

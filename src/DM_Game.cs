@@ -147,10 +147,10 @@ public class DM_Game : Game  {
 	
 	public virtual void CloseAllScreen()
 	{
-		for (int @in = 0; @in < ScreenManager.getinstance().numActive; @in++)
+		for (int i = 0; i < ScreenManager.getinstance().numActive; i++)
 		{
-			DialogScreen d = ScreenManager.getinstance().activeFactoryObjects[@in] as DialogScreen;
-			PauseScreen p = ScreenManager.getinstance().activeFactoryObjects[@in] as PauseScreen;
+			DialogScreen d = ScreenManager.getinstance().activeFactoryObjects[i] as DialogScreen;
+			PauseScreen p = ScreenManager.getinstance().activeFactoryObjects[i] as PauseScreen;
 			if (d != null)
 			{
 				d.Close(true);
