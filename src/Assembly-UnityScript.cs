@@ -14,11 +14,11 @@ public class DM_GameEffectFactory : GameEffectFactory {
     }
     protected override void AddGameClass () {
         base.AddGameClass();
-        ID_FX_EXPLOSION_BRANCH = ((ObjectFactory)(this)).PushClassLink(typeof(ExplosionBranch));
-        ID_FX_SMOKE_BIKE = ((ObjectFactory)(this)).PushClassLink(typeof(SmokeBike));
-        ID_FX_DECOR = ((ObjectFactory)(this)).PushClassLink(typeof(Decor));
-        ID_FX_BLOODSPLASH = ((ObjectFactory)(this)).PushClassLink(typeof(BloodSplash));
-        ID_FX_SHELL = ((ObjectFactory)(this)).PushClassLink(typeof(Shell));
+        ID_FX_EXPLOSION_BRANCH = PushClassLink(typeof(ExplosionBranch));
+        ID_FX_SMOKE_BIKE = PushClassLink(typeof(SmokeBike));
+        ID_FX_DECOR = PushClassLink(typeof(Decor));
+        ID_FX_BLOODSPLASH = PushClassLink(typeof(BloodSplash));
+        ID_FX_SHELL = PushClassLink(typeof(Shell));
     }
 }
 [System.Serializable]
@@ -26,54 +26,46 @@ public class DM_GameEffectManager : GameEffectManager {
     public DM_GameEffectManager (Game context, GameEffectFactory gameEffectFactory) : base(context, gameEffectFactory) {
     }
     public virtual void CreateBigExplosion (int px, int py) {
-        DM_GameEffectManager manager = this;
-        {
-            for (int i = 0; i < 10; i++) manager.CreateExplosionBranch(px, py, (int)(Math.random() * 10 - 5));
-        }
+        for (int i = 0; i < 10; i++) CreateExplosionBranch(px, py, (int)(Math.random() * 10 - 5));
     }
     public virtual void CreateSmallExplosion (int px, int py) {
-        DM_GameEffectManager manager = this;
-        {
-            for (int i = 0; i < 5; i++) manager.CreateExplosionBranch(px, py, (int)(Math.random() * 6 - 3));
-        }
+        for (int i = 0; i < 5; i++) CreateExplosionBranch(px, py, (int)(Math.random() * 6 - 3));
     }
     public virtual Shell CreateShell (int idAnim, int x, int y) {
-        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_SHELL, idAnim, GameEffectContainerId.BELOW, x, y, (0 - 1), false, ((FactoryObjectManager)(this)).context.actionLayer.metaLayer);
-        return (object)(CreateGameEffect(meta)) as Shell;
+        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_SHELL, idAnim, GameEffectContainerId.BELOW, x, y, -1, false, context.actionLayer.metaLayer);
+        return CreateGameEffect(meta) as Shell;
     }
     private ExplosionBranch CreateExplosionBranch (int x, int y, int force) {
-        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_EXPLOSION_BRANCH, DM_AnimationFactory.ID_FX_EXPLOSION, GameEffectContainerId.BELOW, x, y, (0 - 1), false, ((FactoryObjectManager)(this)).context.actionLayer.metaLayer);
-        float angle = (float)Math.random() * 360;
-        meta.vx = ((float)EquationVecto.MyCos(angle) * force);
-        meta.vy = ((float)EquationVecto.MySin(angle) * force);
-        return (object)(CreateGameEffect(meta)) as ExplosionBranch;
+        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_EXPLOSION_BRANCH, DM_AnimationFactory.ID_FX_EXPLOSION, GameEffectContainerId.BELOW, x, y, -1, false, context.actionLayer.metaLayer);
+        float angle = Math.random() * 360;
+        meta.vx = EquationVecto.MyCos(angle) * force;
+        meta.vy = EquationVecto.MySin(angle) * force;
+        return CreateGameEffect(meta) as ExplosionBranch;
     }
     public virtual SmokeBike CreateMovingFX (int idAnim, int x, int y) {
-        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_SMOKE_BIKE, idAnim, GameEffectContainerId.BELOW, x, y, (0 - 1), false, ((FactoryObjectManager)(this)).context.actionLayer.metaLayer);
-        meta.vx = (0 - 30);
-        return (object)(CreateGameEffect(meta)) as SmokeBike;
+        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_SMOKE_BIKE, idAnim, GameEffectContainerId.BELOW, x, y, -1, false, context.actionLayer.metaLayer);
+        meta.vx = -30;
+        return CreateGameEffect(meta) as SmokeBike;
     }
     public virtual Decor CreateDecor (int idAnim, int x, int y) {
-        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_DECOR, idAnim, GameEffectContainerId.BELOW, x, y, (0 - 1), false, ((FactoryObjectManager)(this)).context.actionLayer.metaLayer);
-        Actor effect = CreateGameEffect(meta);
-        return (object)(effect) as Decor;
+        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_DECOR, idAnim, GameEffectContainerId.BELOW, x, y, -1, false, context.actionLayer.metaLayer);
+        return CreateGameEffect(meta) as Decor;
     }
     public virtual BloodSplash CreateBloodSplash (int idAnim, int x, int y) {
-        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_BLOODSPLASH, idAnim, GameEffectContainerId.BELOW, x, y, (0 - 1), false, ((FactoryObjectManager)(this)).context.actionLayer.metaLayer);
-        Actor effect = CreateGameEffect(meta);
-        return (object)(effect) as BloodSplash;
+        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_BLOODSPLASH, idAnim, GameEffectContainerId.BELOW, x, y, -1, false, context.actionLayer.metaLayer);
+        return CreateGameEffect(meta) as BloodSplash;
     }
     public virtual SmokeBike CreateSmokeBike (Actor actor, int x, int y) {
-        DisplayObjectContainer parent = ((DisplayObject)(actor.animationContainer)).parent;
-        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_SMOKE_BIKE, DM_AnimationFactory.ID_FX_SMOKE_BIKE, GameEffectContainerId.ABOVE, x, y, (0 - 1), false, ((FactoryObjectManager)(this)).context.actionLayer.metaLayer);
+        DisplayObjectContainer parent = actor.animationContainer.parent;
+        MetaGameEffect meta = MetaManager.getinstance().CreateMetaGameEffect(DM_GameEffectFactory.ID_FX_SMOKE_BIKE, DM_AnimationFactory.ID_FX_SMOKE_BIKE, GameEffectContainerId.ABOVE, x, y, -1, false, context.actionLayer.metaLayer);
         meta.loop = true;
-        meta.vx = (0 - 20);
+        meta.vx = -20;
         meta.vy = (Math.random() * 2 - 1);
         meta.y = (meta.y + (Math.random() * 10 - 5));
-        meta.scaleX = ((DisplayObject)(actor.animationContainer)).scaleX;
-        meta.scaleY = ((DisplayObject)(actor.animationContainer)).scaleY;
-        SmokeBike smoke = (object)(CreateGameEffect(meta)) as SmokeBike;
-        if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(parent, null)) parent.addChildAt(((Actor)(smoke)).animationContainer, parent.getChildIndex(((DisplayObject)(actor.animationContainer))));
+        meta.scaleX = actor.animationContainer.scaleX;
+        meta.scaleY = actor.animationContainer.scaleY;
+        SmokeBike smoke = CreateGameEffect(meta) as SmokeBike;
+        if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(parent, null)) parent.addChildAt(smoke.animationContainer, parent.getChildIndex(actor.animationContainer));
         return smoke;
     }
 }
@@ -99,16 +91,13 @@ public class ExplosionBranch : Actor {
     public override void Init (MetaObject metaObject, Game context) {
         base.Init(metaObject, context);
         _anim = AnimationManager.getinstance().CreateAnimation(0);
-        ((DisplayObjectContainer)(animationContainer)).addChild(((DisplayObject)(_anim)));
-        ((DisplayObject)(_anim)).scaleX = (((DisplayObject)(_anim)).scaleY = (float)Math.random() * 1 + 0.5f);
-        FadeTintFromTo(context, 0, 0, 0, (float)1, 255, 255, 255, (float)0, 0.05f);
+        animationContainer.addChild(_anim);
+        _anim.scaleX = _anim.scaleY = Math.random() * 1 + 0.5f;
+        FadeTintFromTo(context, 0, 0, 0, 1, 255, 255, 255, 0, 0.05f);
     }
     public override void Destroy () {
-        ExplosionBranch self = this;
-        {
-            base.Destroy();
-            self.DestroyAnimation();
-        }
+        base.Destroy();
+        DestroyAnimation();
     }
     private void DestroyAnimation () {
         if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_anim, null)) {
@@ -122,7 +111,7 @@ public class ExplosionBranch : Actor {
         py = (py + vy);
         vx = (vx * 0.95f);
         vy = (vy * 0.95f);
-        if (!(((DisplayObject)(animationContainer)).alpha > 0)) context.gameEffectManager.DestroyGameEffect(((Actor)(this)));
+        if (!(animationContainer.alpha > 0)) context.gameEffectManager.DestroyGameEffect(this);
     }
 }
 [System.Serializable]
@@ -143,12 +132,12 @@ public class Shell : GameEffect {
     public override void Update (Game context) {
         base.Update(context);
         _counter += context.speedManager.GetSpeed();
-        ((DisplayObject)(this.animationContainer)).rotation = (float)(((DisplayObject)(this.animationContainer)).rotation + _rotSpeed);
+        animationContainer.rotation = (float)(animationContainer.rotation + _rotSpeed);
         this.py = (float)(this.py + _vy);
         this.px = (float)(this.px + _vx);
         _vy += 1;
         _vx += -3;
-        if (!(this.px > -500)) context.gameEffectManager.DestroyGameEffect(((Actor)(this)));
+        if (!(this.px > -500)) context.gameEffectManager.DestroyGameEffect(this);
     }
 }
 [System.Serializable]
@@ -161,9 +150,9 @@ public class SmokeBike : GameEffect {
     public override void Update (Game context) {
         base.Update(context);
         this.px = (this.px + this.vx);
-        ((DisplayObject)(this.animationContainer)).scaleX = (((DisplayObject)(this.animationContainer)).scaleX + 0.01f);
-        ((DisplayObject)(this.animationContainer)).scaleY = ((DisplayObject)(this.animationContainer)).scaleX;
-        if (!context.camera.IsInFieldOfView(((Actor)(this)), 200)) context.gameEffectManager.DestroyGameEffect(((Actor)(this)));
+        animationContainer.scaleX = animationContainer.scaleX + 0.01f;
+        animationContainer.scaleY = animationContainer.scaleX;
+        if (!context.camera.IsInFieldOfView(this, 200)) context.gameEffectManager.DestroyGameEffect(this);
     }
 }
 [System.Serializable]
@@ -201,9 +190,9 @@ public class BossTarget {
         _target = mc;
         _owner = owner;
         _maxHp = (_hp = hp);
-        _circleCol = PhysicManager.getinstance().CreateCircleCollision(0, 0, 1, ((IHeurtableContainer)(owner)));
-        owner.layer.AddTeamCollision(((Circle)(_circleCol)), ((float)((MetaMKActor)(((Enemy)(owner)).metaEnemy)).team));
-        _view = new BossTargetHpView((object)(((DisplayObjectContainer)(_target)).getChildByName("hpView")) as MovieClip);
+        _circleCol = PhysicManager.getinstance().CreateCircleCollision(0, 0, 1, owner);
+        owner.layer.AddTeamCollision(_circleCol, (float)owner.metaEnemy.team);
+        _view = new BossTargetHpView(_target.getChildByName("hpView") as MovieClip);
         _view.SetTarget(this);
         _view.Refresh();
         Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_TARGET_LOCKON);
@@ -211,15 +200,12 @@ public class BossTarget {
     [global::System.NonSerialized]
     private static Point _point = new Point();
     public virtual void Destroy () {
-        BossTarget self = this;
-        {
-            self.RemoveCol();
-        }
+        RemoveCol();
     }
     private void RemoveCol () {
         if (_circleCol != null) {
-            _owner.layer.RemoveTeamCollision(((Circle)(_circleCol)), ((float)((MetaMKActor)(((Enemy)(_owner)).metaEnemy)).team));
-            PhysicManager.getinstance().DestroyPhysicObject(((FactoryObject)(_circleCol)));
+            _owner.layer.RemoveTeamCollision(_circleCol, (float)_owner.metaEnemy.team);
+            PhysicManager.getinstance().DestroyPhysicObject(_circleCol);
             _circleCol = null;
         }
     }
@@ -227,12 +213,12 @@ public class BossTarget {
         get { return _target; }
     }
     public virtual void Update (Game context) {
-        if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((DisplayObject)(_target)).stage, null)) {
+        if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_target.stage, null)) {
             if (_circleCol != null) {
-                Utils.FindPointOptimized(_point, context, context.actionLayer, ((DisplayObjectContainer)(_target)));
-                ((Circle)(_circleCol)).x = _point.x;
-                ((Circle)(_circleCol)).y = _point.y;
-                ((Circle)(_circleCol)).rayon = _target.width * 0.5f;
+                Utils.FindPointOptimized(_point, context, context.actionLayer, _target);
+                _circleCol.x = _point.x;
+                _circleCol.y = _point.y;
+                _circleCol.rayon = _target.width * 0.5f;
             }
         } else _owner.RemoveTargetCol(this);
     }
@@ -240,15 +226,12 @@ public class BossTarget {
         get { return _circleCol; }
     }
     public virtual void Hit (Ammo ammo) {
-        BossTarget self = this;
-        {
-            _hp -= ammo.dmg;
-            ((DisplayObject)(((ObjectView)(_view)).visual)).visible = (((DisplayObject)(_target)).visible = !isDead);
-            _view.Refresh();
-            if (isDead) {
-                _owner.context.gameEffectManager.CreateStaticFx(DM_AnimationFactory.ID_FX_EXPLOSION, GameEffectContainerId.ABOVE, (int)((Circle)(_circleCol)).x, (int)((Circle)(_circleCol)).y, _owner.layer.metaLayer);
-                self.RemoveCol();
-            }
+        _hp -= ammo.dmg;
+        _view.visual.visible = _target.visible = !isDead;
+        _view.Refresh();
+        if (isDead) {
+            _owner.context.gameEffectManager.CreateStaticFx(DM_AnimationFactory.ID_FX_EXPLOSION, GameEffectContainerId.ABOVE, (int)_circleCol.x, (int)_circleCol.y, _owner.layer.metaLayer);
+            RemoveCol();
         }
     }
     public virtual double hp {
@@ -287,14 +270,14 @@ public class DM_EnemyFactory : EnemyFactory {
     }
     protected override void AddGameClass () {
         base.AddGameClass();
-        ID_ENEMY_SMALL_VEHICLE_BOSS1 = ((ObjectFactory)(this)).PushClassLink(typeof(EnemySmallVehicleBoss1));
-        ID_ENEMY_SMALL_VEHICLE = ((ObjectFactory)(this)).PushClassLink(typeof(EnemySmallVehicle));
-        ID_ENEMY_MINI_BOSS = ((ObjectFactory)(this)).PushClassLink(typeof(EnemyMiniboss));
-        ID_ENEMY_BOSS = ((ObjectFactory)(this)).PushClassLink(typeof(EnemyBoss));
-        ID_ENEMY_BOSS_18ROUE = ((ObjectFactory)(this)).PushClassLink(typeof(EnemyBoss18Roue));
-        ID_ENEMY_BOSS1 = ((ObjectFactory)(this)).PushClassLink(typeof(EnemyBoss1));
-        ID_KAMIKAZE_ENEMY = ((ObjectFactory)(this)).PushClassLink(typeof(EnemyKamikaze));
-        ID_ENEMY_RAPTOR = ((ObjectFactory)(this)).PushClassLink(typeof(EnemyRaptor));
+        ID_ENEMY_SMALL_VEHICLE_BOSS1 = PushClassLink(typeof(EnemySmallVehicleBoss1));
+        ID_ENEMY_SMALL_VEHICLE = PushClassLink(typeof(EnemySmallVehicle));
+        ID_ENEMY_MINI_BOSS = PushClassLink(typeof(EnemyMiniboss));
+        ID_ENEMY_BOSS = PushClassLink(typeof(EnemyBoss));
+        ID_ENEMY_BOSS_18ROUE = PushClassLink(typeof(EnemyBoss18Roue));
+        ID_ENEMY_BOSS1 = PushClassLink(typeof(EnemyBoss1));
+        ID_KAMIKAZE_ENEMY = PushClassLink(typeof(EnemyKamikaze));
+        ID_ENEMY_RAPTOR = PushClassLink(typeof(EnemyRaptor));
     }
     public static DM_EnemyFactory instance {
         get { return _instance; }

@@ -62,12 +62,7 @@ public class ColliderListener : MonoBehaviour {
 	
 	public virtual void DoCallback(UnityScript.Lang.Array theArray) {
 		for (int i = 0; i < theArray.length; i++) {
-			object theObj = theArray[i];
-			if (!(theObj is Callback)) {
-				
-				theObj = Boo.Lang.Runtime.RuntimeServices.Coerce(theObj, typeof(Callback));
-			}
-			Callback cb = ((Callback)(theObj));
+			Callback cb = (Callback)theArray[i];
 			MouseEvent evt = new MouseEvent();
 			evt.target = displayObj;
 			evt.currentTarget = displayObj;
@@ -83,11 +78,11 @@ public class ColliderListener : MonoBehaviour {
 			listener = d.colListener;
 		} else {
 			GameObject go = new GameObject();
-			colL = ((ColliderListener)(((ColliderListener)(go.AddComponent(typeof(ColliderListener)))) as ColliderListener));
-			BoxCollider colCollider = ((BoxCollider)(((BoxCollider)(go.AddComponent(typeof(BoxCollider)))) as BoxCollider));
-			go.name = Boo.Lang.Runtime.RuntimeServices.op_Addition(((string)("listeners_")), ((object)(d.name)));
+			colL = go.AddComponent(typeof(ColliderListener)) as ColliderListener;
+			BoxCollider colCollider = go.AddComponent(typeof(BoxCollider)) as BoxCollider;
+			go.name = Boo.Lang.Runtime.RuntimeServices.op_Addition("listeners_", (object)d.name);
 			colL.goTransform = go.transform;
-			colL.goTransform.position = new Vector3(((float)(240)), ((float)(-160)), ((float)(0)));
+			colL.goTransform.position = new Vector3(240, -160, 0);
 			colL.boxCollider = colCollider;
 			colL.displayObj = d;
 			colL.go = go;

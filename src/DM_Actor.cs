@@ -42,7 +42,6 @@ public class DM_Actor : Actor, IHeurtableContainer
 
 	public override void Init(MetaObject metaObject, Game context)
 	{
-		DM_Actor w = this;
 		base.Init(metaObject, context);
 		_baseRayon = rayon;
 		_circleCol = PhysicManager.getinstance().CreateCircleCollision(px, py, (float)_baseRayon, this);
@@ -55,7 +54,7 @@ public class DM_Actor : Actor, IHeurtableContainer
 		_handleShoot = false;
 		_jumpOffset = 0;
 		_stageOffset = 0;
-		w.SwitchBehavior(metaMKActor.metaBehavior);
+		SwitchBehavior(metaMKActor.metaBehavior);
 		_abort = false;
 		_startX = px;
 		this._rot = 180;
@@ -69,14 +68,13 @@ public class DM_Actor : Actor, IHeurtableContainer
 
 	public override void Destroy()
 	{
-		DM_Actor miniBoss = this;
 		if(_shadow != null)
 		{
 			context.gameEffectManager.DestroyGameEffect(_shadow);
 			_shadow = null;
 		}
 		RemoveCol();
-		miniBoss.DestroyBehavior();
+		DestroyBehavior();
 		
 		base.Destroy();
 		_isDead = true;
@@ -93,8 +91,7 @@ public class DM_Actor : Actor, IHeurtableContainer
 	
 	private void SwitchBehavior(MetaBehavior metaBehavior)
 	{
-		DM_Actor w = this;
-		w.DestroyBehavior();
+		DestroyBehavior();
 		if(RuntimeServices.EqualityOperator(metaBehavior, null))
 		{
 			_behavior = DM_BehaviorFactory.BEHAVIOR_NULL;

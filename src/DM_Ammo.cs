@@ -121,10 +121,10 @@ public class DM_AmmoManager : AmmoManager
 		MetaAmmo metaAmmo = DM_MetaManager.gettypedInstance().CreateMetaAmmo(DM_AmmoFactory.ID_RANDOM_MISSILE_AMMO, context.actionLayer.metaLayer, context.teamFactory.ALLY1_TEAM, context.levelEventManager.GetCurrentLevelEvent() as DM_LevelEvent);
 		metaAmmo.x = 0;
 		metaAmmo.y = (Math.random() *  (-600));
-		metaAmmo.dmg = (float)50;
+		metaAmmo.dmg = 50;
 		
 		Actor ammo = context.ammoManager.CreateAmmo(metaAmmo);
-		double missileHp = (double)100;
+		double missileHp = 100;
 		double missileMaxHp = missileHp;
 		(ammo as RandomMissileAmmo).hp = missileHp;
 		(ammo as RandomMissileAmmo).maxHp = missileMaxHp;

@@ -53,12 +53,9 @@ public class DM_Debug
         var progMeta = DM_GameProgress.getgameProgess().metaProgress;
         float cash = DM_GameProgress.getgameProgess().metaProgress.cash;
 
-        object p = parts[1];
+        string amount = (string)parts[1];
 
-        if (p as string == null)
-            p = RuntimeServices.Coerce(p, typeof(string));
-
-        progMeta.cash = (int)(cash+FlashUtils.myParseFloat((string)p));
+        progMeta.cash = (int)(cash+FlashUtils.myParseFloat(amount));
     }
 
     private static void TraceDebug(Game context, DebugTree child)

@@ -25,13 +25,12 @@ public class DM_EnemyManager : EnemyManager
 
 	public override void  Update()
 	{
-		DM_EnemyManager manager = this;
 		base.Update();
 		_waitNextSort -= context.speedManager.GetSpeed();
 		if (!(_waitNextSort > 0))
 		{
 			_waitNextSort = 10;
-			manager.SortDepthOnY();
+			SortDepthOnY();
 		}
 	}
 
@@ -79,9 +78,8 @@ public class DM_EnemyManager : EnemyManager
 
 	public virtual EnemySmallVehicle CreateThugs1()
 	{
-		DM_EnemyManager manager = this;
-		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
-		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemy(150, ((SK_WeaponManager)context.weaponManager).CreateRandomEnemyWeapon(5.5d, 0.3f, 45d), manager.xMotoThug, manager.yMotoThug, metaBehavior);
+		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { xMotoThug, yMotoThug, 100, 500 }));
+		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemy(150, ((SK_WeaponManager)context.weaponManager).CreateRandomEnemyWeapon(5.5d, 0.3f, 45d), xMotoThug, yMotoThug, metaBehavior);
 		metaSmallVehicleEnemy.animAsset = (int)(Math.random() * 5);
 		metaSmallVehicleEnemy.shieldIdleAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_1_WHEELE_IDLE;
 		metaSmallVehicleEnemy.shieldInAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_1_WHEELE_IN;
@@ -104,15 +102,13 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 legs = new AnimationPart2(EnemySmallVehicleView.ENEMY_LEGS_ASSETS);
 		metaSmallVehicleEnemy.parts = (Array)(new AnimationPart2[5] { shoulder, wrist, hands, chest, legs });
 		metaSmallVehicleEnemy.numPart = 5;
-		Actor actor = CreateActor(metaSmallVehicleEnemy);
-		return actor as EnemySmallVehicle;
+		return CreateActor(metaSmallVehicleEnemy) as EnemySmallVehicle;
 	}
 
 	public virtual EnemySmallVehicle CreateThugs2()
 	{
-		DM_EnemyManager manager = this;
-		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
-		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemy(100, ((SK_WeaponManager)context.weaponManager).CreateRandomEnemyWeapon(4, 0.2f, 30), manager.xMotoThug, manager.yMotoThug, metaBehavior);
+		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { xMotoThug, yMotoThug, 100, 500 }));
+		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemy(100, ((SK_WeaponManager)context.weaponManager).CreateRandomEnemyWeapon(4, 0.2f, 30), xMotoThug, yMotoThug, metaBehavior);
 		metaSmallVehicleEnemy.animAsset = (int)(Math.random() * 5);
 		metaSmallVehicleEnemy.shieldIdleAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_2_WHEELE_IDLE;
 		metaSmallVehicleEnemy.shieldInAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_2_WHEELE_IN;
@@ -135,15 +131,13 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 legs = new AnimationPart2(EnemySmallVehicleView.ENEMY_LEGS_ASSETS);
 		metaSmallVehicleEnemy.parts = (Array)(new AnimationPart2[5] { shoulder, wrist, hands, chest, legs });
 		metaSmallVehicleEnemy.numPart = 5;
-		Actor actor = CreateActor(metaSmallVehicleEnemy);
-		return actor as EnemySmallVehicle;
+		return CreateActor(metaSmallVehicleEnemy) as EnemySmallVehicle;
 	}
 
 	public virtual EnemySmallVehicle CreateThugs3()
 	{
-		DM_EnemyManager manager = this;
-		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
-		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemy(200, ((SK_WeaponManager)context.weaponManager).CreateRandomEnemyWeapon(8, 0.5d, 65), manager.xMotoThug, manager.yMotoThug, metaBehavior);
+		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { xMotoThug, yMotoThug, 100, 500 }));
+		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemy(200, ((SK_WeaponManager)context.weaponManager).CreateRandomEnemyWeapon(8, 0.5d, 65), xMotoThug, yMotoThug, metaBehavior);
 		metaSmallVehicleEnemy.animAsset = (int)(Math.random() * 5);
 		metaSmallVehicleEnemy.shieldIdleAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_3_WHEELE_IDLE;
 		metaSmallVehicleEnemy.shieldInAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_3_WHEELE_IN;
@@ -166,15 +160,13 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 legs = new AnimationPart2(EnemySmallVehicleView.ENEMY_LEGS_ASSETS);
 		metaSmallVehicleEnemy.parts = (Array)(new AnimationPart2[5] { shoulder, wrist, hands, chest, legs });
 		metaSmallVehicleEnemy.numPart = 5;
-		Actor actor = CreateActor(metaSmallVehicleEnemy);
-		return actor as EnemySmallVehicle;
+		return CreateActor(metaSmallVehicleEnemy) as EnemySmallVehicle;
 	}
 
 	public virtual EnemySmallVehicle CreateThugs4()
 	{
-		DM_EnemyManager manager = this;
-		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xFlyThugs, manager.yFlyThugs, 100, 500 }));
-		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemy(150, ((SK_WeaponManager)context.weaponManager).CreateRandomEnemyWeapon(6.5, 0.375d, 50), manager.xFlyThugs, manager.yFlyThugs, metaBehavior);
+		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { xFlyThugs, yFlyThugs, 100, 500 }));
+		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemy(150, ((SK_WeaponManager)context.weaponManager).CreateRandomEnemyWeapon(6.5, 0.375d, 50), xFlyThugs, yFlyThugs, metaBehavior);
 		metaSmallVehicleEnemy.animAsset = (int)(Math.random() * 5);
 		metaSmallVehicleEnemy.shieldIdleAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_4_WHEELE_IDLE;
 		metaSmallVehicleEnemy.shieldInAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_4_WHEELE_IN;
@@ -197,15 +189,13 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 legs = new AnimationPart2(EnemySmallVehicleView.ENEMY_LEGS_ASSETS);
 		metaSmallVehicleEnemy.parts = (Array)(new AnimationPart2[5] { shoulder, wrist, hands, chest, legs });
 		metaSmallVehicleEnemy.numPart = 5;
-		Actor actor = CreateActor(metaSmallVehicleEnemy);
-		return actor as EnemySmallVehicle;
+		return CreateActor(metaSmallVehicleEnemy) as EnemySmallVehicle;
 	}
 
 	public virtual EnemySmallVehicleBoss1 CreateThugs5()
 	{
-		DM_EnemyManager manager = this;
-		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE_BOSS1, (Array)(new int[4] { manager.xFlyThugs, manager.yFlyThugs, 100, 500 }));
-		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemyBoss1(150, ((SK_WeaponManager)context.weaponManager).CreateCocktailWeapon(), manager.xFlyThugs, manager.yFlyThugs, metaBehavior);
+		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE_BOSS1, (Array)(new int[4] { xFlyThugs, yFlyThugs, 100, 500 }));
+		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemyBoss1(150, ((SK_WeaponManager)context.weaponManager).CreateCocktailWeapon(), xFlyThugs, yFlyThugs, metaBehavior);
 		metaSmallVehicleEnemy.animAsset = (int)(Math.random() * 5);
 		metaSmallVehicleEnemy.shieldIdleAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_4_WHEELE_IDLE;
 		metaSmallVehicleEnemy.shieldInAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_4_WHEELE_IN;
@@ -228,15 +218,13 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 legs = new AnimationPart2(EnemySmallVehicleView.ENEMY_LEGS_ASSETS);
 		metaSmallVehicleEnemy.parts = (Array)(new AnimationPart2[5] { shoulder, wrist, hands, chest, legs });
 		metaSmallVehicleEnemy.numPart = 5;
-		Actor actor = CreateActor(metaSmallVehicleEnemy);
-		return actor as EnemySmallVehicleBoss1;
+		return CreateActor(metaSmallVehicleEnemy) as EnemySmallVehicleBoss1;
 	}
 
 	public virtual EnemySmallVehicle CreateThugs6()
 	{
-		DM_EnemyManager manager = this;
-		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
-		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemy(200, ((SK_WeaponManager)context.weaponManager).CreateRandomEnemycarabin_uzi(8, 0.5f), manager.xMotoThug, manager.yMotoThug, metaBehavior);
+		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_ENEMY_SMALL_VEHICLE, (Array)(new int[4] { xMotoThug, yMotoThug, 100, 500 }));
+		MetaSmallVehicleEnemy metaSmallVehicleEnemy = DM_MetaManager.gettypedInstance().CreateMetaSmallVehicleEnemy(200, ((SK_WeaponManager)context.weaponManager).CreateRandomEnemycarabin_uzi(8, 0.5f), xMotoThug, yMotoThug, metaBehavior);
 		metaSmallVehicleEnemy.animAsset = (int)(Math.random() * 5);
 		metaSmallVehicleEnemy.shieldIdleAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_3_WHEELE_IDLE;
 		metaSmallVehicleEnemy.shieldInAnimId = DM_AnimationFactory.ID_ENEMY_SMALL_3_WHEELE_IN;
@@ -259,15 +247,13 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 legs = new AnimationPart2(EnemySmallVehicleView.ENEMY_LEGS_ASSETS);
 		metaSmallVehicleEnemy.parts = (Array)(new AnimationPart2[5] { shoulder, wrist, hands, chest, legs });
 		metaSmallVehicleEnemy.numPart = 5;
-		Actor actor = CreateActor(metaSmallVehicleEnemy);
-		return actor as EnemySmallVehicle;
+		return CreateActor(metaSmallVehicleEnemy) as EnemySmallVehicle;
 	}
 
 	public virtual EnemyRaptor CreateRaptor()
 	{
-		DM_EnemyManager manager = this;
-		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_RAPTOR, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
-		MetaRaptorEnemy metaRaptorEnemy = DM_MetaManager.gettypedInstance().CreateMetaRaptorEnemy(600, ((SK_WeaponManager)context.weaponManager).CreateMetaRaptorWeapon(), manager.xMotoThug, manager.yMotoThug, metaBehavior);
+		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_RAPTOR, (Array)(new int[4] { xMotoThug, yMotoThug, 100, 500 }));
+		MetaRaptorEnemy metaRaptorEnemy = DM_MetaManager.gettypedInstance().CreateMetaRaptorEnemy(600, ((SK_WeaponManager)context.weaponManager).CreateMetaRaptorWeapon(), xMotoThug, yMotoThug, metaBehavior);
 		metaRaptorEnemy.animAsset = (int)(Math.random() * 5);
 		metaRaptorEnemy.dieAnimId = DM_AnimationFactory.ID_ENEMY_RAPTOR_DIE;
 		metaRaptorEnemy.idleAnimId = DM_AnimationFactory.ID_ENEMY_RAPTOR_IDLE;
@@ -285,15 +271,13 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 legs = new AnimationPart2(EnemySmallVehicleView.ENEMY_LEGS_ASSETS);
 		metaRaptorEnemy.parts = (Array)(new AnimationPart2[5] { shoulder, wrist, hands, chest, legs });
 		metaRaptorEnemy.numPart = 5;
-		Actor actor = CreateActor(metaRaptorEnemy);
-		return actor as EnemyRaptor;
+		return CreateActor(metaRaptorEnemy) as EnemyRaptor;
 	}
 
 	public virtual EnemyKamikaze CreateKamikaze()
 	{
-		DM_EnemyManager manager = this;
-		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_KAMIKAZE, (Array)(new int[4] { manager.xMotoThug, manager.yMotoThug, 100, 500 }));
-		MetaKamikazeEnemy metaKamikazeEnemy = DM_MetaManager.gettypedInstance().CreateMetaKamikazeEnemy(300, (MetaMKWeapon)null, manager.xMotoThug, manager.yMotoThug, metaBehavior);
+		MetaBehavior metaBehavior = DM_MetaManager.gettypedInstance().CreateMetaBehavior(DM_BehaviorFactory.ID_BEHAVIOR_KAMIKAZE, (Array)(new int[4] { xMotoThug, yMotoThug, 100, 500 }));
+		MetaKamikazeEnemy metaKamikazeEnemy = DM_MetaManager.gettypedInstance().CreateMetaKamikazeEnemy(300, null, xMotoThug, yMotoThug, metaBehavior);
 		metaKamikazeEnemy.animAsset = (int)(Math.random() * 5);
 		metaKamikazeEnemy.dieAnimId = DM_AnimationFactory.ID_KAMIKAZE_1_DIE;
 		metaKamikazeEnemy.idleAnimId = DM_AnimationFactory.ID_KAMIKAZE_1_IDLE;
@@ -308,14 +292,12 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 legs = new AnimationPart2(EnemySmallVehicleView.ENEMY_LEGS_ASSETS);
 		metaKamikazeEnemy.parts = (Array)(new AnimationPart2[5] { shoulder, wrist, hands, chest, legs });
 		metaKamikazeEnemy.numPart = 5;
-		Actor actor = CreateActor(metaKamikazeEnemy);
-		return actor as EnemyKamikaze;
+		return CreateActor(metaKamikazeEnemy) as EnemyKamikaze;
 	}
 
 	public virtual EnemyMiniboss CreateThugsMiniboss()
 	{
-		DM_EnemyManager manager = this;
-		MetaMinibossEnemy metaMinibossEnemy = DM_MetaManager.gettypedInstance().CreateMetaMinibossEnemy(500, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_Miniboss(), manager.xMiniBoss, manager.yMiniBoss);
+		MetaMinibossEnemy metaMinibossEnemy = DM_MetaManager.gettypedInstance().CreateMetaMinibossEnemy(500, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_Miniboss(), xMiniBoss, yMiniBoss);
 		metaMinibossEnemy.dieAnimId = DM_AnimationFactory.ID_ENEMY_MINI_BOSS_1_DIE;
 		metaMinibossEnemy.idleAnimId = DM_AnimationFactory.ID_ENEMY_MINI_BOSS_1_IDLE;
 		metaMinibossEnemy.hitAnimId = DM_AnimationFactory.ID_ENEMY_MINI_BOSS_1_IDLE;
@@ -340,14 +322,12 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 gunnerWrist = new AnimationPart2(EnemyMiniBossView.ENEMY_MINIBOSS_GUNNER_WRIST_ASSETS);
 		metaMinibossEnemy.gunnerPart = (Array)(new AnimationPart2[5] { gunnerChest, gunnerHands, gunnerLegs, gunnerShoulder, gunnerWrist });
 		metaMinibossEnemy.gunnerNumPart = 5;
-		Actor actor = CreateActor(metaMinibossEnemy);
-		return actor as EnemyMiniboss;
+		return CreateActor(metaMinibossEnemy) as EnemyMiniboss;
 	}
 
 	public virtual EnemyMiniboss CreateThugsMiniBoss2()
 	{
-		DM_EnemyManager manager = this;
-		MetaMinibossEnemy metaMinibossEnemy = DM_MetaManager.gettypedInstance().CreateMetaMinibossEnemy(400, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_Miniboss2(), manager.xMiniBoss, manager.yMiniBoss);
+		MetaMinibossEnemy metaMinibossEnemy = DM_MetaManager.gettypedInstance().CreateMetaMinibossEnemy(400, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_Miniboss2(), xMiniBoss, yMiniBoss);
 		metaMinibossEnemy.dieAnimId = DM_AnimationFactory.ID_ENEMY_MINI_BOSS_2_DIE;
 		metaMinibossEnemy.idleAnimId = DM_AnimationFactory.ID_ENEMY_MINI_BOSS_2_IDLE;
 		metaMinibossEnemy.hitAnimId = DM_AnimationFactory.ID_ENEMY_MINI_BOSS_2_IDLE;
@@ -372,14 +352,12 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 gunnerWrist = new AnimationPart2(EnemyMiniBossView.ENEMY_MINIBOSS_GUNNER_WRIST_ASSETS);
 		metaMinibossEnemy.gunnerPart = (Array)(new AnimationPart2[5] { gunnerChest, gunnerHands, gunnerLegs, gunnerShoulder, gunnerWrist });
 		metaMinibossEnemy.gunnerNumPart = 5;
-		Actor actor = CreateActor(metaMinibossEnemy);
-		return actor as EnemyMiniboss;
+		return CreateActor(metaMinibossEnemy) as EnemyMiniboss;
 	}
 
 	public virtual EnemyBoss CreateBoss1()
 	{
-		DM_EnemyManager manager = this;
-		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossRobot(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), manager.xBoss2 - 1000, manager.yBoss2, 90);
+		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossRobot(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), xBoss2 - 1000, yBoss2, 90);
 		metaEnemyBoss.dieAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_2_DIE;
 		metaEnemyBoss.idleAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_2_IDLE;
 		metaEnemyBoss.hitAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_2_HIT;
@@ -406,16 +384,14 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 part10 = new AnimationPart2(EnemyBossView.ENEMYBOSS_PART10);
 		metaEnemyBoss.parts = (Array)(new AnimationPart2[10] { part1, part2, part3, part4, part5, part6, part7, part8, part9, part10 });
 		metaEnemyBoss.numPart = 10;
-		Actor actor = CreateActor(metaEnemyBoss);
-		EnemyBoss enemyBoss = actor as EnemyBoss;
+		EnemyBoss enemyBoss = CreateActor(metaEnemyBoss) as EnemyBoss;
 		((DM_LevelEvent)context.levelEventManager.GetCurrentLevelEvent()).currentBoss = enemyBoss;
 		return enemyBoss;
 	}
 
 	public virtual EnemyBoss1 CreateBoss2()
 	{
-		DM_EnemyManager manager = this;
-		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBoss1(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_Boss1(), manager.xBoss1, manager.yBoss1);
+		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBoss1(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_Boss1(), xBoss1, yBoss1);
 		metaEnemyBoss.shieldIdleAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_1_WHEELE_IDLE;
 		metaEnemyBoss.shieldInAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_1_WHEELE_IN;
 		metaEnemyBoss.shieldOutAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_1_WHEELE_OUT;
@@ -434,14 +410,12 @@ public class DM_EnemyManager : EnemyManager
 		MetaColInfo metaColInfo = new MetaColInfo(250, 250, 50);
 		MetaColInfo metaColInfo2 = new MetaColInfo(250, 250, 50);
 		metaEnemyBoss.ricochetColArray = (Array)(new MetaColInfo[2] { metaColInfo, metaColInfo2 });
-		Actor actor = CreateActor(metaEnemyBoss);
-		return actor as EnemyBoss1;
+		return CreateActor(metaEnemyBoss) as EnemyBoss1;
 	}
 
 	public virtual EnemyBoss CreateBoss3()
 	{
-		DM_EnemyManager manager = this;
-		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossRobot(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), manager.xBoss2 - 1000, manager.yBoss2, 60);
+		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossRobot(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), xBoss2 - 1000, yBoss2, 60);
 		metaEnemyBoss.dieAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_2_DIE;
 		metaEnemyBoss.idleAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_2_IDLE;
 		metaEnemyBoss.hitAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_2_HIT;
@@ -468,16 +442,14 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 part10 = new AnimationPart2(EnemyBossView.ENEMYBOSS_PART10);
 		metaEnemyBoss.parts = (Array)(new AnimationPart2[10] { part1, part2, part3, part4, part5, part6, part7, part8, part9, part10 });
 		metaEnemyBoss.numPart = 10;
-		Actor actor = CreateActor(metaEnemyBoss);
-		EnemyBoss enemyBoss = actor as EnemyBoss;
+		EnemyBoss enemyBoss = CreateActor(metaEnemyBoss) as EnemyBoss;
 		((DM_LevelEvent)context.levelEventManager.GetCurrentLevelEvent()).currentBoss = enemyBoss;
 		return enemyBoss;
 	}
 
 	public virtual EnemyBoss18Roue CreateBoss4()
 	{
-		DM_EnemyManager manager = this;
-		MetaEnemyBoss18Roue metaEnemyBoss18Roue = DM_MetaManager.gettypedInstance().CreateMetaEnemyBoss18Roue(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), manager.xBoss5 - 1000, manager.yBoss5);
+		MetaEnemyBoss18Roue metaEnemyBoss18Roue = DM_MetaManager.gettypedInstance().CreateMetaEnemyBoss18Roue(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), xBoss5 - 1000, yBoss5);
 		metaEnemyBoss18Roue.dieAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_5_DIE;
 		metaEnemyBoss18Roue.idleAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_5_IDLE;
 		metaEnemyBoss18Roue.hitAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_5_HIT;
@@ -506,14 +478,12 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 part10 = new AnimationPart2(EnemyBossView.ENEMYBOSS_PART10);
 		metaEnemyBoss18Roue.parts = (Array)(new AnimationPart2[10] { part1, part2, part3, part4, part5, part6, part7, part8, part9, part10 });
 		metaEnemyBoss18Roue.numPart = 10;
-		Actor actor = CreateActor(metaEnemyBoss18Roue);
-		return actor as EnemyBoss18Roue;
+		return CreateActor(metaEnemyBoss18Roue) as EnemyBoss18Roue;
 	}
 
 	public virtual EnemyBoss CreateBoss5()
 	{
-		DM_EnemyManager manager = this;
-		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossHelico(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), manager.xBoss4 - 1000, manager.yBoss4);
+		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossHelico(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), xBoss4 - 1000, yBoss4);
 		metaEnemyBoss.dieAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_4_DIE;
 		metaEnemyBoss.idleAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_4_IDLE;
 		metaEnemyBoss.hitAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_4_HIT;
@@ -540,16 +510,14 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 part10 = new AnimationPart2(EnemyBossView.ENEMYBOSS_PART10);
 		metaEnemyBoss.parts = (Array)(new AnimationPart2[10] { part1, part2, part3, part4, part5, part6, part7, part8, part9, part10 });
 		metaEnemyBoss.numPart = 10;
-		Actor actor = CreateActor(metaEnemyBoss);
-		EnemyBoss enemyBoss = actor as EnemyBoss;
+		EnemyBoss enemyBoss = CreateActor(metaEnemyBoss) as EnemyBoss;
 		((DM_LevelEvent)context.levelEventManager.GetCurrentLevelEvent()).currentBoss = enemyBoss;
 		return enemyBoss;
 	}
 
 	public virtual EnemyBoss CreateBoss6()
 	{
-		DM_EnemyManager manager = this;
-		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossRobot(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), manager.xBoss3 - 1000, manager.yBoss3, 60);
+		MetaEnemyBoss metaEnemyBoss = DM_MetaManager.gettypedInstance().CreateMetaEnemyBossRobot(11, ((SK_WeaponManager)context.weaponManager).CreateMetaWeaponEnemy_BossMissile(), xBoss3 - 1000, yBoss3, 60);
 		metaEnemyBoss.dieAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_3_DIE;
 		metaEnemyBoss.idleAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_3_IDLE;
 		metaEnemyBoss.hitAnimId = DM_AnimationFactory.ID_ENEMY_BOSS_3_HIT;
@@ -576,8 +544,7 @@ public class DM_EnemyManager : EnemyManager
 		AnimationPart2 part10 = new AnimationPart2(EnemyBossView.ENEMYBOSS_PART10);
 		metaEnemyBoss.parts = (Array)(new AnimationPart2[10] { part1, part2, part3, part4, part5, part6, part7, part8, part9, part10 });
 		metaEnemyBoss.numPart = 10;
-		Actor actor = CreateActor(metaEnemyBoss);
-		EnemyBoss enemyBoss = actor as EnemyBoss;
+		EnemyBoss enemyBoss = CreateActor(metaEnemyBoss) as EnemyBoss;
 		((DM_LevelEvent)context.levelEventManager.GetCurrentLevelEvent()).currentBoss = enemyBoss;
 		return enemyBoss;
 	}
@@ -712,7 +679,7 @@ public class DM_EnemyManager : EnemyManager
 
 	public virtual Enemy CreateRandomThug(int lvl)
 	{
-		float value = (float)Math.random();
+		float value = Math.random();
 		Enemy enemy;
 		if (lvl <= 3)
 		{
@@ -754,9 +721,8 @@ public class DM_EnemyManager : EnemyManager
 
 	public override Actor CreateActor(MetaActor metaActor)
 	{
-		DM_EnemyManager manager = this;
 		Actor result = base.CreateActor(metaActor);
-		manager.SortDepthOnY();
+		SortDepthOnY();
 		return result;
 	}
 
@@ -765,7 +731,7 @@ public class DM_EnemyManager : EnemyManager
 		for (int i = numActive - 1; i >= 0; i--)
 		{
 			Enemy enemy = activeFactoryObjects[i] as Enemy;
-			((DM_Actor)enemy).ForceDie();
+			enemy.ForceDie();
 		}
 	}
 

@@ -394,7 +394,7 @@ public class DM_Game : Game  {
 	
 	public virtual bool AllEnemyDead()
 	{
-		return (((enemyActive > 0) ? 0 : 1) != 0) ? true : false;
+		return enemyActive <= 0;
 	}
 	
 	public virtual void FinishLevel()

@@ -30,7 +30,7 @@ public class DM_GameProgress : GameProgress
     public override void Decode(string s)
     {
         UnityScript.Lang.Array parts = FlashUtils.mySplit(s, SEPARATOR);
-        this._metaProgress.Decode((string)Boo.Lang.Runtime.RuntimeServices.Coerce(parts.shift(), typeof(string)));
+        this._metaProgress.Decode((string)parts.shift());
     }
 
     public override MetaGameProgress metaProgress
