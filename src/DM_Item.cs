@@ -16,9 +16,8 @@ public class DM_Item : DM_Actor
 
     public override void Destroy()
     {
-        DM_Item self = this;
         base.Destroy();
-        self.DestroyAnimation();
+        DestroyAnimation();
     }
 
     private void DestroyAnimation()

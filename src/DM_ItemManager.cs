@@ -13,7 +13,7 @@ public class DM_ItemManager : ItemManager
     {
         get
         {
-            return !(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._crntItem, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._crntItem.metaInfo, null)) ? this._crntItem : null;
+            return Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._crntItem, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._crntItem.metaInfo, null) ? null : this._crntItem;
         }
     }
 }

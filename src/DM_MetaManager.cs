@@ -281,7 +281,7 @@ public class DM_MetaManager : MetaManager
                                       context.teamFactory.ALLY_ITEM_TEAM,
                                       context.teamFactory.ALLY1_TEAM,
                                       context.actionLayer.metaLayer,
-                                      null) as MetaMKActor;
+                                      null);
     }
 
     public virtual DM_MetaLevel Create_DM_MetaLevel(XML xml, Game context, int nb_build, bool b_day, int b_lock, bool b_isRoad, int id, int backConfig)

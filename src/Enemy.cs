@@ -23,7 +23,7 @@ public class Enemy : DM_Actor
         _circleHead = PhysicManager.getinstance().CreateCircleCollision(0, 0, 20, this);
         layer.AddTeamCollision(_circleHead, metaEnemy.team);        
         layer.GetHeroContainer().addChild(animationContainer);
-        SwitchWeapon((MetaWeapon)metaEnemy.metaWeapon);
+        SwitchWeapon(metaEnemy.metaWeapon);
         yVisualOffSet = metaEnemy.yOffset;
         context.camera.SetOffset(this);        
         _z = 0;
