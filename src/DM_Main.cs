@@ -64,7 +64,7 @@ public class DM_Main : MainGame
 		_game.Init(_metaGame);
 		this.addChildAt(_game, 0);
 		DM_Debug.Init(_game);
-		_game.camera.SetEase((float)0.050f, (float)0.050f, (float)0.085f);
+		_game.camera.SetEase(0.050f, 0.050f, 0.085f);
 	}
 
 	public override void Init()
@@ -190,9 +190,9 @@ public class DM_Main : MainGame
 
 	public override void AfterIntro()
 	{
-		DM_Game dMGame = (this._game) as DM_Game;
+		DM_Game game = this._game as DM_Game;
 		Debug.Log("AfterIntro Init");
-		dMGame.CreateInGame();
+		game.CreateInGame();
 		TitleScreen title = ScreenManager.getinstance().ShowScreen(DM_ScreenFactory.ID_TITLE_SCREEN, true, false) as TitleScreen;
 		title.Idle();
 		LaunchGame(AllMetaLevels.LevelScreen);
@@ -211,7 +211,7 @@ public class DM_Main : MainGame
 		if(!_game.isInit)
 		{
 			ClearAllCaches();
-			_game.LoadLevel(metaLevel, new Callback(new CallableMethod(args => { LevelLoaded((bool)args[0]); return null; }), this, new bool[] { !(metaLevel.levelEventId == 1) }), null);
+			_game.LoadLevel(metaLevel, new Callback(new CallableMethod(args => { LevelLoaded((bool)args[0]); return null; }), this, new bool[] { metaLevel.levelEventId != 1 }), null);
 		}
 		else
 		{
@@ -225,7 +225,7 @@ public class DM_Main : MainGame
 	public override void LevelLoaded(bool createHero)
 	{
 		Debug.Log("LevelLoaded ");
-		MetaMKActor metaHero = ((_game.heroManager as DM_HeroManager).CreateMetaHero(DM_GameProgress.getgameProgess().metaProgress.metaHero, 0, 0) as MetaMKActor);
+		MetaMKActor metaHero = (_game.heroManager as DM_HeroManager).CreateMetaHero(DM_GameProgress.getgameProgess().metaProgress.metaHero, 0, 0);
 		Actor actor = _game.AddPlayerFromMeta(metaHero, true);
 		this.addChildAt(_game, 0);
 		if(!createHero)

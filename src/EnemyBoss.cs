@@ -75,7 +75,7 @@ public class EnemyBoss : Enemy
 	public override void  Init(MetaObject metaObject, Game context)
 	{
 		base.Init(metaObject, context);
-		((DisplayObjectContainer) (layer.GetHeroContainer())).addChild(animationContainer);
+		layer.GetHeroContainer().addChild(animationContainer);
 		_nbMissileHit = 0;
 		_resetMissileHit = 0;
 		_bossView = new EnemyBossView(animationContainer);
@@ -341,7 +341,7 @@ public class EnemyBoss : Enemy
 		
 		_bossView.Update(context);
 		
-		((DisplayObjectContainer) (layer.GetHeroContainer())).addChild(animationContainer);
+		layer.GetHeroContainer().addChild(animationContainer);
 		
 		// on attend 1 seconde avant de pouvoir reprendre des degats missiles séparés
 		if (_nbMissileHit >= 1)
@@ -434,9 +434,9 @@ public class EnemyBoss : Enemy
 	{
 		float partDmg = 1 / (float)maxHp;
 		
-		int nbPart = (int)Math.ceil(partDmg * (((MetaSmallVehicleEnemy) _bossView.metaEnemyBoss).numPart) * 2);
+		int nbPart = (int)Math.ceil(partDmg * _bossView.metaEnemyBoss.numPart * 2);
 		
-		UnityScript.Lang.Array tabPart = ((MetaSmallVehicleEnemy) _bossView.metaEnemyBoss).parts;
+		UnityScript.Lang.Array tabPart = _bossView.metaEnemyBoss.parts;
 		while (nbPart > 0)
 		{
 			AnimationPart2 p = Utils.PickRandomIn(tabPart) as AnimationPart2;
@@ -467,9 +467,9 @@ public class EnemyBoss : Enemy
 	
 	private void  RefreshPart()
 	{
-		for (int i = 0; i < ((MetaSmallVehicleEnemy) _bossView.metaEnemyBoss).parts.length; i++)
+		for (int i = 0; i < _bossView.metaEnemyBoss.parts.length; i++)
 		{
-			animationContainer.SetFrameOfAssets((((MetaSmallVehicleEnemy) _bossView.metaEnemyBoss).parts[i] as AnimationPart2).visualFrame, EnemyBossView.ENEMYBOSS_PART1 + i);
+			animationContainer.SetFrameOfAssets((_bossView.metaEnemyBoss.parts[i] as AnimationPart2).visualFrame, EnemyBossView.ENEMYBOSS_PART1 + i);
 		}
 	}
 	
@@ -485,12 +485,12 @@ public class EnemyBoss : Enemy
 	{
 		get
 		{
-			bool my_bool = base.canShoot;
-			if (my_bool)
+			bool result = base.canShoot;
+			if (result)
 			{
-				my_bool = bossView.isHitting == false;
+				result = bossView.isHitting == false;
 			}
-			return my_bool;
+			return result;
 			
 		}
 		
@@ -500,7 +500,7 @@ public class EnemyBoss : Enemy
 	{
 		for (int i = 0; i < _targets.length; i++)
 		{
-			BossTarget t = (BossTarget) (_targets[i] as BossTarget);
+			BossTarget t = _targets[i] as BossTarget;
 			
 			if (RuntimeServices.EqualityOperator(t.circleCol, c))
 				return t;
@@ -525,7 +525,7 @@ public class EnemyBoss : Enemy
 		{
 			for (int i = 0; i < _targets.length; i++)
 			{
-				BossTarget t = (BossTarget) (_targets[i] as BossTarget);
+				BossTarget t = _targets[i] as BossTarget;
 				
 				if (!t.isDead)
 					return false;
