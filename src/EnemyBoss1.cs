@@ -122,12 +122,12 @@ public class EnemyBoss1 : EnemySmallVehicle
 			MetaColInfo colInfo = (MetaColInfo)MetaBoss.ricochetColArray[i];
 			if(i==0)
 			{
-				_ricochetCol = PhysicManager.getinstance().CreateCircleCollision(colInfo.x, colInfo.y, colInfo.rayon, this) as CircleCollision;
+				_ricochetCol = PhysicManager.getinstance().CreateCircleCollision(colInfo.x, colInfo.y, colInfo.rayon, this);
 				layer.AddTeamCollision(_ricochetCol, metaEnemy.team);
 			}
 			else
 			{
-				_ricochetCol2 = PhysicManager.getinstance().CreateCircleCollision(colInfo.x, colInfo.y, colInfo.rayon, this) as CircleCollision;
+				_ricochetCol2 = PhysicManager.getinstance().CreateCircleCollision(colInfo.x, colInfo.y, colInfo.rayon, this);
 				layer.AddTeamCollision(_ricochetCol2, metaEnemy.team);
 			}
 		}	
@@ -160,7 +160,7 @@ public class EnemyBoss1 : EnemySmallVehicle
 	{
 		get
 		{
-			return (enemyView as EnemyView).animEnemy.getChildByName("Boss1Target") as MovieClip;
+			return enemyView.animEnemy.getChildByName("Boss1Target") as MovieClip;
 		}
 	}
 	

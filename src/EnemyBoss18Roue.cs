@@ -50,7 +50,7 @@ public class EnemyBoss18Roue : EnemyBoss
 		base.Update(context);
 		if(IsDead()) return;
 		
-		if(_shootPossible && (bossView as EnemyView).animEnemy.className =="ENEMY_BOSS_5_IDLE")
+		if(_shootPossible && bossView.animEnemy.className =="ENEMY_BOSS_5_IDLE")
 		{
 			_shootAmmo = true;
 			_shootPossible = false;
@@ -119,7 +119,7 @@ public class EnemyBoss18Roue : EnemyBoss
 	{
 		get
 		{
-			return (bossView as EnemyView).animEnemy.getChildByName("mc_truck") as MovieClip;
+			return bossView.animEnemy.getChildByName("mc_truck") as MovieClip;
 		}
 	}
 	

@@ -24,7 +24,7 @@ public class EnemyKamikaze : Enemy
 		
 		_tookOff = false;
 		
-		_bombCollision = PhysicManager.getinstance().CreateCircleCollision(0, 0, 10, this) as CircleCollision;
+		_bombCollision = PhysicManager.getinstance().CreateCircleCollision(0, 0, 10, this);
 		layer.AddTeamCollision(_bombCollision, metaEnemy.team);	
 		_context = context;
 		
@@ -33,8 +33,8 @@ public class EnemyKamikaze : Enemy
 		_enemyView.Refresh();
 		_enemyView.RefreshBlood();
 		
-		(circleCol as Circle).rayon = 40;
-		baseRayon = (circleCol as Circle).rayon;
+		circleCol.rayon = 40;
+		baseRayon = circleCol.rayon;
 		
 		
 		Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_MOTO_IN);
@@ -51,7 +51,7 @@ public class EnemyKamikaze : Enemy
 			this.stageOffset = -200;
 		}
 		
-		(context.actionLayer.GetForeFxContainer() as DisplayObjectContainer).addChild(animationContainer);
+		context.actionLayer.GetForeFxContainer().addChild(animationContainer);
 	}
 	
 	override protected void RemoveCol()
@@ -113,8 +113,8 @@ public class EnemyKamikaze : Enemy
 		
 		if(!RuntimeServices.EqualityOperator(circleCol,null))
 		{
-			(circleCol as Circle).x = px;
-			(circleCol as Circle).y = py-100*animationContainer.scaleY;
+			circleCol.x = px;
+			circleCol.y = py-100*animationContainer.scaleY;
 		}
 		
 
@@ -281,7 +281,7 @@ public class EnemyKamikaze : Enemy
 	private void AfterDie()
 	{
 		context.camera.ShakeCamera(25);
-		(context.enemyManager as ActorManager).DestroyActor(this);
+		context.enemyManager.DestroyActor(this);
 	}
 	
 	private sealed class AfterDieCallable : Boo.Lang.ICallable
@@ -406,7 +406,7 @@ public class EnemyKamikaze : Enemy
 			if(RuntimeServices.EqualityOperator(motoWheels, null) || motoWheels.length < 2)
 				return null;
 				
-			if((motoWheels.vectorArray[0] as MovieClip).x < (motoWheels.vectorArray[1] as MovieClip).x)
+			if(motoWheels.vectorArray[0].x < motoWheels.vectorArray[1].x)
 				return motoWheels.vectorArray[0];
 			
 			return motoWheels.vectorArray[1];
@@ -420,7 +420,7 @@ public class EnemyKamikaze : Enemy
 			if(RuntimeServices.EqualityOperator(motoWheels, null) || motoWheels.length < 2)
 				return null;
 				
-			if((motoWheels.vectorArray[0] as MovieClip).x > (motoWheels.vectorArray[1] as MovieClip).x)
+			if(motoWheels.vectorArray[0].x > motoWheels.vectorArray[1].x)
 			return motoWheels.vectorArray[0]  ;
 			
 			return motoWheels.vectorArray[1];

@@ -56,18 +56,18 @@ public class EnemySmallVehicle : Enemy
     public override void Init(MetaObject metaObject, Game context)
     {
         base.Init(metaObject, context);
-        ((EnemyView)(_enemyView = CreateEnemyView())).SetMetaEnemy((MetaEnemy)metaSmallVehicle);
+        (_enemyView = CreateEnemyView()).SetMetaEnemy(metaSmallVehicle);
         _enemyView.Refresh();
         _enemyView.RefreshBlood();
-        ((Circle)circleCol).rayon = (float)40;
-        baseRayon = (double)((Circle)circleCol).rayon;
+        circleCol.rayon = 40;
+        baseRayon = (double)circleCol.rayon;
         if (metaSmallVehicle.isFlying)
         {
             Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_FLYER_INIT);
-            _soundLoop = (Sound2D)null;
+            _soundLoop = null;
         }
         else
-            _soundLoop = Jukebox.getinstance().PlaySound2D(DM_SfxFactory.ID_SFX_MOTO_IDLE, (Actor)this, true);
+            _soundLoop = Jukebox.getinstance().PlaySound2D(DM_SfxFactory.ID_SFX_MOTO_IDLE, this, true);
         Shield();
         _smokeWait = 0;
         _tookOff = false;
@@ -82,33 +82,33 @@ public class EnemySmallVehicle : Enemy
            
             if (!metaSmallVehicle.isFlying)
             {
-                _circleWheel1 = PhysicManager.getinstance().CreateCircleCollision(px, py, (float)30, (IHeurtableContainer)this);
-                _circleWheel2 = PhysicManager.getinstance().CreateCircleCollision(px, py, (float)30, (IHeurtableContainer)this);
-                _lineWheel = PhysicManager.getinstance().CreateLineCollision(px, px + 1, py, py, false, false, (IHeurtableContainer)this);
-                layer.AddTeamCollision((Circle)_circleWheel1, (float)metaMKActor.team);
-                layer.AddTeamCollision((Circle)_circleWheel2, (float)metaMKActor.team);
-                layer.AddLine((Line)_lineWheel);
-                if (!RuntimeServices.EqualityOperator(context.GetPlayer1(), (Game)null))
+                _circleWheel1 = PhysicManager.getinstance().CreateCircleCollision(px, py, 30, this);
+                _circleWheel2 = PhysicManager.getinstance().CreateCircleCollision(px, py, 30, this);
+                _lineWheel = PhysicManager.getinstance().CreateLineCollision(px, px + 1, py, py, false, false, this);
+                layer.AddTeamCollision(_circleWheel1, (float)metaMKActor.team);
+                layer.AddTeamCollision(_circleWheel2, (float)metaMKActor.team);
+                layer.AddLine(_lineWheel);
+                if (!RuntimeServices.EqualityOperator(context.GetPlayer1(), null))
                     context.GetPlayer1().UpdateMyCollision();
             }
             else
             {
-                _circleShield = PhysicManager.getinstance().CreateCircleCollision(px, py, (float)50, (IHeurtableContainer)this);
-                layer.AddTeamCollision((Circle)_circleShield, (float)metaMKActor.team);
-                ((Circle)_circleShield).rayon = ((Circle)circleCol).rayon + 1;
+                _circleShield = PhysicManager.getinstance().CreateCircleCollision(px, py, 50, this);
+                layer.AddTeamCollision(_circleShield, (float)metaMKActor.team);
+                _circleShield.rayon = circleCol.rayon + 1;
             }
 
         }
 
-        if (!RuntimeServices.EqualityOperator(context.GetPlayer1(), (Game)null))
+        if (!RuntimeServices.EqualityOperator(context.GetPlayer1(), null))
             context.GetPlayer1().UpdateMyCollision();
 
         if (metaSmallVehicle.upFloor)
         {
-            jumpOffset = (double)(-200);
-            stageOffset = (double)(-200);
+            jumpOffset = -200;
+            stageOffset = -200;
             if (metaSmallVehicle.isFlying)
-                stageOffset = (double)0;
+                stageOffset = 0;
             _crashY -= 200;
         }
     }
@@ -116,22 +116,22 @@ public class EnemySmallVehicle : Enemy
     protected override void RemoveCol()
     {
         base.RemoveCol();
-        if (_circleWheel1 != (CircleCollision)null)
+        if (_circleWheel1 != null)
         {
-            layer.RemoveTeamCollision((Circle)_circleWheel1, (float)metaMKActor.team);
-            layer.RemoveTeamCollision((Circle)_circleWheel2, (float)metaMKActor.team);
-            layer.RemoveLine((Line)_lineWheel);
-            PhysicManager.getinstance().DestroyPhysicObject((FactoryObject)_circleWheel1);
-            PhysicManager.getinstance().DestroyPhysicObject((FactoryObject)_circleWheel2);
-            PhysicManager.getinstance().DestroyPhysicObject((FactoryObject)_lineWheel);
-            _circleWheel1 = (_circleWheel2 = (CircleCollision)null);
-            _lineWheel = (LineCollision)null;
+            layer.RemoveTeamCollision(_circleWheel1, (float)metaMKActor.team);
+            layer.RemoveTeamCollision(_circleWheel2, (float)metaMKActor.team);
+            layer.RemoveLine(_lineWheel);
+            PhysicManager.getinstance().DestroyPhysicObject(_circleWheel1);
+            PhysicManager.getinstance().DestroyPhysicObject(_circleWheel2);
+            PhysicManager.getinstance().DestroyPhysicObject(_lineWheel);
+            _circleWheel1 = _circleWheel2 = null;
+            _lineWheel = null;
         }
-        if (_circleShield != (CircleCollision)null)
+        if (_circleShield != null)
         {
-            layer.RemoveTeamCollision((Circle)_circleShield, (float)metaMKActor.team);
-            PhysicManager.getinstance().DestroyPhysicObject((FactoryObject)_circleShield);
-            _circleShield = (CircleCollision)null;
+            layer.RemoveTeamCollision(_circleShield, (float)metaMKActor.team);
+            PhysicManager.getinstance().DestroyPhysicObject(_circleShield);
+            _circleShield = null;
         }
     }
 
@@ -150,20 +150,19 @@ public class EnemySmallVehicle : Enemy
 
     public override void Destroy()
     {
-        if (_soundLoop != (Sound2D)null)
+        if (_soundLoop != null)
         {
             Jukebox.getinstance().DestroySound(_soundLoop);
-            _soundLoop = (Sound2D)null;
+            _soundLoop = null;
         }
-        ((EnemyView)_enemyView).Destroy();
+        _enemyView.Destroy();
         base.Destroy();
     }
 
     public override void Update(Game context)
     {
-        EnemySmallVehicle vehicle = this;
         base.Update(context);
-        if (((DM_Actor)this).IsDead() && metaSmallVehicle.isFlying && !((EnemyView)_enemyView).isDying)
+        if (IsDead() && metaSmallVehicle.isFlying && !_enemyView.isDying)
         {
             shadow.animationContainer.visible = true;
             px = px - 2 * context.speedManager.GetSpeed();
@@ -171,22 +170,22 @@ public class EnemySmallVehicle : Enemy
             if (py > _crashY)
             {
                 shadow.animationContainer.visible = false;
-                vehicle.Crash();
+                Crash();
             }
             else
-                ((DM_Actor)this).FlashRedAndExplosion(5);
+                FlashRedAndExplosion(5);
         }
 
         _enemyView.Update(context);
 
-        if (((DM_Actor)this).IsDead())
+        if (IsDead())
             return;
 
         if (_enemyView.isJumping)
             shadow.animationContainer.visible = false;
         else
             shadow.animationContainer.visible = true;
-        if (circleCol != (CircleCollision)null)
+        if (circleCol != null)
         {
             circleCol.x = px;
             circleCol.y = py - 100 * animationContainer.scaleY;
@@ -196,41 +195,41 @@ public class EnemySmallVehicle : Enemy
             _smokeWait -= context.speedManager.GetSpeed();
             if (!(_smokeWait >= 0))
             {
-                (context.gameEffectManager as DM_GameEffectManager).CreateSmokeBike((Actor)this, (int)(px - 120 * animationContainer.scaleX), (int)(py - 30 * animationContainer.scaleY));
-                _smokeWait = (double)2;
+                (context.gameEffectManager as DM_GameEffectManager).CreateSmokeBike(this, (int)(px - 120 * animationContainer.scaleX), (int)(py - 30 * animationContainer.scaleY));
+                _smokeWait = 2;
             }
         }
         if (_tookOff)
         {
-            if (((DM_Actor)this).jumpOffset >= -250 && vy > 0 && _enemyView.isJumping)
+            if (jumpOffset >= -250 && vy > 0 && _enemyView.isJumping)
             {
                 Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_CAR_LAND);
                 Land();
             }
             animationContainer.rotation = vy;
-            ((DM_Actor)this).jumpOffset = Math.min((float)(((DM_Actor)this).jumpOffset + vy), (float)0);
+            jumpOffset = Math.min((float)(jumpOffset + vy), (float)0);
             vy = vy + grav;
         }
         else
-            animationContainer.rotation = (float)0;
+            animationContainer.rotation = 0;
         if (_flyingJump)
         {
-            if (((DM_Actor)this).jumpOffset >= -200)
+            if (jumpOffset >= -200)
             {
                 py = py - 10;
-                ((DM_Actor)this).jumpOffset = ((DM_Actor)this).jumpOffset - 10;
+                jumpOffset = jumpOffset - 10;
                 Shield();
-                animationContainer.rotation = (float)-10;
+                animationContainer.rotation = -10;
             }
             else
                 _flyingJump = false;
         }
         if (_flyingJump2)
         {
-            if (((DM_Actor)this).jumpOffset <= 0)
+            if (jumpOffset <= 0)
             {
                 py = py + 2.5f;
-                ((DM_Actor)this).jumpOffset = ((DM_Actor)this).jumpOffset + 2.5f;
+                jumpOffset = jumpOffset + 2.5f;
                 Shield();
             }
             else
@@ -238,29 +237,29 @@ public class EnemySmallVehicle : Enemy
         }
         if (_fallOff)
         {
-            if (((DM_Actor)this).jumpOffset >= -50 && vy > 0 && _enemyView.isJumping)
+            if (jumpOffset >= -50 && vy > 0 && _enemyView.isJumping)
             {
                 Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_CAR_LAND);
                 Land2();
             }
             animationContainer.rotation = vy;
-            ((DM_Actor)this).jumpOffset = Math.min((float)(((DM_Actor)this).jumpOffset + vy), (float)0);
+            jumpOffset = Math.min((float)(jumpOffset + vy), (float)0);
             vy = vy + grav;
         }
-        if (_enemyView.head != (DisplayObject)null)
+        if (_enemyView.head != null)
         {
             Utils.FindPointOptimized(_tempPos, context, layer, _enemyView.head);
-            ((Circle)circleHead).x = _tempPos.x + 10;
-            ((Circle)circleHead).y = _tempPos.y - 10;
+            circleHead.x = _tempPos.x + 10;
+            circleHead.y = _tempPos.y - 10;
         }
-        if (shadow != (Actor)null)
+        if (shadow != null)
         {
             shadow.animationContainer.scaleX = shadow.animationContainer.scaleX * animationContainer.scaleX;
             shadow.animationContainer.scaleY = shadow.animationContainer.scaleY * animationContainer.scaleY;
         }
-        if (_circleWheel1 != (CircleCollision)null)
+        if (_circleWheel1 != null)
         {
-            if (leftWheel != (MovieClip)null && rightWheel != (MovieClip)null)
+            if (leftWheel != null && rightWheel != null)
             {
                 Utils.FindPointOptimized(_tempPos, context, layer, leftWheel);
                 _circleWheel1.x = _tempPos.x;
@@ -280,15 +279,15 @@ public class EnemySmallVehicle : Enemy
             }
             else
             {
-                _circleWheel1.x = (_circleWheel1.y = (_circleWheel2.x = (_circleWheel2.y = (int)-1000)));
-                _lineWheel.x1 = (float)-1000;
-                _lineWheel.y1 = (float)-1000;
-                _lineWheel.x2 = (float)-2000;
-                _lineWheel.y2 = (float)-1000;
+                _circleWheel1.x = _circleWheel1.y = _circleWheel2.x = _circleWheel2.y = -1000;
+                _lineWheel.x1 = -1000;
+                _lineWheel.y1 = -1000;
+                _lineWheel.x2 = -2000;
+                _lineWheel.y2 = -1000;
                 _lineWheel.ReInit();
             }
         }
-        if (_circleShield != (CircleCollision)null)
+        if (_circleShield != null)
         {
             if (_enemyView.isShielding)
             {
@@ -296,39 +295,39 @@ public class EnemySmallVehicle : Enemy
                 _circleShield.y = circleCol.y;
             }
             else
-                _circleShield.x = (float)-1000;
+                _circleShield.x = -1000;
         }
     }
 
     private void Crash()
     {
-        if (shadow != (Actor)null) shadow.animationContainer.visible = false;
-        ((EnemyView)_enemyView).SetDie(new Callback(new CallableAction(afterDie), this, (Array)null));
-        if (!((DM_Actor)this).abort)
+        if (shadow != null) shadow.animationContainer.visible = false;
+        _enemyView.SetDie(new Callback(new CallableAction(afterDie), this, null));
+        if (!abort)
             Jukebox.getinstance().PlaySound(DM_SfxFactory.ID_SFX_MOTO_DEAD);
     }
 
     public override void Move()
     {
         base.Move();
-        if (((DM_Actor)this).IsDead())
+        if (IsDead())
             return;
-        px = px + ((DM_Actor)this).handleMove.x;
-        py = py + ((DM_Actor)this).handleMove.y;
+        px = px + handleMove.x;
+        py = py + handleMove.y;
     }
 
     protected override void Shoot(bool auto)
     {
         base.Shoot(auto);
-        if (((DM_Actor)this).IsDead() || _enemyView.isShooting)
+        if (IsDead() || _enemyView.isShooting)
             return;
-        _enemyView.Shoot(new Callback(new CallableAction(ShootAmmoFromMc), this, (Array)null));
+        _enemyView.Shoot(new Callback(new CallableAction(ShootAmmoFromMc), this, null));
     }
 
     protected override void Shield()
     {
         base.Shield();
-        _enemyView.Shield(30, (Callback)null, metaSmallVehicle.isFlying);
+        _enemyView.Shield(30, null, metaSmallVehicle.isFlying);
     }
 
     public override bool canShoot
@@ -338,11 +337,11 @@ public class EnemySmallVehicle : Enemy
             bool busy = _enemyView.isShielding;
             if (!busy)
             {
-                busy = ((EnemyView)_enemyView).isShooting;
+                busy = _enemyView.isShooting;
             }
             if (!busy)
             {
-                busy = ((EnemyView)_enemyView).isJumping;
+                busy = _enemyView.isJumping;
             }
             return !busy;
         }
@@ -350,33 +349,31 @@ public class EnemySmallVehicle : Enemy
 
     public override void Die()
     {
-        EnemySmallVehicle vehicle = this;
         base.Die();
         if (!metaSmallVehicle.isFlying)
-            vehicle.Crash();
+            Crash();
         else
         {
-            ((DM_Actor)this).FlashRedAndExplosion(0);
-            ((EnemyView)_enemyView).SetHit();
+            FlashRedAndExplosion(0);
+            _enemyView.SetHit();
         }
     }
 
     protected override void Hit(Ammo ammo, float mul)
     {
-        EnemySmallVehicle vehicle = this;
         base.Hit(ammo, mul);
         if (!canBeHit)
             return;
         if (mul > 1)
             DamageHead();
         else
-            vehicle.DamageBody((double)ammo.dmg * (double)mul);
+            DamageBody((double)ammo.dmg * (double)mul);
         if (this is EnemyBoss1)
             return;
         if (_enemyView.isShielding || _enemyView.isJumping)
-            FadeTintFromTo(context, 100, 0, 0, (float)1, 0, 0, 0, (float)1, 0.1f);
+            FadeTintFromTo(context, 100, 0, 0, 1, 0, 0, 0, 1, 0.1f);
         else
-            ((EnemyView)_enemyView).SetHit();
+            _enemyView.SetHit();
         float roll = (float)Math.random() * 2;
         if (roll < 1)
             (context.gameEffectManager as DM_GameEffectManager).CreateBloodSplash(DM_AnimationFactory.ID_FX_BLOODSPLASH01, (int)(px + 50), (int)(py - 150));
@@ -387,10 +384,10 @@ public class EnemySmallVehicle : Enemy
 
     public virtual void DamageHead()
     {
-        if (((DM_Actor)this).hp >= ((DM_Actor)this).maxHp / 3 * 2)
+        if (hp >= maxHp / 3 * 2)
             metaSmallVehicle.facebloodFrameVisual = 1;
         else
-            if (((DM_Actor)this).hp >= ((DM_Actor)this).maxHp / 3)
+            if (hp >= maxHp / 3)
                 metaSmallVehicle.facebloodFrameVisual = 2;
             else
                 metaSmallVehicle.facebloodFrameVisual = 3;
@@ -399,7 +396,7 @@ public class EnemySmallVehicle : Enemy
 
     private void DamageBody(double dmg)
     {
-        float ratio = (float)(dmg / ((DM_Actor)this).maxHp);
+        float ratio = (float)(dmg / maxHp);
         float remaining = (float)Math.ceil(ratio * (float)metaSmallVehicle.numPart * (float)2);
         Array parts = metaSmallVehicle.parts;
         for (; remaining > 0; )
@@ -438,16 +435,16 @@ public class EnemySmallVehicle : Enemy
         ((MetaSmallVehicleEnemy)metaInfo).bikehp = (int)(((MetaSmallVehicleEnemy)metaInfo).bikehp - dmg);
         float percent = (float)((MetaSmallVehicleEnemy)metaInfo).bikehp / (float)((MetaSmallVehicleEnemy)metaInfo).bikeMaxhp * (float)100;
         if (percent <= 33)
-            ((MetaSmallVehicleEnemy)metaSmallVehicle).bikeFrameVisual = 3;
+            metaSmallVehicle.bikeFrameVisual = 3;
         else
             if (percent <= 66)
-                ((MetaSmallVehicleEnemy)metaSmallVehicle).bikeFrameVisual = 2;
+                metaSmallVehicle.bikeFrameVisual = 2;
             else
                 if (percent <= 100)
-                    ((MetaSmallVehicleEnemy)metaSmallVehicle).bikeFrameVisual = 1;
+                    metaSmallVehicle.bikeFrameVisual = 1;
         if (((MetaSmallVehicleEnemy)metaInfo).bikehp <= 0)
             Die();
-        ((EnemySmallVehicleView)enemyView).RefreshBlood();
+        enemyView.RefreshBlood();
     }
 
     public virtual void CreateRicochet(Ammo ammo)
@@ -465,7 +462,7 @@ public class EnemySmallVehicle : Enemy
     {
         if (!canJump)
             return;
-        _enemyView.Jump(new Callback(new CallableAction(JumpTakeOff), this, (Array)null));
+        _enemyView.Jump(new Callback(new CallableAction(JumpTakeOff), this, null));
     }
 
     public virtual void FlyJump()
@@ -484,61 +481,61 @@ public class EnemySmallVehicle : Enemy
             _flyingJump2 = true;
         }
         else
-            _enemyView.Jump2(new Callback(new CallableAction(JumpTakeOff2), this, (Array)null));
-        stageOffset = (double)0;
+            _enemyView.Jump2(new Callback(new CallableAction(JumpTakeOff2), this, null));
+        stageOffset = 0;
     }
 
     public virtual void JumpTakeOff()
     {
-        vy = (float)-22;
-        jumpOffset = (double)-1;
+        vy = -22;
+        jumpOffset = -1;
         _tookOff = true;
     }
 
     public virtual void JumpTakeOff2()
     {
-        vy = (float)-10;
-        jumpOffset = (double)-201;
+        vy = -10;
+        jumpOffset = -201;
         _fallOff = true;
     }
 
     public virtual void Land()
     {
-        _enemyView.Land(new Callback(new CallableAction(onLand), this, (Array)null));
+        _enemyView.Land(new Callback(new CallableAction(onLand), this, null));
     }
 
     public virtual void Land2()
     {
-        _enemyView.Land2(new Callback(new CallableAction(onLand2), this, (Array)null));
+        _enemyView.Land2(new Callback(new CallableAction(onLand2), this, null));
     }
 
     private void onLand()
     {
-        jumpOffset = (double)-200;
-        stageOffset = (double)-200;
+        jumpOffset = -200;
+        stageOffset = -200;
         _tookOff = false;
-        Actor fx = (Actor)((context.gameEffectManager) as DM_GameEffectManager).CreateMovingFX(DM_AnimationFactory.ID_FX_MOTO_LAND, (int)px, (int)yFloor);
-        ((DisplayObject)animationContainer).parent.addChild((DisplayObject)fx.animationContainer);
+        Actor fx = (context.gameEffectManager as DM_GameEffectManager).CreateMovingFX(DM_AnimationFactory.ID_FX_MOTO_LAND, (int)px, (int)yFloor);
+        animationContainer.parent.addChild(fx.animationContainer);
     }
 
     private void onLand2()
     {
-        jumpOffset = (double)0;
+        jumpOffset = 0;
         _fallOff = false;
-        Actor fx = (Actor)((context.gameEffectManager) as DM_GameEffectManager).CreateMovingFX(DM_AnimationFactory.ID_FX_MOTO_LAND, (int)px, (int)yFloor);
-        ((DisplayObject)animationContainer).parent.addChild((DisplayObject)fx.animationContainer);
+        Actor fx = (context.gameEffectManager as DM_GameEffectManager).CreateMovingFX(DM_AnimationFactory.ID_FX_MOTO_LAND, (int)px, (int)yFloor);
+        animationContainer.parent.addChild(fx.animationContainer);
     }
 
     protected virtual void afterDie()
     {
-        ((ActorManager)context.enemyManager).DestroyActor((Actor)this);
+        context.enemyManager.DestroyActor(this);
     }
 
     public virtual bool canJump
     {
         get
         {
-            bool able = !((DM_Actor)this).IsDead();
+            bool able = !IsDead();
             if (able)
             {
                 able = !_enemyView.isJumping;
@@ -600,10 +597,10 @@ public class EnemySmallVehicle : Enemy
         get
         {
             MovieClip wheel;
-            if (RuntimeServices.EqualityOperator(((DM_Actor)this).motoWheels, (AnimationAssetArray)null) || ((DM_Actor)this).motoWheels.length < 2)
-                wheel = (MovieClip)null;
+            if (RuntimeServices.EqualityOperator(motoWheels, null) || motoWheels.length < 2)
+                wheel = null;
             else
-                wheel = (((DM_Actor)this).motoWheels.vectorArray[0] as MovieClip).x < (((DM_Actor)this).motoWheels.vectorArray[1] as MovieClip).x ? ((DM_Actor)this).motoWheels.vectorArray[0] as MovieClip : ((DM_Actor)this).motoWheels.vectorArray[1] as MovieClip;
+                wheel = motoWheels.vectorArray[0].x < motoWheels.vectorArray[1].x ? motoWheels.vectorArray[0] : motoWheels.vectorArray[1];
             return wheel;
         }
     }
@@ -613,10 +610,10 @@ public class EnemySmallVehicle : Enemy
         get
         {
             MovieClip wheel;
-            if (RuntimeServices.EqualityOperator(((DM_Actor)this).motoWheels, (AnimationAssetArray)null) || ((DM_Actor)this).motoWheels.length < 2)
-                wheel = (MovieClip)null;
+            if (RuntimeServices.EqualityOperator(motoWheels, null) || motoWheels.length < 2)
+                wheel = null;
             else
-                wheel = (((DM_Actor)this).motoWheels.vectorArray[0] as MovieClip).x > (((DM_Actor)this).motoWheels.vectorArray[1] as MovieClip).x ? ((DM_Actor)this).motoWheels.vectorArray[0] as MovieClip : ((DM_Actor)this).motoWheels.vectorArray[1] as MovieClip;
+                wheel = motoWheels.vectorArray[0].x > motoWheels.vectorArray[1].x ? motoWheels.vectorArray[0] : motoWheels.vectorArray[1];
             return wheel;
         }
     }

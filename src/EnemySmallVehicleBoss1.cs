@@ -16,18 +16,17 @@ public class EnemySmallVehicleBoss1 : EnemySmallVehicle
 
     public override void Die()
     {
-        EnemySmallVehicleBoss1 escort = this;
         base.Die();
-        if (!escort.boss1Dead())
+        if (!boss1Dead())
             ((DM_Game)context).CreateDelay5();
     }
 
     private bool boss1Dead()
     {
-        FactoryObject[] activeObjects = ((FactoryObjectManager)context.enemyManager).activeFactoryObjects;
+        FactoryObject[] activeObjects = context.enemyManager.activeFactoryObjects;
         for (int i = 0; i < activeObjects.Length; i++)
             if (activeObjects[i] is EnemyBoss1)
-                return ((DM_Actor)(activeObjects[i] as EnemyBoss1)).IsDead();
+                return (activeObjects[i] as EnemyBoss1).IsDead();
         return true;
     }
 }

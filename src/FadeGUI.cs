@@ -14,7 +14,7 @@ public class FadeGUI : MonoBehaviour {
 	private Color _nothingColor;
 	
 	public FadeGUI() {
-		this._nothingColor = new Color(0.5f, 0.5f, 0.5f, ((float)(0)));
+		this._nothingColor = new Color(0.5f, 0.5f, 0.5f, 0);
 	}
 	public virtual void Start() {
 		UnityEngine.Object.DontDestroyOnLoad(gameObject);
@@ -28,7 +28,7 @@ public class FadeGUI : MonoBehaviour {
 				_finished = true;
 				if (_callback != null) {
 					_callback.DoCallback();
-					_callback = (null as Callback);
+					_callback = null;
 				}
 				if (!(gui.color.a > 0.2f)) {
 					gui.enabled = false;
@@ -59,7 +59,7 @@ public class FadeGUI : MonoBehaviour {
 		this._numFrames = numFrames;
 		this._finished = false;
 		gui.enabled = true;
-		if (numFrames > 0) this._modColor *= 1 / ((float)(((float)(numFrames)) + ((float)(0))));
+		if (numFrames > 0) this._modColor *= 1 / (float)numFrames;
 		else this._numFrames = 1;
 	}
 	
@@ -77,10 +77,10 @@ public class FadeGUI : MonoBehaviour {
 		Texture2D tex;
 		if (_newFadeGui == null) {
 			go = new GameObject("FadeScreen");
-			_newFadeGui = ((FadeGUI)(((FadeGUI)(go.AddComponent(typeof(FadeGUI)))) as FadeGUI));
-			_newFadeGui.gui = ((GUITexture)(((GUITexture)(go.AddComponent(typeof(GUITexture)))) as GUITexture));
-			go.transform.position = new Vector3(((float)(0)), ((float)(0)), ((float)(1000)));
-			_newFadeGui.gui.color = new Color(0.5f, 0.5f, 0.5f, ((float)(0)));
+			_newFadeGui = go.AddComponent(typeof(FadeGUI)) as FadeGUI;
+			_newFadeGui.gui = go.AddComponent(typeof(GUITexture)) as GUITexture;
+			go.transform.position = new Vector3(0, 0, 1000);
+			_newFadeGui.gui.color = new Color(0.5f, 0.5f, 0.5f, 0);
 			Rect inset = _newFadeGui.gui.pixelInset;
 			inset.x = 0;
 			_newFadeGui.gui.pixelInset = inset;
@@ -98,7 +98,7 @@ public class FadeGUI : MonoBehaviour {
 			tex = new Texture2D(1, 1);
 			tex.SetPixel(0, 0, Color.white);
 			tex.Apply();
-			_newFadeGui.gui.texture = ((Texture2D)(tex));
+			_newFadeGui.gui.texture = tex;
 		}
 		return _newFadeGui;
 	}

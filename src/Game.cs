@@ -258,10 +258,7 @@ public class Game : MovieClip
     {
         while (_waitCallback.length > 0)
         {
-            object item = _waitCallback[0];
-            if (!(item is WaitCallback)) item = RuntimeServices.Coerce(item, typeof(WaitCallback));
-            WaitCallback a = (WaitCallback)item;
-            RemoveWaitCallback(a);
+            RemoveWaitCallback((WaitCallback)_waitCallback[0]);
         }
     }
 
@@ -1018,10 +1015,7 @@ public class GameCamera : IUpdatable, IControllable, IMessageListener
     public virtual void OnMessage(string s)
     {
         UnityScript.Lang.Array tab = s.Split(',');
-        object firstItem = tab.shift();
-        if (!(firstItem is string)) firstItem = RuntimeServices.Coerce(firstItem, typeof(string));
-        string order = (string)firstItem;
-        string messageType = order;
+        string messageType = (string)tab.shift();
         if (messageType == MSG_SHAKE)
         {
             this.ShakeCamera(5, 5);
