@@ -128,12 +128,12 @@ public class Game : MovieClip
         UpdateCollisionInArray(itemManager.activeFactoryObjects);
     }
 
-    public virtual void UpdateCollisionInArray(UnityScript.Lang.Array a)
+    public virtual void UpdateCollisionInArray(UnityScript.Lang.Array objects)
     {
         int i = 0;
-        while (i < a.length)
+        while (i < objects.length)
         {
-            Actor act = a[i] as Actor;
+            Actor act = objects[i] as Actor;
             if (act != null) act.UpdateMyCollision();
             i++;
         }
@@ -216,16 +216,16 @@ public class Game : MovieClip
         int l = 0;
         while (l < _tabUpdatableToRemoveIndex)
         {
-            IUpdatable a = _tabUpdatableToRemove[l];
+            IUpdatable toRemove = _tabUpdatableToRemove[l];
             bool isFind = false;
             _tabUpdatableToRemove[l] = null;
             int i = 0;
             while (i < Extensions.get_length(_tabUpdate) - 1)
             {
-                if (!isFind && RuntimeServices.EqualityOperator(_tabUpdate[i], a))
+                if (!isFind && RuntimeServices.EqualityOperator(_tabUpdate[i], toRemove))
                 {
                     isFind = true;
-                    a.OnRemove(this);
+                    toRemove.OnRemove(this);
                 }
                 if (isFind) _tabUpdate[i] = _tabUpdate[i + 1];
                 i++;
@@ -242,10 +242,10 @@ public class Game : MovieClip
 
     public virtual WaitCallback AddWaitCallback(int frame, Callback callback, bool pausable)
     {
-        WaitCallback a = new WaitCallback(this, frame, callback, pausable);
-        AddUpdatable(a);
-        _waitCallback.push(a);
-        return a;
+        WaitCallback waitCallback = new WaitCallback(this, frame, callback, pausable);
+        AddUpdatable(waitCallback);
+        _waitCallback.push(waitCallback);
+        return waitCallback;
     }
 
     public virtual void RemoveWaitCallback(WaitCallback waitCallback)
