@@ -30,11 +30,10 @@ public class HeyZapAdsController : IAdsController  {
 		_success = success;
 		_error = failed;
 		HeyzapAds.setDisplayListener(new HeyzapAds.AdDisplayListener((string adState) => {
-			HeyZapAdsController controller = this;
 			Debug.Log("HeyZap adState : " + adState);
 			if (adState == "show")
 			{
-				controller.onFinishInterstitial();
+				onFinishInterstitial();
 			}
 			if (adState == "hide")
 			{
@@ -44,14 +43,14 @@ public class HeyZapAdsController : IAdsController  {
 			}
 			if (adState == "failed")
 			{
-				controller.onFailInterstitial();
+				onFailInterstitial();
 			}
 			if (adState == "available")
 			{
 			}
 			if (adState == "fetch_failed")
 			{
-				controller.onFailInterstitial();
+				onFailInterstitial();
 			}
 		}));
 		HZInterstitialAd.show("default");

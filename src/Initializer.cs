@@ -15,7 +15,7 @@ public class Initializer : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator StartMovie() {
-		this._eldemexIntro = ((EldemexIntro)(((EldemexIntro)(gameObject.AddComponent(typeof(EldemexIntro)))) as EldemexIntro));
+		this._eldemexIntro = gameObject.AddComponent(typeof(EldemexIntro)) as EldemexIntro;
 		this._eldemexIntro.callback = new Callback(new Action(this.EndMovie), this, null);
 		return UnityRuntimeServices.EmptyEnumerator;
 	}

@@ -30,7 +30,7 @@ public class LevelXML
 
     static LevelXML()
     {
-        LEVEL_UI_XML = ((UnityScript.Lang.Array)_xmlParser.Parse("<Level levelEventId=\"com.delivery.levelEvent.LevelEventShopScreen\" " +
+        LEVEL_UI_XML = _xmlParser.Parse("<Level levelEventId=\"com.delivery.levelEvent.LevelEventShopScreen\" " +
                                                                   "Name=\"MK_Level\" " +
                                                                   "visualStaticBack=\"\">" +
                                                             "<startPos hero1=\"961~239\" " +
@@ -108,9 +108,9 @@ public class LevelXML
                                                                 "<Collision/>" +
                                                                 "<EventSwitch/>" +
                                                              "</Layer>" +
-                                                        "</Level>").GetNodeList("Level"))[0] as XML;
+                                                        "</Level>").GetNodeList("Level")[0] as XML;
 
-        LEVEL_D_D_D_W_XML = ((UnityScript.Lang.Array)_xmlParser.Parse("<Level levelEventId=\"com.delivery.levelEvent.LevelEventMission\" " +
+        LEVEL_D_D_D_W_XML = _xmlParser.Parse("<Level levelEventId=\"com.delivery.levelEvent.LevelEventMission\" " +
                                                                   "Name=\"MK_Level\" " +
                                                                   "visualStaticBack=\"\">" +
                                                             "<startPos hero1=\"961~239\" " +
@@ -188,13 +188,13 @@ public class LevelXML
                                                                 "<Collision/>" +
                                                                 "<EventSwitch/>" +
                                                              "</Layer>" +
-                                                        "</Level>").GetNodeList("Level"))[0] as XML;
+                                                        "</Level>").GetNodeList("Level")[0] as XML;
 
         LEVEL_D_D_D_D_XML = LEVEL_D_D_D_W_XML;
         LEVEL_R_D_D_D_XML = LEVEL_D_D_D_W_XML;
         LEVEL_R_D_D_W_XML = LEVEL_D_D_D_W_XML;
 
-        LEVEL_BOSS_R_D_D_W_XML = ((UnityScript.Lang.Array)_xmlParser.Parse("<Level levelEventId=\"com.delivery.levelEvent.LevelEventBoss\" " +
+        LEVEL_BOSS_R_D_D_W_XML = _xmlParser.Parse("<Level levelEventId=\"com.delivery.levelEvent.LevelEventBoss\" " +
                                                                   "Name=\"MK_Level\" " +
                                                                   "visualStaticBack=\"\">" +
                                                             "<startPos hero1=\"961~239\" " +
@@ -272,6 +272,6 @@ public class LevelXML
                                                                 "<Collision/>" +
                                                                 "<EventSwitch/>" +
                                                              "</Layer>" +
-                                                        "</Level>").GetNodeList("Level"))[0] as XML;
+                                                        "</Level>").GetNodeList("Level")[0] as XML;
     }
 }

@@ -27,7 +27,7 @@ public class MetaCachedGO {
 	[System.NonSerialized]
 	public static int LIFE_CACHED = 10;
 	[System.NonSerialized]
-	private static Vector3 _voidPos = new Vector3(((float)(-1000)), ((float)(-1000)), ((float)(-1000)));
+	private static Vector3 _voidPos = new Vector3(-1000, -1000, -1000);
 	[System.NonSerialized]
 	private static Vector3 _zero = Vector3.zero;
 	
@@ -38,12 +38,12 @@ public class MetaCachedGO {
 	}
 	public virtual void onCache() {
 		if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(displayObject, null)) {
-			displayObject.metaGo = (null as MetaCachedGO);
+			displayObject.metaGo = null;
 			displayObject.hasMetaGo = false;
 		}
 		this.isCached = true;
 		renderer.enabled = false;
-		this.displayObject = (null as DisplayObject);
+		this.displayObject = null;
 	}
 	
 	public virtual void onUncache() {

@@ -13,7 +13,7 @@ public class MetaDialog : object
 
     public virtual void AddSentence(MetaSentence s)
     {
-        _sentences.push((object)(s));
+        _sentences.push(s);
     }
 
     public virtual MetaSentence GetSentence(int i)

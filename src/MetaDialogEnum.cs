@@ -59,70 +59,70 @@ public class MetaDialogEnum
     private static MetaSentence SENTENCE_INTRO_5 = new MetaSentence(DM_TextFactory.ID_DIALOG_INTRO_5);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS1_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS1_INTRO_1, MetaSentence.PERSO_BOSS1, MetaSentence.PERSO_HERO, (object)true);
+    private static MetaSentence SENTENCE_BOSS1_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS1_INTRO_1, MetaSentence.PERSO_BOSS1, MetaSentence.PERSO_HERO, true);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS1_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS1_INTRO_2, MetaSentence.PERSO_BOSS1, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS1_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS1_INTRO_2, MetaSentence.PERSO_BOSS1, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS1_INTRO_3 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS1_INTRO_3, MetaSentence.PERSO_BOSS1, MetaSentence.PERSO_HERO, (object)true);
+    private static MetaSentence SENTENCE_BOSS1_INTRO_3 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS1_INTRO_3, MetaSentence.PERSO_BOSS1, MetaSentence.PERSO_HERO, true);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS1_END_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS1_END_1, MetaSentence.PERSO_BOSS1, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS1_END_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS1_END_1, MetaSentence.PERSO_BOSS1, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS1_END_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS1_END_2, MetaSentence.PERSO_BOSS1, MetaSentence.PERSO_HERO, (object)true);
+    private static MetaSentence SENTENCE_BOSS1_END_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS1_END_2, MetaSentence.PERSO_BOSS1, MetaSentence.PERSO_HERO, true);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS2_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS2_INTRO_1, MetaSentence.PERSO_BOSS2, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS2_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS2_INTRO_1, MetaSentence.PERSO_BOSS2, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS2_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS2_INTRO_2, MetaSentence.PERSO_BOSS2, MetaSentence.PERSO_HERO, (object)true);
+    private static MetaSentence SENTENCE_BOSS2_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS2_INTRO_2, MetaSentence.PERSO_BOSS2, MetaSentence.PERSO_HERO, true);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS3_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS3_INTRO_1, MetaSentence.PERSO_BOSS3, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS3_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS3_INTRO_1, MetaSentence.PERSO_BOSS3, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS3_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS3_INTRO_2, MetaSentence.PERSO_BOSS3, MetaSentence.PERSO_HERO, (object)true);
+    private static MetaSentence SENTENCE_BOSS3_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS3_INTRO_2, MetaSentence.PERSO_BOSS3, MetaSentence.PERSO_HERO, true);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS3_END_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS3_END_1, MetaSentence.PERSO_BOSS3, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS3_END_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS3_END_1, MetaSentence.PERSO_BOSS3, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS3_END_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS3_END_2, MetaSentence.PERSO_BOSS3, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS3_END_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS3_END_2, MetaSentence.PERSO_BOSS3, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS4_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS4_INTRO_1, MetaSentence.PERSO_BOSS4, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS4_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS4_INTRO_1, MetaSentence.PERSO_BOSS4, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS4_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS4_INTRO_2, MetaSentence.PERSO_BOSS4, MetaSentence.PERSO_HERO, (object)true);
+    private static MetaSentence SENTENCE_BOSS4_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS4_INTRO_2, MetaSentence.PERSO_BOSS4, MetaSentence.PERSO_HERO, true);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS4_INTRO_3 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS4_INTRO_3, MetaSentence.PERSO_BOSS4, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS4_INTRO_3 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS4_INTRO_3, MetaSentence.PERSO_BOSS4, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS5_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS5_INTRO_1, MetaSentence.PERSO_BOSS5, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS5_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS5_INTRO_1, MetaSentence.PERSO_BOSS5, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS5_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS5_INTRO_2, MetaSentence.PERSO_BOSS5, MetaSentence.PERSO_HERO, (object)true);
+    private static MetaSentence SENTENCE_BOSS5_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS5_INTRO_2, MetaSentence.PERSO_BOSS5, MetaSentence.PERSO_HERO, true);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS5_END_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS5_END_1, MetaSentence.PERSO_BOSS5, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS5_END_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS5_END_1, MetaSentence.PERSO_BOSS5, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS5_END_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS5_END_2, MetaSentence.PERSO_BOSS5, MetaSentence.PERSO_HERO, (object)true);
+    private static MetaSentence SENTENCE_BOSS5_END_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS5_END_2, MetaSentence.PERSO_BOSS5, MetaSentence.PERSO_HERO, true);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS6_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS6_INTRO_1, MetaSentence.PERSO_BOSS6, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS6_INTRO_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS6_INTRO_1, MetaSentence.PERSO_BOSS6, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS6_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS6_INTRO_2, MetaSentence.PERSO_BOSS6, MetaSentence.PERSO_HERO, (object)true);
+    private static MetaSentence SENTENCE_BOSS6_INTRO_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS6_INTRO_2, MetaSentence.PERSO_BOSS6, MetaSentence.PERSO_HERO, true);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS6_END_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS6_END_1, MetaSentence.PERSO_BOSS6, MetaSentence.PERSO_HERO, (object)false);
+    private static MetaSentence SENTENCE_BOSS6_END_1 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS6_END_1, MetaSentence.PERSO_BOSS6, MetaSentence.PERSO_HERO, false);
 
     [NonSerialized]
-    private static MetaSentence SENTENCE_BOSS6_END_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS6_END_2, MetaSentence.PERSO_BOSS6, MetaSentence.PERSO_HERO, (object)true);
+    private static MetaSentence SENTENCE_BOSS6_END_2 = new MetaSentence(DM_TextFactory.ID_DIALOG_BOSS6_END_2, MetaSentence.PERSO_BOSS6, MetaSentence.PERSO_HERO, true);
 
     public static void Init()
     {

@@ -68,7 +68,7 @@ public class MetaEnemy : MetaMKActor
     {
         get
         {
-            return Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)(metaWeapon), (object)(null)) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)(metaWeapon.metaEquipWeapon), (object)(null)) ? 1 : metaWeapon.metaEquipWeapon.is2HandsGun ? 3 : metaWeapon.metaEquipWeapon.is1HandGun ? 2 : 1;
+            return Boo.Lang.Runtime.RuntimeServices.EqualityOperator(metaWeapon, null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(metaWeapon.metaEquipWeapon, null) ? 1 : metaWeapon.metaEquipWeapon.is2HandsGun ? 3 : metaWeapon.metaEquipWeapon.is1HandGun ? 2 : 1;
         }
     }
 

@@ -20,8 +20,7 @@ public class MetaEquipCar : MetaEquipment
     {
         get
         {
-            int i = this.id;
-            return i == MetaEquipmentEnum.CAR_2.id ? 1 : (i == MetaEquipmentEnum.CAR_3.id ? 2 : (i == MetaEquipmentEnum.CAR_4.id ? 3 : (i == MetaEquipmentEnum.CAR_5.id ? 4 : -1)));
+            return id == MetaEquipmentEnum.CAR_2.id ? 1 : (id == MetaEquipmentEnum.CAR_3.id ? 2 : (id == MetaEquipmentEnum.CAR_4.id ? 3 : (id == MetaEquipmentEnum.CAR_5.id ? 4 : -1)));
         }
     }
 }

@@ -20,8 +20,7 @@ public class MetaEquipCargo : MetaEquipment
     {
         get
         {
-            int i = this.id;
-            return i == MetaEquipmentEnum.CARGO_1.id ? 1 : (i == MetaEquipmentEnum.CARGO_2.id ? 2 : (i == MetaEquipmentEnum.CARGO_3.id ? 3 : (i == MetaEquipmentEnum.CARGO_4.id ? 4 : (i == MetaEquipmentEnum.CARGO_5.id ? 5 : -1))));
+            return id == MetaEquipmentEnum.CARGO_1.id ? 1 : (id == MetaEquipmentEnum.CARGO_2.id ? 2 : (id == MetaEquipmentEnum.CARGO_3.id ? 3 : (id == MetaEquipmentEnum.CARGO_4.id ? 4 : (id == MetaEquipmentEnum.CARGO_5.id ? 5 : -1))));
         }
     }
 }

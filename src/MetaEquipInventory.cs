@@ -30,9 +30,9 @@ public class MetaEquipInventory : MetaInventory
     {
         if (this._equippedWeapon1.id == -1 && this._equippedWeapon2.id == -1)
         {
-            UnityEngine.Debug.Log((object)"caca");
+            UnityEngine.Debug.Log("caca");
         }
-        return RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)this._equippedWeapon1.id, MetaInventory.SEPARATOR), (object)this._equippedWeapon2.id), MetaInventory.SEPARATOR), (object)this._equippedCar.id), MetaInventory.SEPARATOR), (object)this._equippedCargo.id), MetaInventory.SEPARATOR), (object)this._equippedCostume.id), MetaInventory.SEPARATOR), base.Encode());
+        return RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this._equippedWeapon1.id, MetaInventory.SEPARATOR), this._equippedWeapon2.id), MetaInventory.SEPARATOR), this._equippedCar.id), MetaInventory.SEPARATOR), this._equippedCargo.id), MetaInventory.SEPARATOR), this._equippedCostume.id), MetaInventory.SEPARATOR), base.Encode());
     }
 
     public override void Decode(string s)
@@ -101,7 +101,7 @@ public class MetaEquipInventory : MetaInventory
 
     public virtual bool HasEquipOfId(int id)
     {
-        return !RuntimeServices.EqualityOperator((object)this.GetEquipFromId(id), (object)MetaEquipmentEnum.EQUIP_NULL);
+        return !RuntimeServices.EqualityOperator(this.GetEquipFromId(id), MetaEquipmentEnum.EQUIP_NULL);
     }
 
     public virtual MetaEquipment GetEquipFromId(int id)
@@ -111,9 +111,9 @@ public class MetaEquipInventory : MetaInventory
         MetaEquipment metaEquipment1;
         while (true)
         {
-            if (i < ((MetaInventory)this).numItems)
+            if (i < numItems)
             {
-                metaEquipment = ((MetaInventory)this).GetItemAt(i) as MetaEquipment;
+                metaEquipment = GetItemAt(i) as MetaEquipment;
                 if (metaEquipment.id != id)
                 {
                     i++;
@@ -136,10 +136,10 @@ public class MetaEquipInventory : MetaInventory
         get
         {
             int i = default(int);
-            for (int j = 0; j < ((MetaInventory)this).numItems; j++)
+            for (int j = 0; j < numItems; j++)
             {
-                MetaEquipCostume metaEquipCostume = ((MetaInventory)this).GetItemAt(j) as MetaEquipCostume;
-                if (!RuntimeServices.EqualityOperator((object)metaEquipCostume, (object)null))
+                MetaEquipCostume metaEquipCostume = GetItemAt(j) as MetaEquipCostume;
+                if (!RuntimeServices.EqualityOperator(metaEquipCostume, null))
                 {
                     i++;
                 }
@@ -153,10 +153,10 @@ public class MetaEquipInventory : MetaInventory
         get
         {
             int i = default(int);
-            for (int j = 0; j < ((MetaInventory)this).numItems; j++)
+            for (int j = 0; j < numItems; j++)
             {
-                MetaEquipCar metaEquipCar = ((MetaInventory)this).GetItemAt(j) as MetaEquipCar;
-                if (!RuntimeServices.EqualityOperator((object)metaEquipCar, (object)null))
+                MetaEquipCar metaEquipCar = GetItemAt(j) as MetaEquipCar;
+                if (!RuntimeServices.EqualityOperator(metaEquipCar, null))
                 {
                     i++;
                 }
@@ -170,10 +170,10 @@ public class MetaEquipInventory : MetaInventory
         get
         {
             int i = default(int);
-            for (int j = 0; j < ((MetaInventory)this).numItems; j++)
+            for (int j = 0; j < numItems; j++)
             {
-                MetaEquipCargo metaEquipCargo = ((MetaInventory)this).GetItemAt(j) as MetaEquipCargo;
-                if (!RuntimeServices.EqualityOperator((object)metaEquipCargo, (object)null))
+                MetaEquipCargo metaEquipCargo = GetItemAt(j) as MetaEquipCargo;
+                if (!RuntimeServices.EqualityOperator(metaEquipCargo, null))
                 {
                     i++;
                 }
@@ -187,10 +187,10 @@ public class MetaEquipInventory : MetaInventory
         get
         {
             int i = default(int);
-            for (int j = 0; j < ((MetaInventory)this).numItems; j++)
+            for (int j = 0; j < numItems; j++)
             {
-                MetaEquipWeapon metaEquipWeapon = ((MetaInventory)this).GetItemAt(j) as MetaEquipWeapon;
-                if (!RuntimeServices.EqualityOperator((object)metaEquipWeapon, (object)null) && !((MetaEquipment)metaEquipWeapon).isPremium)
+                MetaEquipWeapon metaEquipWeapon = GetItemAt(j) as MetaEquipWeapon;
+                if (!RuntimeServices.EqualityOperator(metaEquipWeapon, null) && !metaEquipWeapon.isPremium)
                 {
                     i++;
                 }
@@ -204,27 +204,27 @@ public class MetaEquipInventory : MetaInventory
         get
         {
             int i = 0;
-            if (((MetaInventory)this).HasItem(MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING))
+            if (HasItem(MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING))
             {
                 i += 30;
             }
-            if (((MetaInventory)this).HasItem(MetaEquipmentEnum.BIG_GUN_3_BIG_MK19))
+            if (HasItem(MetaEquipmentEnum.BIG_GUN_3_BIG_MK19))
             {
                 i += 40;
             }
-            if (((MetaInventory)this).HasItem(MetaEquipmentEnum.CAR_5))
+            if (HasItem(MetaEquipmentEnum.CAR_5))
             {
                 i += 30;
             }
-            if (((MetaInventory)this).HasItem(MetaEquipmentEnum.CARGO_5))
+            if (HasItem(MetaEquipmentEnum.CARGO_5))
             {
                 i += 10;
             }
-            if (((MetaInventory)this).HasItem(MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK))
+            if (HasItem(MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK))
             {
                 i += 25;
             }
-            if (((MetaInventory)this).HasItem(MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC))
+            if (HasItem(MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC))
             {
                 i += 20;
             }
@@ -234,31 +234,31 @@ public class MetaEquipInventory : MetaInventory
 
     public virtual MetaEquipment equippedWeapon1
     {
-        get { return _equippedWeapon1 as MetaEquipment; }
+        get { return _equippedWeapon1; }
         set { _equippedWeapon1 = value; }
     }
 
     public virtual MetaEquipment equippedWeapon2
     {
-        get { return _equippedWeapon2 as MetaEquipment; }
+        get { return _equippedWeapon2; }
         set { _equippedWeapon2 = value; }
     }
 
     public virtual MetaEquipment equippedCar
     {
-        get { return _equippedCar as MetaEquipment; }
+        get { return _equippedCar; }
         set { _equippedCar = value; }
     }
 
     public virtual MetaEquipment equippedCargo
     {
-        get { return _equippedCargo as MetaEquipment; }
+        get { return _equippedCargo; }
         set { _equippedCargo = value; }
     }
 
     public virtual MetaEquipment equippedCostume
     {
-        get { return _equippedCostume as MetaEquipment; }
+        get { return _equippedCostume; }
         set { _equippedCostume = value; }
     }
 }

@@ -19,7 +19,7 @@ public class MetaEquipWeapon : MetaEquipment
 
     public override System.String Encode()
     {
-        return Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(base.Encode(), MetaEquipment.SEPARATOR), (System.Object)(this.lvl));
+        return Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(base.Encode(), MetaEquipment.SEPARATOR), this.lvl);
     }
 
     public override void Decode(System.String s)
@@ -48,32 +48,32 @@ public class MetaEquipWeapon : MetaEquipment
 
     public virtual float GetCostAt(int theLvl)
     {
-        return GameConstants.GetGunCost(this.id, (int)Math.min((float)theLvl, (float)4));
+        return GameConstants.GetGunCost(this.id, (int)Math.min((float)theLvl, 4));
     }
 
     public virtual float GetPowerAt(int theLvl)
     {
-        return GameConstants.GetGunPow(this.id, (int)Math.min((float)theLvl, (float)4));
+        return GameConstants.GetGunPow(this.id, (int)Math.min((float)theLvl, 4));
     }
 
     public virtual float GetRateAt(int theLvl)
     {
-        return GameConstants.GetGunRate(this.id, (int)Math.min((float)theLvl, (float)4));
+        return GameConstants.GetGunRate(this.id, (int)Math.min((float)theLvl, 4));
     }
 
     public virtual float GetMagsAt(int theLvl)
     {
-        return GameConstants.GetGunMags(this.id, (int)Math.min((float)theLvl, (float)4));
+        return GameConstants.GetGunMags(this.id, (int)Math.min((float)theLvl, 4));
     }
 
     public virtual float GetReloadAt(int theLvl)
     {
-        return GameConstants.GetGunReload(this.id, (int)Math.min((float)theLvl, (float)4));
+        return GameConstants.GetGunReload(this.id, (int)Math.min((float)theLvl, 4));
     }
 
     public virtual float GetAccAt(int theLvl)
     {
-        return GameConstants.GetGunAccuracy(this.id, (int)Math.min((float)theLvl, (float)4));
+        return GameConstants.GetGunAccuracy(this.id, (int)Math.min((float)theLvl, 4));
     }
 
     public override int cost
@@ -138,20 +138,19 @@ public class MetaEquipWeapon : MetaEquipment
 
     public virtual bool getisEquippedIn1()
     {
-        return !(Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)DM_GameProgress.getgameProgess(), (object)null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)DM_GameProgress.getgameProgess().metaProgress, (object)null)) ? Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)DM_GameProgress.getgameProgess().metaProgress.metaInventory.equippedWeapon1, (object)this) : false;
+        return !(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DM_GameProgress.getgameProgess(), null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DM_GameProgress.getgameProgess().metaProgress, null)) ? Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DM_GameProgress.getgameProgess().metaProgress.metaInventory.equippedWeapon1, this) : false;
     }
 
     public virtual bool getisEquippedIn2()
     {
-        return !(Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)DM_GameProgress.getgameProgess(), (object)null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)DM_GameProgress.getgameProgess().metaProgress, (object)null)) ? Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)DM_GameProgress.getgameProgess().metaProgress.metaInventory.equippedWeapon2, (object)this) : false;
+        return !(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DM_GameProgress.getgameProgess(), null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DM_GameProgress.getgameProgess().metaProgress, null)) ? Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DM_GameProgress.getgameProgess().metaProgress.metaInventory.equippedWeapon2, this) : false;
     }
 
     public virtual bool isBigGun
     {
         get
         {
-            int a = this.id;
-            return (!(a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL).id || a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING).id || a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_3_BIG_MK19).id)) ? false : true;
+            return id == MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL.id || id == MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING.id || id == MetaEquipmentEnum.BIG_GUN_3_BIG_MK19.id;
         }
     }
 
@@ -159,23 +158,20 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return (!(a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION).id || a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN).id || a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM).id || a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79).id || a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK).id || a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC).id || a == ((MetaEquipment)MetaEquipmentEnum.ENEMY_SMALL_GUN_CARABIN).id)) ? false : true;
+            return id == MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.id || id == MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN.id || id == MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM.id || id == MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79.id || id == MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK.id || id == MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC.id || id == MetaEquipmentEnum.ENEMY_SMALL_GUN_CARABIN.id;
         }
     }
 
     public virtual bool getis1HandGun()
     {
-        int a = this.id;
-        return (!(a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226).id || a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL).id || a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11).id || a == ((MetaEquipment)MetaEquipmentEnum.ENEMY_SMALL_GUN_UZI).id)) ? false : true;
+        return id == MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226.id || id == MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL.id || id == MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11.id || id == MetaEquipmentEnum.ENEMY_SMALL_GUN_UZI.id;
     }
 
     public virtual bool is1HandGun
     {
         get
         {
-            int a = this.id;
-            return (!(a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226).id || a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL).id || a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11).id || a == ((MetaEquipment)MetaEquipmentEnum.ENEMY_SMALL_GUN_UZI).id)) ? false : true;
+            return id == MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226.id || id == MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL.id || id == MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11.id || id == MetaEquipmentEnum.ENEMY_SMALL_GUN_UZI.id;
         }
     }
 
@@ -183,8 +179,7 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return (a != ((MetaEquipment)MetaEquipmentEnum.ENEMY_SMALL_GUN_BOSS1).id) ? false : true;
+            return id == MetaEquipmentEnum.ENEMY_SMALL_GUN_BOSS1.id;
         }
     }
 
@@ -192,8 +187,7 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return (a != ((MetaEquipment)MetaEquipmentEnum.ENEMY_SMALL_GUN_COCKTAIL).id) ? false : true;
+            return id == MetaEquipmentEnum.ENEMY_SMALL_GUN_COCKTAIL.id;
         }
     }
 
@@ -201,8 +195,7 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226).id ? 2 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION).id ? 2 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL).id ? 1 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11).id ? 3 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN).id ? 1 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM).id ? 3 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79).id ? 5 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK).id ? 4 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC).id ? 6 : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL).id ? 1 : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING).id ? 2 : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_3_BIG_MK19).id ? 3 : -1;
+            return id == MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226.id ? 2 : id == MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.id ? 2 : id == MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL.id ? 1 : id == MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11.id ? 3 : id == MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN.id ? 1 : id == MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM.id ? 3 : id == MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79.id ? 5 : id == MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK.id ? 4 : id == MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC.id ? 6 : id == MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL.id ? 1 : id == MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING.id ? 2 : id == MetaEquipmentEnum.BIG_GUN_3_BIG_MK19.id ? 3 : -1;
         }
     }
 
@@ -215,8 +208,7 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226).id ? DM_AnimationFactory.ID_ANIM_RELOAD_P226 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION).id ? DM_AnimationFactory.ID_ANIM_RELOAD_BOLTACTION : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL).id ? DM_AnimationFactory.ID_ANIM_RELOAD_2BARREL : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11).id ? DM_AnimationFactory.ID_ANIM_RELOAD_MAC11 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN).id ? DM_AnimationFactory.ID_ANIM_RELOAD_SHOTGUN : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM).id ? DM_AnimationFactory.ID_ANIM_RELOAD_AKM : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79).id ? DM_AnimationFactory.ID_ANIM_RELOAD_M79 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK).id ? DM_AnimationFactory.ID_ANIM_RELOAD_RPK : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC).id ? DM_AnimationFactory.ID_ANIM_RELOAD_CHAYTAC : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL).id ? DM_AnimationFactory.ID_ANIM_RELOAD_50CAL : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING).id ? DM_AnimationFactory.ID_ANIM_RELOAD_GATLING : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_3_BIG_MK19).id ? DM_AnimationFactory.ID_ANIM_RELOAD_MK19 : -1;
+            return id == MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226.id ? DM_AnimationFactory.ID_ANIM_RELOAD_P226 : id == MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.id ? DM_AnimationFactory.ID_ANIM_RELOAD_BOLTACTION : id == MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL.id ? DM_AnimationFactory.ID_ANIM_RELOAD_2BARREL : id == MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11.id ? DM_AnimationFactory.ID_ANIM_RELOAD_MAC11 : id == MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN.id ? DM_AnimationFactory.ID_ANIM_RELOAD_SHOTGUN : id == MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM.id ? DM_AnimationFactory.ID_ANIM_RELOAD_AKM : id == MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79.id ? DM_AnimationFactory.ID_ANIM_RELOAD_M79 : id == MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK.id ? DM_AnimationFactory.ID_ANIM_RELOAD_RPK : id == MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC.id ? DM_AnimationFactory.ID_ANIM_RELOAD_CHAYTAC : id == MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL.id ? DM_AnimationFactory.ID_ANIM_RELOAD_50CAL : id == MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING.id ? DM_AnimationFactory.ID_ANIM_RELOAD_GATLING : id == MetaEquipmentEnum.BIG_GUN_3_BIG_MK19.id ? DM_AnimationFactory.ID_ANIM_RELOAD_MK19 : -1;
         }
     }
 
@@ -224,8 +216,7 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226).id ? 15 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION).id ? 24 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL).id ? 22 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11).id ? 15 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN).id ? 2 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM).id ? 23 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79).id ? 23 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK).id ? 22 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC).id ? 26 : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL).id ? 67 : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING).id ? 67 : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_3_BIG_MK19).id ? 67 : -1;
+            return id == MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226.id ? 15 : id == MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.id ? 24 : id == MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL.id ? 22 : id == MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11.id ? 15 : id == MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN.id ? 2 : id == MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM.id ? 23 : id == MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79.id ? 23 : id == MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK.id ? 22 : id == MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC.id ? 26 : id == MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL.id ? 67 : id == MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING.id ? 67 : id == MetaEquipmentEnum.BIG_GUN_3_BIG_MK19.id ? 67 : -1;
         }
     }
 
@@ -233,8 +224,7 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226).id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION).id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL).id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11).id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN).id ? DM_SfxFactory.ID_SFX_RELOAD_SHOTGUN_FULL : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM).id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79).id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK).id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC).id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL).id ? DM_SfxFactory.ID_SFX_CRINK_BIG_RIFLE : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING).id ? DM_SfxFactory.ID_SFX_CRINK_BIG_RIFLE : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_3_BIG_MK19).id ? DM_SfxFactory.ID_SFX_CRINK_BIG_RIFLE : -1;
+            return id == MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226.id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : id == MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : id == MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL.id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : id == MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11.id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : id == MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN.id ? DM_SfxFactory.ID_SFX_RELOAD_SHOTGUN_FULL : id == MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM.id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : id == MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79.id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : id == MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK.id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : id == MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC.id ? DM_SfxFactory.ID_SFX_RELOAD_CLIP : id == MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL.id ? DM_SfxFactory.ID_SFX_CRINK_BIG_RIFLE : id == MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING.id ? DM_SfxFactory.ID_SFX_CRINK_BIG_RIFLE : id == MetaEquipmentEnum.BIG_GUN_3_BIG_MK19.id ? DM_SfxFactory.ID_SFX_CRINK_BIG_RIFLE : -1;
         }
     }
 
@@ -242,8 +232,7 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION).id ? DM_AnimationFactory.ID_ANIM_PUMP_BOLTACTION : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN).id ? DM_AnimationFactory.ID_ANIM_PUMP_SHOTGUN : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC).id ? DM_AnimationFactory.ID_ANIM_PUMP_CHAYTAC : -1;
+            return id == MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.id ? DM_AnimationFactory.ID_ANIM_PUMP_BOLTACTION : id == MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN.id ? DM_AnimationFactory.ID_ANIM_PUMP_SHOTGUN : id == MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC.id ? DM_AnimationFactory.ID_ANIM_PUMP_CHAYTAC : -1;
         }
     }
 
@@ -251,8 +240,7 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return (!(a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11).id || a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM).id || a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK).id || a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL).id || a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING).id || a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_3_BIG_MK19).id)) ? false : true;
+            return id == MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11.id || id == MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM.id || id == MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK.id || id == MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL.id || id == MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING.id || id == MetaEquipmentEnum.BIG_GUN_3_BIG_MK19.id;
         }
     }
 
@@ -260,8 +248,7 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226).id ? 22 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION).id ? 50 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL).id ? 45 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11).id ? 28 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN).id ? 75 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM).id ? 38 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79).id ? 41 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK).id ? 38 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC).id ? 50 : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL).id ? 83 : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING).id ? 83 : a == ((MetaEquipment)MetaEquipmentEnum.BIG_GUN_3_BIG_MK19).id ? 83 : -1;
+            return id == MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226.id ? 22 : id == MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.id ? 50 : id == MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL.id ? 45 : id == MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11.id ? 28 : id == MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN.id ? 75 : id == MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM.id ? 38 : id == MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79.id ? 41 : id == MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK.id ? 38 : id == MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC.id ? 50 : id == MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL.id ? 83 : id == MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING.id ? 83 : id == MetaEquipmentEnum.BIG_GUN_3_BIG_MK19.id ? 83 : -1;
         }
     }
 
@@ -269,8 +256,7 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION).id ? DM_SfxFactory.ID_SFX_CRINK_BIG_RIFLE : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN).id ? DM_SfxFactory.ID_SFX_SHOTGUN_RELOAD : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC).id ? DM_SfxFactory.ID_SFX_CRINK_BIG_RIFLE : -1;
+            return id == MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.id ? DM_SfxFactory.ID_SFX_CRINK_BIG_RIFLE : id == MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN.id ? DM_SfxFactory.ID_SFX_SHOTGUN_RELOAD : id == MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC.id ? DM_SfxFactory.ID_SFX_CRINK_BIG_RIFLE : -1;
         }
     }
 
@@ -278,8 +264,7 @@ public class MetaEquipWeapon : MetaEquipment
     {
         get
         {
-            int a = this.id;
-            return a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION).id ? 20 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN).id ? 8 : a == ((MetaEquipment)MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC).id ? 20 : 1;
+            return id == MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.id ? 20 : id == MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN.id ? 8 : id == MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC.id ? 20 : 1;
         }
     }
 
@@ -290,12 +275,12 @@ public class MetaEquipWeapon : MetaEquipment
 
     public virtual float weaponCoolDownRegen
     {
-        get { return (this.mustPump) ? 1 : Math.max((float)0.001f, (float)(this.rate / 36)); }
+        get { return (this.mustPump) ? 1 : Math.max(0.001f, this.rate / 36); }
     }
 
     public virtual float weaponAngleErreur
     {
-        get { return Math.max((float)0, (float)((1 - this.accuracy) * 360 / 5)); }
+        get { return Math.max(0, (1 - this.accuracy) * 360 / 5); }
     }
 
     public virtual float weaponDmg
@@ -310,12 +295,12 @@ public class MetaEquipWeapon : MetaEquipment
 
     public virtual float weaponReloadPrct
     {
-        get { return (float)(this.reloadNumFrame / this.reload); }
+        get { return this.reloadNumFrame / this.reload; }
     }
 
     public virtual float weaponPumpSpd
     {
-        get { return (this.mustPump) ? ((float)(this.rate / 36 * this.pumpNumFrame)) : 1; }
+        get { return (this.mustPump) ? (this.rate / 36 * this.pumpNumFrame) : 1; }
     }
 
     public virtual bool isSemiAuto

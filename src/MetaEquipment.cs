@@ -15,15 +15,15 @@ public class MetaEquipment : MetaInventoryItem
         _isPremium = isPremium;
         _iconFrame = iconFrame;
 
-        if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)registerArray, (object)null))
+        if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(registerArray, null))
         {
-            registerArray.push((object)this);
+            registerArray.push(this);
         }
     }
 
     public override System.String Encode()
     {
-        return Boo.Lang.Runtime.RuntimeServices.op_Addition((object)id, System.String.Empty);
+        return Boo.Lang.Runtime.RuntimeServices.op_Addition(id, System.String.Empty);
     }
 
     public virtual int id
@@ -44,7 +44,7 @@ public class MetaEquipment : MetaInventoryItem
 
     public virtual bool getisNull()
     {
-        return Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)this, (object)MetaEquipmentEnum.EQUIP_NULL);
+        return Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this, MetaEquipmentEnum.EQUIP_NULL);
     }
 
     public virtual int iconFrame
@@ -59,11 +59,11 @@ public class MetaEquipment : MetaInventoryItem
 
     public virtual bool getisOwned()
     {
-        return !(Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)DM_GameProgress.getgameProgess(), (object)null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)DM_GameProgress.getgameProgess().metaProgress, (object)null)) ? ((MetaInventory)DM_GameProgress.getgameProgess().metaProgress.metaInventory).HasItem((MetaInventoryItem)this) : false;
+        return !(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DM_GameProgress.getgameProgess(), null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DM_GameProgress.getgameProgess().metaProgress, null)) ? DM_GameProgress.getgameProgess().metaProgress.metaInventory.HasItem(this) : false;
     }
 
     public virtual bool getisEquipped()
     {
-        return !(Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)DM_GameProgress.getgameProgess(), (object)null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)DM_GameProgress.getgameProgess().metaProgress, (object)null)) ? DM_GameProgress.getgameProgess().metaProgress.metaHero.IsEquipped(this) : false;
+        return !(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DM_GameProgress.getgameProgess(), null) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(DM_GameProgress.getgameProgess().metaProgress, null)) ? DM_GameProgress.getgameProgess().metaProgress.metaHero.IsEquipped(this) : false;
     }
 }
