@@ -37,63 +37,28 @@ public class MetaEquipInventory : MetaInventory
 
     public override void Decode(string s)
     {
-        UnityScript.Lang.Array array = FlashUtils.mySplit(s, MetaInventory.SEPARATOR);
+        UnityScript.Lang.Array parts = FlashUtils.mySplit(s, MetaInventory.SEPARATOR);
         Utils.ClearArray(this.items);
-        object o = array.shift();
-        if (!(o is string))
+        int weapon1Id = (int)FlashUtils.myParseFloat((string)parts.shift());
+        int weapon2Id = (int)FlashUtils.myParseFloat((string)parts.shift());
+        int carId = (int)FlashUtils.myParseFloat((string)parts.shift());
+        int cargoId = (int)FlashUtils.myParseFloat((string)parts.shift());
+        int costumeId = (int)FlashUtils.myParseFloat((string)parts.shift());
+        while (parts.length > 0)
         {
-            o = RuntimeServices.Coerce(o, typeof(string));
+            string itemCode = (string)parts.shift();
+            UnityScript.Lang.Array itemParts = FlashUtils.mySplit(itemCode, MetaEquipment.SEPARATOR);
+            int itemId = (int)FlashUtils.myParseFloat((string)itemParts[0]);
+            MetaEquipment metaEquip = MetaEquipmentEnum.GetFromId(itemId);
+            metaEquip.Decode(itemCode);
+            AddItem(metaEquip);
         }
-        int i = (int)FlashUtils.myParseFloat((string)o);
-        object o1 = array.shift();
-        if (!(o1 is string))
-        {
-            o1 = RuntimeServices.Coerce(o1, typeof(string));
-        }
-        int i1 = (int)FlashUtils.myParseFloat((string)o1);
-        object o2 = array.shift();
-        if (!(o2 is string))
-        {
-            o2 = RuntimeServices.Coerce(o2, typeof(string));
-        }
-        int i2 = (int)FlashUtils.myParseFloat((string)o2);
-        object o3 = array.shift();
-        if (!(o3 is string))
-        {
-            o3 = RuntimeServices.Coerce(o3, typeof(string));
-        }
-        int i3 = (int)FlashUtils.myParseFloat((string)o3);
-        object o4 = array.shift();
-        if (!(o4 is string))
-        {
-            o4 = RuntimeServices.Coerce(o4, typeof(string));
-        }
-        int i4 = (int)FlashUtils.myParseFloat((string)o4);
-        while (array.length > 0)
-        {
-            object o5 = array.shift();
-            if (!(o5 is string))
-            {
-                o5 = RuntimeServices.Coerce(o5, typeof(string));
-            }
-            string s1 = (string)o5;
-            UnityScript.Lang.Array array1 = FlashUtils.mySplit(s1, MetaEquipment.SEPARATOR);
-            object o6 = array1[0];
-            if (!(o6 is string))
-            {
-                o6 = RuntimeServices.Coerce(o6, typeof(string));
-            }
-            int i5 = (int)FlashUtils.myParseFloat((string)o6);
-            MetaEquipment metaEquip = MetaEquipmentEnum.GetFromId(i5);
-            metaEquip.Decode(s1);
-            ((MetaInventory)this).AddItem(metaEquip);
-        }
-        this._equippedWeapon1 = this.GetEquipFromId(i);
-        this._equippedWeapon2 = this.GetEquipFromId(i1);
-        this._equippedCar = this.GetEquipFromId(i2);
-        this._equippedCargo = this.GetEquipFromId(i3);
-        this._equippedCostume = this.GetEquipFromId(i4);
-        if (i == i1 && i == -1)
+        this._equippedWeapon1 = this.GetEquipFromId(weapon1Id);
+        this._equippedWeapon2 = this.GetEquipFromId(weapon2Id);
+        this._equippedCar = this.GetEquipFromId(carId);
+        this._equippedCargo = this.GetEquipFromId(cargoId);
+        this._equippedCostume = this.GetEquipFromId(costumeId);
+        if (weapon1Id == weapon2Id && weapon1Id == -1)
         {
             new Error("Bad Equip");
         }

@@ -24,15 +24,9 @@ public class MetaEquipWeapon : MetaEquipment
 
     public override void Decode(System.String s)
     {
-        UnityScript.Lang.Array a = FlashUtils.mySplit(s, MetaEquipment.SEPARATOR);
-        a.shift();
-        SecureNumber b = _level;
-        System.Object c = a.shift();
-        if (!(c is System.String))
-        {
-            c = Boo.Lang.Runtime.RuntimeServices.Coerce(c, typeof(System.String));
-        }
-        b.value = FlashUtils.myParseFloat((System.String)c);
+        UnityScript.Lang.Array parts = FlashUtils.mySplit(s, MetaEquipment.SEPARATOR);
+        parts.shift();
+        _level.value = FlashUtils.myParseFloat((System.String)parts.shift());
     }
 
     public virtual int lvl
