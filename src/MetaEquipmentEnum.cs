@@ -148,11 +148,11 @@ public class MetaEquipmentEnum : Object
         BIG_GUN_1_BIG_50CAL = new MetaEquipWeapon(_id++, _allEquip, DM_TextFactory.ID_BIG_GUN_1, false, 11, false);
         BIG_GUN_2_BIG_GATLING = new MetaEquipWeapon(_id++, _allEquip, DM_TextFactory.ID_BIG_GUN_2, false, 12, false);
         BIG_GUN_3_BIG_MK19 = new MetaEquipWeapon(_id++, _allEquip, DM_TextFactory.ID_BIG_GUN_3, false, 13, false);
-        ENEMY_SMALL_GUN_CARABIN = new MetaEquipWeapon(-1, (Array)null, -1, false, 1);
-        ENEMY_SMALL_GUN_UZI = new MetaEquipWeapon(-2, (Array)null, -1, false, 1);
-        ENEMY_SMALL_GUN_COCKTAIL = new MetaEquipWeapon(-3, (Array)null, -1, false, 1);
-        ENEMY_SMALL_GUN_MINIBOSS = new MetaEquipWeapon(-4, (Array)null, -1, false, 1);
-        ENEMY_SMALL_GUN_BOSS1 = new MetaEquipWeapon(-5, (Array)null, -1, false, 1);
+        ENEMY_SMALL_GUN_CARABIN = new MetaEquipWeapon(-1, null, -1, false, 1);
+        ENEMY_SMALL_GUN_UZI = new MetaEquipWeapon(-2, null, -1, false, 1);
+        ENEMY_SMALL_GUN_COCKTAIL = new MetaEquipWeapon(-3, null, -1, false, 1);
+        ENEMY_SMALL_GUN_MINIBOSS = new MetaEquipWeapon(-4, null, -1, false, 1);
+        ENEMY_SMALL_GUN_BOSS1 = new MetaEquipWeapon(-5, null, -1, false, 1);
         CAR_2 = new MetaEquipCar(_id++, _allEquip, DM_TextFactory.ID_CAR_2, false, 18);
         CAR_3 = new MetaEquipCar(_id++, _allEquip, DM_TextFactory.ID_CAR_3, false, 19);
         CAR_4 = new MetaEquipCar(_id++, _allEquip, DM_TextFactory.ID_CAR_4, false, 20);
@@ -199,7 +199,7 @@ public class MetaEquipmentEnum : Object
 
         if (metaEquip is MetaEquipWeapon)
         {
-            metaEquipCopy = new MetaEquipWeapon(metaEquip.id, (Array)null, metaEquip.titleId, metaEquip.isPremium, metaEquip.iconFrame);
+            metaEquipCopy = new MetaEquipWeapon(metaEquip.id, null, metaEquip.titleId, metaEquip.isPremium, metaEquip.iconFrame);
         }
 
         return (metaEquipCopy);

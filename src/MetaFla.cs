@@ -20,23 +20,13 @@ public class MetaFla : ScriptableObject {
 	public virtual void Init(string xmlText) {
 		XMLParser fastReadXML = new XMLParser();
 		XML xml = fastReadXML.Parse(xmlText);
-		object theNode = xml.GetNodeList("All")[0];
-		if (!(theNode is XML)) {
-			
-			theNode = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode, typeof(XML));
-		}
-		XML node = ((XML)(theNode));
+		XML node = (XML)xml.GetNodeList("All")[0];
 		XMLNodeList nodes = node.GetNodeList("Symbol");
 		this.docName = node.GetValue("@docName");
 		this._numTextures = ((int)(FlashUtils.myParseFloat(node.GetValue("@numTexture"))));
 		this._allSymbol = new MetaMovieClip[nodes.length];
 		for (int i = 0; i < nodes.length; i++) {
-			object theNode_ = nodes[i];
-			if (!(theNode_ is XML)) {
-				
-				theNode_ = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_, typeof(XML));
-			}
-			_allSymbol[i] = ((MetaMovieClip)(this.CreateMetaDisplayObject(((XML)(theNode_)))));
+			_allSymbol[i] = (MetaMovieClip)this.CreateMetaDisplayObject((XML)nodes[i]);
 		}
 	}
 	
@@ -66,12 +56,7 @@ public class MetaFla : ScriptableObject {
 			mmc.frameLabels = new string[framesLabelXML.length];
 			mmc.frameLabelsId = new int[framesLabelXML.length];
 			for (int i = 0; i < framesLabelXML.length; i++) {
-				object theNode = framesLabelXML[i];
-				if (!(theNode is XML)) {
-					
-					theNode = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode, typeof(XML));
-				}
-				XML node = ((XML)(theNode));
+				XML node = (XML)framesLabelXML[i];
 				int labelIndex = ((int)(FlashUtils.myParseFloat(node.GetValue("@i"))));
 				string labelName = node.GetValue("@name");
 				mmc.frameLabels[i] = labelName;
@@ -81,13 +66,8 @@ public class MetaFla : ScriptableObject {
 		intArray nbFramePerFrame = new intArray();
 		metaFrames = new MetaMovieClipFrame[framesXML.length];
 		for (int f = 0; f < framesXML.length; f++) {
-			object theNode_0 = framesXML[f];
-			if (!(theNode_0 is XML)) {
-				
-				theNode_0 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_0, typeof(XML));
-			}
-			XML node_0 = ((XML)(theNode_0));
-			XMLNodeList subNodes = node_0.GetNodeList("DisplayObject");
+			XML frameNode = (XML)framesXML[f];
+			XMLNodeList subNodes = frameNode.GetNodeList("DisplayObject");
 			int numDisplays = 0;
 			if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(subNodes, null)) {
 				numDisplays = subNodes.length;
@@ -98,51 +78,26 @@ public class MetaFla : ScriptableObject {
 			}
 			mmcfNode = new MetaMovieClipFrame();
 			mmcfNode.metaDisplayObjects = new MetaDisplayObject[numDisplays];
-			string boundsString = node_0.GetValue("@bounds");
+			string boundsString = frameNode.GetValue("@bounds");
 			if (boundsString == null) {
 				UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("no bounds ", theClassName));
 			} else {
 				UnityScript.Lang.Array bounds = ((UnityScript.Lang.Array)((System.Array)(boundsString.Split(new char[] {","[0]}))));
-				object theNode_1 = bounds[0];
-				if (!(theNode_1 is string)) {
-					
-					theNode_1 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_1, typeof(string));
-				}
-				mmcfNode.bounds.x = FlashUtils.myParseFloat(((string)(theNode_1)));
-				object theNode_2 = bounds[1];
-				if (!(theNode_2 is string)) {
-					
-					theNode_2 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_2, typeof(string));
-				}
-				mmcfNode.bounds.y = FlashUtils.myParseFloat(((string)(theNode_2)));
-				object theNode_3 = bounds[2];
-				if (!(theNode_3 is string)) {
-					
-					theNode_3 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_3, typeof(string));
-				}
-				mmcfNode.bounds.width = FlashUtils.myParseFloat(((string)(theNode_3)));
-				object theNode_4 = bounds[3];
-				if (!(theNode_4 is string)) {
-					
-					theNode_4 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_4, typeof(string));
-				}
-				mmcfNode.bounds.height = FlashUtils.myParseFloat(((string)(theNode_4)));
+				mmcfNode.bounds.x = FlashUtils.myParseFloat((string)bounds[0]);
+				mmcfNode.bounds.y = FlashUtils.myParseFloat((string)bounds[1]);
+				mmcfNode.bounds.width = FlashUtils.myParseFloat((string)bounds[2]);
+				mmcfNode.bounds.height = FlashUtils.myParseFloat((string)bounds[3]);
 			}
 			for (int k = 0; k < numDisplays; k++) {
 				MetaDisplayObject metaDisplayObj = null;
-				object theNode_5 = subNodes[k];
-				if (!(theNode_5 is XML)) {
-					
-					theNode_5 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_5, typeof(XML));
-				}
-				XML subNode = ((XML)(theNode_5));
+				XML subNode = (XML)subNodes[k];
 				string instanceName = subNode.GetValue("@name");
 				string subClassName = subNode.GetValue("@theClass");
 				bool isTexture = subNode.GetValue("@isTexture") == "1";
 				string transfoStr = subNode.GetValue("@transform");
 				string colTransfoStr = subNode.GetValue("@colorTransform");
 				UnityScript.Lang.Array stringTransfo = ((UnityScript.Lang.Array)((System.Array)(transfoStr.Split(new char[] {","[0]}))));
-				float subIndex = FlashUtils.myParseFloat(subNode.GetValue("@alpha"));
+				float alpha = FlashUtils.myParseFloat(subNode.GetValue("@alpha"));
 				UnityScript.Lang.Array colorTransfo = ((UnityScript.Lang.Array)((System.Array)(colTransfoStr.Split(new char[] {","[0]}))));
 				Vector4 rowTransfo0 = new Vector4();
 				Vector4 rowTransfo1 = new Vector4();
@@ -199,73 +154,23 @@ public class MetaFla : ScriptableObject {
 				metaDisplayObj.metaFlaId = this._id;
 				rowTransfo0 = new Vector4();
 				rowTransfo1 = new Vector4();
-				object theNode_6 = stringTransfo[0];
-				if (!(theNode_6 is string)) {
-					
-					theNode_6 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_6, typeof(string));
-				}
-				rowTransfo0.x = FlashUtils.myParseFloat(((string)(theNode_6)));
-				object theNode_7 = stringTransfo[1];
-				if (!(theNode_7 is string)) {
-					
-					theNode_7 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_7, typeof(string));
-				}
-				rowTransfo0.y = FlashUtils.myParseFloat(((string)(theNode_7)));
-				object theNode_8 = stringTransfo[2];
-				if (!(theNode_8 is string)) {
-					
-					theNode_8 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_8, typeof(string));
-				}
-				rowTransfo1.x = FlashUtils.myParseFloat(((string)(theNode_8)));
-				object theNode_9 = stringTransfo[3];
-				if (!(theNode_9 is string)) {
-					
-					theNode_9 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_9, typeof(string));
-				}
-				rowTransfo1.y = FlashUtils.myParseFloat(((string)(theNode_9)));
-				object theNode_10 = stringTransfo[4];
-				if (!(theNode_10 is string)) {
-					
-					theNode_10 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_10, typeof(string));
-				}
-				rowTransfo0.w = FlashUtils.myParseFloat(((string)(theNode_10)));
-				object theNode_11 = stringTransfo[5];
-				if (!(theNode_11 is string)) {
-					
-					theNode_11 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_11, typeof(string));
-				}
-				rowTransfo1.w = -FlashUtils.myParseFloat(((string)(theNode_11)));
+				rowTransfo0.x = FlashUtils.myParseFloat((string)stringTransfo[0]);
+				rowTransfo0.y = FlashUtils.myParseFloat((string)stringTransfo[1]);
+				rowTransfo1.x = FlashUtils.myParseFloat((string)stringTransfo[2]);
+				rowTransfo1.y = FlashUtils.myParseFloat((string)stringTransfo[3]);
+				rowTransfo0.w = FlashUtils.myParseFloat((string)stringTransfo[4]);
+				rowTransfo1.w = -FlashUtils.myParseFloat((string)stringTransfo[5]);
 				metaDisplayObj.transform = new Meta2DTransform();
 				metaDisplayObj.transform.LoadFromFromRows(rowTransfo0, rowTransfo1);
 				uint colorTransfoValue = ((uint)(FlashUtils.myParseFloat(colTransfoStr)));
-				object theNode_12 = colorTransfo[0];
-				if (!(theNode_12 is string)) {
-					
-					theNode_12 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_12, typeof(string));
-				}
-				metaDisplayObj.transform.colorTransform.r = FlashUtils.myParseFloat(((string)(theNode_12))) / 255;
-				object theNode_13 = colorTransfo[1];
-				if (!(theNode_13 is string)) {
-					
-					theNode_13 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_13, typeof(string));
-				}
-				metaDisplayObj.transform.colorTransform.g = FlashUtils.myParseFloat(((string)(theNode_13))) / 255;
-				object theNode_14 = colorTransfo[2];
-				if (!(theNode_14 is string)) {
-					
-					theNode_14 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_14, typeof(string));
-				}
-				metaDisplayObj.transform.colorTransform.b = FlashUtils.myParseFloat(((string)(theNode_14))) / 255;
-				object theNode_15 = colorTransfo[3];
-				if (!(theNode_15 is string)) {
-					
-					theNode_15 = Boo.Lang.Runtime.RuntimeServices.Coerce(theNode_15, typeof(string));
-				}
-				metaDisplayObj.transform.colorTransform.a = FlashUtils.myParseFloat(((string)(theNode_15)));
-				metaDisplayObj.transform.colorTransform.alpha = subIndex;
+				metaDisplayObj.transform.colorTransform.r = FlashUtils.myParseFloat((string)colorTransfo[0]) / 255;
+				metaDisplayObj.transform.colorTransform.g = FlashUtils.myParseFloat((string)colorTransfo[1]) / 255;
+				metaDisplayObj.transform.colorTransform.b = FlashUtils.myParseFloat((string)colorTransfo[2]) / 255;
+				metaDisplayObj.transform.colorTransform.a = FlashUtils.myParseFloat((string)colorTransfo[3]);
+				metaDisplayObj.transform.colorTransform.alpha = alpha;
 				mmcfNode.metaDisplayObjects[k] = metaDisplayObj;
 			}
-			string indexes = node_0.GetValue("@i");
+			string indexes = frameNode.GetValue("@i");
 			int nb = indexes.Split(new char[] {","[0]}).Length;
 			metaFrames[f] = mmcfNode;
 			for (int d = 0; d < nb; d++) {
@@ -283,7 +188,7 @@ public class MetaFla : ScriptableObject {
 		}
 		if (isButton) {
 			if (mmc.GetFrame("out") - 2 >= mmc.stopOnEnter.Length) {
-				UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("CACA", theClassName), "/"), ((object)(mmc.GetFrame("out") - 2))), "/"), ((object)(mmc.stopOnEnter.Length))));
+				UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("CACA", theClassName), "/"), mmc.GetFrame("out") - 2), "/"), mmc.stopOnEnter.Length));
 			}
 			mmc.stopOnEnter[mmc.GetFrame("down") - 2] = true;
 			mmc.stopOnEnter[mmc.GetFrame("over") - 2] = true;
@@ -304,7 +209,7 @@ public class MetaFla : ScriptableObject {
 	
 	public virtual bool allLoaded {
 		get {
-			return !Boo.Lang.Runtime.RuntimeServices.op_Equality(((System.Array)(this._allSymbol)), ((System.Array)(null)))? this._loadedIndex >= this._allSymbol.Length : false;
+			return !Boo.Lang.Runtime.RuntimeServices.op_Equality(this._allSymbol, null)? this._loadedIndex >= this._allSymbol.Length : false;
 		}
 	}
 	

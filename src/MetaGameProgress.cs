@@ -96,8 +96,8 @@ public class MetaGameProgress : Object
     public MetaGameProgress()
     {
         SEPARATOR = "[PRO]";
-        _cash = new SecureNumber((float)0);
-        _kills = new SecureNumber((float)0);
+        _cash = new SecureNumber(0);
+        _kills = new SecureNumber(0);
         _metaStory = new MetaStoryProgress();
         _metaHero = new MetaHero();
     }
@@ -105,7 +105,7 @@ public class MetaGameProgress : Object
     public virtual void Clear()
     {
         _cash.value = (float)moneyBought;
-        _kills.value = (float)0;
+        _kills.value = 0;
         _metaStory = new MetaStoryProgress();
         _metaHero = new MetaHero();
     }
@@ -124,7 +124,7 @@ public class MetaGameProgress : Object
         _metaStory.Decode((@params.shift() as string));
         if (FlashUtils.myIsNan(_kills.value))
         {
-            _kills.value = (float)0;
+            _kills.value = 0;
         }
 
         return;

@@ -36,20 +36,10 @@ public class MetaInventory
         Utils.ClearArray(this._items);
         while (array.length > 0)
         {
-            object o = array.shift();
-            if (!(o is string))
-            {
-                o = RuntimeServices.Coerce(o, typeof(string));
-            }
-            string s1 = (string)o;
-            object o1 = FlashUtils.mySplit(s1, MetaEquipment.SEPARATOR)[0];
-            if (!(o1 is string))
-            {
-                o1 = RuntimeServices.Coerce(o1, typeof(string));
-            }
-            int i = (int)FlashUtils.myParseFloat((string)o1);
-            MetaEquipment metaEquip = MetaEquipmentEnum.GetFromId(i);
-            metaEquip.Decode(s1);
+            string itemText = (string)array.shift();
+            int id = (int)FlashUtils.myParseFloat((string)FlashUtils.mySplit(itemText, MetaEquipment.SEPARATOR)[0]);
+            MetaEquipment metaEquip = MetaEquipmentEnum.GetFromId(id);
+            metaEquip.Decode(itemText);
             this.AddItem(metaEquip);
         }
     }

@@ -160,13 +160,12 @@ public class MetaSentence
         this._perso2Enabled = perso2Enabled;
     }
 
-    private int GetPersoTitleId(int i)
+    private int GetPersoTitleId(int perso)
     {
-        int i1 = i;
-        return i1 == MetaSentence.PERSO_HERO ? DM_TextFactory.ID_DIALOG_PERSO_HERO : (i1 == MetaSentence.PERSO_BOSS1 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS1 : (i1 == MetaSentence.PERSO_BOSS2 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS2 : (i1 == MetaSentence.PERSO_BOSS3 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS3 : (i1 == MetaSentence.PERSO_BOSS4 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS4 : (i1 == MetaSentence.PERSO_BOSS5 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS5 : (i1 == MetaSentence.PERSO_BOSS6 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS6 : -1))))));
+        return perso == MetaSentence.PERSO_HERO ? DM_TextFactory.ID_DIALOG_PERSO_HERO : (perso == MetaSentence.PERSO_BOSS1 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS1 : (perso == MetaSentence.PERSO_BOSS2 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS2 : (perso == MetaSentence.PERSO_BOSS3 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS3 : (perso == MetaSentence.PERSO_BOSS4 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS4 : (perso == MetaSentence.PERSO_BOSS5 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS5 : (perso == MetaSentence.PERSO_BOSS6 ? DM_TextFactory.ID_DIALOG_PERSO_BOSS6 : -1))))));
     }
 
-    public virtual int titleTxtId { get { var me = this; return !me._perso2Talking ? me.GetPersoTitleId(me._perso1) : me.GetPersoTitleId(me._perso2); } }
+    public virtual int titleTxtId { get { return !_perso2Talking ? GetPersoTitleId(_perso1) : GetPersoTitleId(_perso2); } }
     public virtual int descTxtId { get { return _descTxtId; } }
     public virtual int perso1 { get { return _perso1; } }
     public virtual int perso2 { get { return _perso2; } }

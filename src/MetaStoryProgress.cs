@@ -108,7 +108,7 @@ public class MetaStoryProgress : Object
 
     public virtual MetaMissionProgress GetMission(int id)
     {
-        return (((int)id < _allMissions.length) ? (_allMissions[id] as MetaMissionProgress) : null);
+        return ((id < _allMissions.length) ? (_allMissions[id] as MetaMissionProgress) : null);
     }
 
     public virtual bool IsLocked(MetaMissionProgress m)
