@@ -182,16 +182,16 @@ public class MetaHero : Object
     {
         get
         {
-            int numGuns1 = 0;
+            int count = 0;
             for (int i = 0; i < metaInventory.numItems; i++)
             {
                 if ((metaInventory.GetItemAt(i) as MetaEquipWeapon) != null)
                 {
-                    numGuns1++;
+                    count++;
                 }
             }
 
-            return (numGuns1);
+            return (count);
         }
     }
 }

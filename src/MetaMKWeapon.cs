@@ -23,8 +23,8 @@ public class MetaMKWeapon : MetaWeapon
     public override void cloneAttributes(MetaObject metaObject)
     {
         base.cloneAttributes(metaObject);
-        MetaMKWeapon _metaObject = metaObject as MetaMKWeapon;
-        _nShakeCamera = _metaObject.nShakeCamera;
+        MetaMKWeapon source = metaObject as MetaMKWeapon;
+        _nShakeCamera = source.nShakeCamera;
     }
 
     public override bool isAuto

@@ -10,9 +10,9 @@ public class MetaMKWeaponCircle : MetaMKWeapon
     public override void cloneAttributes(MetaObject metaObject)
     {
         base.cloneAttributes(metaObject);
-        MetaMKWeaponCircle _metaObject = metaObject as MetaMKWeaponCircle;
-        _SpreadVelocity = _metaObject.spreadVelocity;
-        _NombreBall = _metaObject.nombreBall;
+        MetaMKWeaponCircle source = metaObject as MetaMKWeaponCircle;
+        _SpreadVelocity = source.spreadVelocity;
+        _NombreBall = source.nombreBall;
     }
 
     public override double spreadVelocity

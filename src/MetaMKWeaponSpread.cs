@@ -10,9 +10,9 @@ public class MetaMKWeaponSpread : MetaMKWeapon
     public override void cloneAttributes(MetaObject metaObject)
     {
         base.cloneAttributes(metaObject);
-        MetaMKWeaponSpread _metaObject = metaObject as MetaMKWeaponSpread;
-        _totalAngle = _metaObject.totalAngle;
-        _NombreBall = _metaObject.nombreBall;
+        MetaMKWeaponSpread source = metaObject as MetaMKWeaponSpread;
+        _totalAngle = source.totalAngle;
+        _NombreBall = source.nombreBall;
     }
 
     public override double totalAngle

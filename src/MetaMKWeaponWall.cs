@@ -10,9 +10,9 @@ public class MetaMKWeaponWall : MetaMKWeapon
     public override void cloneAttributes(MetaObject metaObject)
     {
         base.cloneAttributes(metaObject);
-        MetaMKWeaponWall _metaObject = metaObject as MetaMKWeaponWall;
-        _totalDistance = _metaObject.totalDistance;
-        _NombreBall = _metaObject.nombreBall;
+        MetaMKWeaponWall source = metaObject as MetaMKWeaponWall;
+        _totalDistance = source.totalDistance;
+        _NombreBall = source.nombreBall;
     }
 
     public override double totalDistance

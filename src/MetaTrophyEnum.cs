@@ -48,10 +48,10 @@ public class MetaTrophyEnum
 		
 		public static MetaTrophy GetAchById(int id)
 		{
-			for( int ach1 = 0; ach1 < _allTrophies.length; ach1++)
+			for( int i = 0; i < _allTrophies.length; i++)
 			{
-				if( (_allTrophies[ach1] as MetaTrophy).id == id )
-					return (_allTrophies[ach1] as MetaTrophy);
+				if( (_allTrophies[i] as MetaTrophy).id == id )
+					return (_allTrophies[i] as MetaTrophy);
 			}
 			
 			return NULL_TROPHY;
