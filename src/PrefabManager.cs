@@ -132,7 +132,7 @@ public class PrefabManager : SymbolManager
 		for(int i = 0; i < metaFlas.Length; i++){
 			MetaFla meta = metaFlas[i];
 			if(meta.docName == name)
-				return (MetaFla) meta;
+				return meta;
 		}
 		return null ;
 	}
@@ -140,7 +140,7 @@ public class PrefabManager : SymbolManager
 	public override int GetMetaFlaIdByName(string name) {
 		for(int i = 0; i < metaFlasToLoad.Length; i++)
 			if(metaFlasToLoad[i] == name)
-				return (int) i;
+				return i;
 		return -1;
 	}
 	
@@ -282,17 +282,13 @@ public class PrefabManager : SymbolManager
 	
 	private MetaCachedGO InstantiatePrefab(int prefabId, string loadName, bool isLite){
 		GameObject prefab = _prefabById[prefabId];
-		UnityScript.Lang.Array a;
 		string s;
 		
 		if(prefab == null) {
 			_prefabById[prefabId] = (Resources.Load(loadName) as GameObject);
 			prefab = _prefabById[prefabId];
 			if(prefabId < _texture2d.Length){
-				a = FlashUtils.mySplit(loadName, "/");
-				object value = a[1];
-				if(!(value is string) ) value = RuntimeServices.Coerce(value, typeof(string));
-				s = (string) value;
+				s = (string) FlashUtils.mySplit(loadName, "/")[1];
 				if(isHD)
 					_texture2d[prefabId] = (Resources.Load("PngHD/"+s) as Texture2D);
 				else
@@ -396,10 +392,7 @@ public class PrefabManager : SymbolManager
 						_prefabById[prefabId] = (Resources.Load(loadName) as GameObject);
 						prefab = _prefabById[prefabId];
 						if(prefabId < _texture2d.Length){
-							UnityScript.Lang.Array a = FlashUtils.mySplit(loadName, "/");
-							object value = a[1];
-							if(!(value is string) ) value = RuntimeServices.Coerce(value, typeof(string));
-							string spriteName = (string) value;
+							string spriteName = (string) FlashUtils.mySplit(loadName, "/")[1];
 							if(isHD)
 								_texture2d[prefabId] = (Resources.Load("PngHD/"+spriteName) as Texture2D);
 							else
@@ -468,9 +461,9 @@ public class PrefabManager : SymbolManager
 		
 		int result;
 		if(fontName == "impact" || fontName == "calibri"){
-			result = (int) _textprefab_impact;
+			result = _textprefab_impact;
 		}else if(fontName == "living hell"){
-			result = (int) _textprefab_livinghell;
+			result = _textprefab_livinghell;
 		}
 		else{
 			Debug.LogError("impossible de trouver le id du font     " + fontName);

@@ -41,7 +41,7 @@ public class Preloader : MonoBehaviour
 	
 	public virtual void Start (){
 		float whatFPS = 30.00f;
-		camToActivate[0].orthographicSize = ((float) (384));
+		camToActivate[0].orthographicSize = 384;
 		Vector3 camPosition = camToActivate[0].transform.localPosition;
 		camPosition.x = 275;
 		camToActivate[0].transform.localPosition = camPosition;
@@ -51,7 +51,7 @@ public class Preloader : MonoBehaviour
 		Application.targetFrameRate = ((int) (whatFPS));
 		if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor){
 			
-			QualitySettings.vSyncCount = ((int) (0));
+			QualitySettings.vSyncCount = 0;
 		}
 		if(Application.platform == RuntimePlatform.IPhonePlayer){
 		}else if(Application.platform == RuntimePlatform.Android){
@@ -120,7 +120,7 @@ public class Preloader : MonoBehaviour
 		VersionInfo.resolutionWidth = 1024;
 		VersionInfo.resolutionHeight = 768;
 		
-		camToActivate[0].orthographicSize = ((float) (384));
+		camToActivate[0].orthographicSize = 384;
 		Vector3 camPosition = camToActivate[0].transform.localPosition;
 		camPosition.x = 275;
 		camToActivate[0].transform.localPosition = camPosition;

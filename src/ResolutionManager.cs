@@ -45,7 +45,7 @@ public class ResolutionManager  {
 		float scaleY = screenH / h;
 		int w2 = (((int)(w * scaleY)));
 		int dw = (((int)(screenW - w2)));
-		return 1 + ((float)dw + 0) / ((float)w2 + 0);
+		return 1 + (float)dw / (float)w2;
 	}
 	
 	public static int GetXOffset(int w, int h)
@@ -83,8 +83,8 @@ public class ResolutionManager  {
 			}
 			else
 			{
-				float scaleX = ((((float)Screen.width + 0)) / (((float)w + 0)));
-				float scaleY = ((((float)Screen.height + 0)) / (((float)h + 0)));
+				float scaleX = (float)Screen.width / (float)w;
+				float scaleY = (float)Screen.height / (float)h;
 				r = (((scaleX >= scaleY) ? scaleY : scaleX));
 			}
 		}
@@ -106,8 +106,8 @@ public class ResolutionManager  {
 			}
 			else
 			{
-				float scaleX = ((((float)Screen.width + 0)) / (((float)w + 0)));
-				float scaleY = ((((float)Screen.height + 0)) / (((float)h + 0)));
+				float scaleX = (float)Screen.width / (float)w;
+				float scaleY = (float)Screen.height / (float)h;
 				r = (((scaleX <= scaleY) ? scaleY : scaleX));
 			}
 		}
@@ -120,12 +120,7 @@ public class ResolutionManager  {
 	
 	public static bool isIPad()
 	{
-		bool c = Screen.width == 1024;
-		if (!c)
-		{
-			c = Screen.width == 2048;
-		}
-		return c;
+		return Screen.width == 1024 || Screen.width == 2048;
 	}
 	
 	public static bool isIPhone5()

@@ -390,52 +390,52 @@ public class SK_WeaponManager : WeaponManager
          	return null;
          }
 
-		var id = (int)metaEquipWeapon.id;
-		if (id ==  (int)MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226.id)
+		var id = metaEquipWeapon.id;
+		if (id == MetaEquipmentEnum.SINGLE_GUN_1_1HAND_P226.id)
 		{
 			metaObject = CreateMetaWeapon1_1HandP226();
 		}
-		else if (id ==  (int)MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.id)
+		else if (id == MetaEquipmentEnum.SINGLE_GUN_2_2HANDS_BOLTACTION.id)
 		{
 			metaObject = CreateMetaWeapon2_2HandsBoltAction();
 		}
-		else if (id ==  (int)MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL.id)
+		else if (id == MetaEquipmentEnum.SINGLE_GUN_3_1HAND_2BARREL.id)
 		{
 			metaObject = CreateMetaWeapon3_1Hand2Barrel();
 		}
-		else if (id ==  (int)MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11.id)
+		else if (id == MetaEquipmentEnum.SINGLE_GUN_4_1HAND_MAC11.id)
 		{
 			metaObject = CreateMetaWeapon4_1HandMac11();
 		}
-		else if (id ==  (int)MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN.id)
+		else if (id == MetaEquipmentEnum.SINGLE_GUN_5_2HANDS_SHOTGUN.id)
 		{
 			metaObject = CreateMetaWeapon5_2HandsShotgun();
 		}
-		else if (id ==  (int)MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM.id)
+		else if (id == MetaEquipmentEnum.SINGLE_GUN_6_2HANDS_AKM.id)
 		{
 			metaObject = CreateMetaWeapon6_2HandsAKM();
 		}
-		else if (id ==  (int)MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79.id)
+		else if (id == MetaEquipmentEnum.SINGLE_GUN_7_2HANDS_M79.id)
 		{
 			metaObject = CreateMetaWeapon7_2HandsM79();
 		}
-		else if (id ==  (int)MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK.id)
+		else if (id == MetaEquipmentEnum.SINGLE_GUN_8_2HANDS_RPK.id)
 		{
 			metaObject = CreateMetaWeapon8_2HandsRPK();
 		}
-		else if (id ==  (int)MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC.id)
+		else if (id == MetaEquipmentEnum.SINGLE_GUN_9_2HANDS_CHAYTAC.id)
 		{
 			metaObject = CreateMetaWeapon9_2HandsChaytac();
 		}
-		else if (id ==  (int)MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL.id)
+		else if (id == MetaEquipmentEnum.BIG_GUN_1_BIG_50CAL.id)
 		{
 			metaObject = CreateMetaWeapon10_Big50Cal();
 		}
-		else if (id ==  (int)MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING.id)
+		else if (id == MetaEquipmentEnum.BIG_GUN_2_BIG_GATLING.id)
 		{
 			metaObject = CreateMetaWeapon11_BigGatling();
 		}
-		else if (id ==  (int)MetaEquipmentEnum.BIG_GUN_3_BIG_MK19.id)
+		else if (id == MetaEquipmentEnum.BIG_GUN_3_BIG_MK19.id)
 		{
 			metaObject = CreateMetaWeapon12_BigMK19();
 		}
