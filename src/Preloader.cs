@@ -149,9 +149,9 @@ public class Preloader : MonoBehaviour
 			_sliderPosition.width = _prct * _widthSlider;
 			slider.pixelInset = _sliderPosition;
 			if(_prct > PRCT_MIN && !_gameLoaded){
-				GameObject i = Resources.Load("FlashManager") as GameObject;
+				GameObject flashManagerPrefab = Resources.Load("FlashManager") as GameObject;
 				
-				_gameGo = (UnityEngine.Object.Instantiate(i) as GameObject);
+				_gameGo = (UnityEngine.Object.Instantiate(flashManagerPrefab) as GameObject);
 				_gameGo.active = false;
 				_game = (PrefabManager) (_gameGo.GetComponent(typeof(SymbolManager)) as SymbolManager);
 				if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor){

@@ -59,9 +59,9 @@ public class WellaTecsNetworkAdsController : IAdsController  {
 			{
 				Array netArray = FlashUtils.mySplit(value, ",");
 				Debug.Log("msg : " + value);
-				for (int @in = 0; @in < _adsControllerArray.Length; @in++)
+				for (int i = 0; i < _adsControllerArray.Length; i++)
 				{
-					MetaAdsController c = _adsControllerArray[@in];
+					MetaAdsController c = _adsControllerArray[i];
 					if (c.IsEquals(value))
 					{
 						c.activated = true;
@@ -75,9 +75,9 @@ public class WellaTecsNetworkAdsController : IAdsController  {
 	public virtual void ActivateAll()
 	{
 		Debug.Log("ActivateAll");
-		for (int @in = 0; @in < _adsControllerArray.Length; @in++)
+		for (int i = 0; i < _adsControllerArray.Length; i++)
 		{
-			MetaAdsController ad = _adsControllerArray[@in];
+			MetaAdsController ad = _adsControllerArray[i];
 			ad.activated = true;
 		}
 	}
@@ -100,7 +100,7 @@ public class WellaTecsNetworkAdsController : IAdsController  {
 			return;
 		}
 		showInterstitialBlock = showInterstitialBlockMax;
-		for (int @in = 0; @in < _adsControllerArray.Length; @in++)
+		for (int i = 0; i < _adsControllerArray.Length; i++)
 		{
 			lastNetworkShownIndex++;
 			if (lastNetworkShownIndex >= _adsControllerArray.Length)
