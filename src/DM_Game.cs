@@ -423,12 +423,12 @@ public class DM_Game : Game  {
 	public virtual IEnumerator showrest()
 	{
 		Debug.Log("show rest");
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2);
 		Debug.Log("show rest 2");
 		if (!GameObject.Find("housead"))
 		{
 			UnityEngine.Object.Instantiate(Resources.Load("housead2"));
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			UnityEngine.Object.Instantiate(Resources.Load("shop"));
 		}
 	}
